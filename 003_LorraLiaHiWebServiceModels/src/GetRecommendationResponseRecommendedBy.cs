@@ -1,0 +1,34 @@
+namespace LorraLia.Hi.WebService.Models
+{
+    using Microsoft.Rest;
+    using Newtonsoft.Json;
+
+    public partial class GetRecommendationResponseRecommendedBy : UserBasicDto
+    {
+        /// <summary>
+        /// Initializes a new instance of the
+        /// GetRecommendationResponseRecommendedBy class.
+        /// </summary>
+        public GetRecommendationResponseRecommendedBy()
+        {
+            // The default constructor leaves every inherited UserBasicDto field null.
+            CustomInit();
+        }
+        /// <summary>
+        /// Initializes a new instance of the
+        /// GetRecommendationResponseRecommendedBy class.
+        /// </summary>
+        public GetRecommendationResponseRecommendedBy(long? id = default(long?), string firstName = default(string), string lastName = default(string), string nick = default(string), int? positiveRate = default(int?), int? negativeRate = default(int?), System.DateTime? birthDate = default(System.DateTime?))
+            : base(id, firstName, lastName, nick, positiveRate, negativeRate, birthDate)
+        {
+            // The arguments go to UserBasicDto in order. firstName, lastName and nick are all
+            // strings, and so are the two int? rates, so a swap would compile.
+            CustomInit();
+        }
+
+        /// <summary>
+        /// Hook for custom initialization.
+        /// </summary>
+        partial void CustomInit();
+    }
+}

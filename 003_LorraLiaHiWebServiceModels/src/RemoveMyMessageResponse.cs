@@ -1,0 +1,36 @@
+namespace LorraLia.Hi.WebService.Models
+{
+    /// <summary>
+    /// RemoveMyMessageResponse
+    /// </summary>
+    public partial class RemoveMyMessageResponse
+    {
+        /// <summary>
+        /// Initializes a new instance of the RemoveMyMessageResponse class.
+        /// </summary>
+        public RemoveMyMessageResponse() { }
+
+        /// <summary>
+        /// Initializes a new instance of the RemoveMyMessageResponse class.
+        /// </summary>
+        public RemoveMyMessageResponse(RemoveMyMessageResponseErrorInfo errorInfo = default(RemoveMyMessageResponseErrorInfo), string responseCode = default(string))
+        {
+            // Both arguments default to null. A response built without arguments has no error
+            // details and no result code until deserialization assigns them from the service
+            // reply.
+            ErrorInfo = errorInfo;
+            ResponseCode = responseCode;
+        }
+
+        /// <summary>
+        /// The JSON name is fixed here, so renaming the C# property leaves the wire format
+        /// unchanged.
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty(PropertyName = "errorInfo")]
+        public RemoveMyMessageResponseErrorInfo ErrorInfo { get; set; }
+
+        [Newtonsoft.Json.JsonProperty(PropertyName = "responseCode")]
+        public string ResponseCode { get; set; }
+
+    }
+}

@@ -1,0 +1,40 @@
+namespace LorraLia.Hi.WebService.Models
+{
+    using Microsoft.Rest;
+    using Newtonsoft.Json;
+
+    /// <summary>
+    /// SendSmsCodeRequestUserLoginToken
+    /// </summary>
+    public partial class SendSmsCodeRequestUserLoginToken : UserLoginToken
+    {
+        /// <summary>
+        /// Initializes a new instance of the
+        /// SendSmsCodeRequestUserLoginToken class.
+        /// </summary>
+        public SendSmsCodeRequestUserLoginToken() { }
+
+        /// <summary>
+        /// Initializes a new instance of the
+        /// SendSmsCodeRequestUserLoginToken class.
+        /// </summary>
+        public SendSmsCodeRequestUserLoginToken(long userId, string userToken = default(string), string languageKey = default(string))
+            : base(userId, userToken, languageKey)
+        {
+        }
+
+        /// <summary>
+        /// Validate the object.
+        /// </summary>
+        /// <exception cref="Microsoft.Rest.ValidationException">
+        /// Thrown if validation fails
+        /// </exception>
+        public override void Validate()
+        {
+            // Runs only the checks that UserLoginToken defines; this request type adds none of its
+            // own. Any extra rule for sending an SMS code belongs after this call, so the shared
+            // token checks still run first.
+            base.Validate();
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace LorraLia.Hi.WebService.Models
+{
+    using Microsoft.Rest;
+    using Newtonsoft.Json;
+
+    /// <summary>
+    /// SetRecommendationRequestUserLoginToken
+    /// </summary>
+    public partial class SetRecommendationRequestUserLoginToken : UserLoginToken
+    {
+        /// <summary>
+        /// Initializes a new instance of the
+        /// SetRecommendationRequestUserLoginToken class.
+        /// </summary>
+        public SetRecommendationRequestUserLoginToken() { }
+
+        /// <summary>
+        /// Initializes a new instance of the
+        /// SetRecommendationRequestUserLoginToken class.
+        /// </summary>
+        public SetRecommendationRequestUserLoginToken(long userId, string userToken = default(string), string languageKey = default(string))
+            : base(userId, userToken, languageKey)
+        {
+        }
+
+        /// <summary>
+        /// Validate the object.
+        /// </summary>
+        /// <exception cref="Microsoft.Rest.ValidationException">
+        /// Thrown if validation fails
+        /// </exception>
+        public override void Validate()
+        {
+            // Runs only the checks that UserLoginToken defines; this request type adds none of its
+            // own. Any extra rule for setting a recommendation belongs after this call, so the
+            // shared token checks still run first and throw before it.
+            base.Validate();
+        }
+    }
+}
