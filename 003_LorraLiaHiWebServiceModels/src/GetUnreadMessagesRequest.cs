@@ -4,7 +4,6 @@ using Microsoft.Rest;
 
 namespace LorraLia.Hi.WebService.Models
 {
-    using LorraLia.Hi.WebService.Helpers;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -26,7 +26,7 @@ namespace LorraLia.Hi.WebService
             // Every request sent through this instance carries this credential. The per-user
             // UserLoginToken travels separately, inside each request body.
             var tokenCredentials = new TokenCredentials("<bearer token>");
-            _webServiceClient = new WebServiceClient(new Uri("https://api.service.example"), tokenCredentials);
+            _webServiceClient = new WebServiceClient(new Uri(Environment.GetEnvironmentVariable("HI_SERVICE_URL") ?? "https://api.service.example"), tokenCredentials);
             _secretHash = "abc";
         }
 
