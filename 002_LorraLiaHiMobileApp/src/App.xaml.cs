@@ -4,7 +4,6 @@ using LorraLia.Hi.MobileApp.Views;
 
 namespace LorraLia.Hi.MobileApp
 {
-    [Xamarin.Forms.Xaml.XamlFilePath("App.xaml")]
     public partial class App : Application
     {        
         public static MainRoot MainRoot { get; set; }

@@ -455,5 +455,23 @@ namespace LorraLia.Hi.MobileApp.LanguageResources
                 return ResourceManager.GetString("Validators_ThereIsNoEmailAddress", resourceCulture);
             }
         }
+        
+        internal static string EmptyCardMonthError {
+            get {
+                return ResourceManager.GetString("EmptyCardMonthError", resourceCulture);
+            }
+        }
+        
+        internal static string EmptyCardYeartError {
+            get {
+                return ResourceManager.GetString("EmptyCardYeartError", resourceCulture);
+            }
+        }
+        
+        internal static string EmptyCVVError {
+            get {
+                return ResourceManager.GetString("EmptyCVVError", resourceCulture);
+            }
+        }
     }
 }

@@ -1,4 +1,3 @@
-using LorraLia.Hi.Library.Models;
 using System;
 
 namespace LorraLia.Hi.MobileApp.Models

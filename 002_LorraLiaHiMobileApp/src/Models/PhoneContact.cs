@@ -1,4 +1,3 @@
-using LorraLia.Hi.MobileApp.Helpers;
 using LorraLia.Hi.MobileApp.ViewModels;
 using LorraLia.Hi.MobileApp.ViewModels.Pages;
 using LorraLia.Hi.MobileApp.Views.Pages;

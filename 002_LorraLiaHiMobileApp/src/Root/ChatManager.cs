@@ -64,7 +64,8 @@ namespace LorraLia.Hi.MobileApp.Root
 					}
 
 					var host = "hub.messaging.example";
-					var url = "https://" + host + $"/ChatTextMessage?userId={_userId}&token={_userToken}";
+					var baseUrl = Environment.GetEnvironmentVariable("HI_CHAT_URL") ?? "https://" + host;
+					var url = baseUrl.TrimEnd('/') + $"/ChatTextMessage?userId={_userId}&token={_userToken}";
 
 
 					_hubConnection = new HubConnectionBuilder()
@@ -212,7 +213,7 @@ namespace LorraLia.Hi.MobileApp.Root
 												// means used, "false" means declined, and anything
 												// else shows the problem message.
 												App.MainRoot.ChatManager.SendCommandMessage(offerOwnerUserId, "TicketUsed", "true");
-												await App.GetMainPage().NavigateFromMenu((int)App.Navigation.MyTickets);
+												await App.GetMainPage().NavigateFromMenu((int)Models.ListViewItems.MenuPageType.MyTickets);
 											}
 											else
 											{
@@ -499,7 +500,7 @@ namespace LorraLia.Hi.MobileApp.Root
 		}
 
 
-		public async Task SendCommandMessage(long toUserId, string command,string commandParam)
+		public async Task SendCommandMessage(long toUserId, string command,string commandParam = null)
 		{
 			var messagePayload = JsonConvert.SerializeObject(new CommandMessage()
 			{

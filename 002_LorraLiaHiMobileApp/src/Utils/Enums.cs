@@ -10,7 +10,7 @@ namespace LorraLia.Hi.MobileApp.Utils
         /// These numbers are not consecutive, so they are kept as explicit values rather than
         /// renumbered.
         /// </summary>
-        public enum NotificationTypes { NewComment = 3, NewOffer = 4, AnswerToComment = 8, PaymentFailed = 9, GetMoneyFailed = 10 }
+        public enum NotificationTypes { NewComment = 3, NewOffer = 4, AnswerToComment = 8, PaymentFailed = 9, GetMoneyFailed = 10, YourTicketHasBeenCanceledByHost = 5 }
 
         public enum TicketState { Accepted = 1, Rejected = 2, WaitingForPayment = 3, WaitingForAccept = 4,DuringTransfer = 5 }
 

@@ -9,7 +9,6 @@ using Rg.Plugins.Popup.Services;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 
-using LorraLia.Hi.WebService.Helpers;
 using LorraLia.Hi.WebService.Models;
 using LorraLia.Hi.MobileApp.ViewModels.ListViewItems;
 using LorraLia.Hi.MobileApp.Views.Popups;

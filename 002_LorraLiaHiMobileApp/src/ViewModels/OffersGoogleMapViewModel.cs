@@ -9,6 +9,7 @@ using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;
 using LorraLia.Hi.WebService;
+using Map = Xamarin.Forms.GoogleMaps.Map;
 
 
 namespace LorraLia.Hi.MobileApp.ViewModels

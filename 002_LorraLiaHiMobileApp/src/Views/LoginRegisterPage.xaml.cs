@@ -1,14 +1,7 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using LorraLia.Hi.MobileApp.Helpers;
-using LorraLia.Hi.MobileApp.Helpers.Extensions;
-using LorraLia.Hi.MobileApp.Resources.Themes;
 using LorraLia.Hi.MobileApp.ViewModels.Pages;
 using LorraLia.Hi.MobileApp.Views.Controls;
-using LorraLia.Hi.MobileApp.Views.Popups.Pages;
-using LorraLia.Hi.MobileApp.Views.Popups.Splashes;
-using LorraLia.Hi.Library.Enums;
-using Rg.Plugins.Popup.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;

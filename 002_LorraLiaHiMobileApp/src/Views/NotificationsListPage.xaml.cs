@@ -47,7 +47,7 @@ namespace LorraLia.Hi.MobileApp.Views
             }
             if (App.OpenOffer != null)
             {
-                Navigation.PushAsync(new OfferPage(App.OpenOffer.Value));
+                Navigation.PushAsync(new OfferPage(App.OpenOffer.Value, null));
                 // Cleared once pushed, so returning to this page does not open the same offer
                 // again.
                 App.OpenOffer = null;

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using LorraLia.Hi.Common;
 using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.ViewModels;
 using LorraLia.Hi.MobileApp.Views.Controls;
@@ -16,6 +15,12 @@ namespace LorraLia.Hi.MobileApp.Views
     public partial class OffersGoogleMapPage : ContentPage
     {
         private OffersGoogleMapViewModel _viewModel;
+
+        // Built by InitializeComponent in OffersGoogleMapPage.2.xaml.cs.
+        private Xamarin.Forms.GoogleMaps.Clustering.ClusteredMap map;
+        private StackLayout OfferTypeFilterList;
+        private AbsoluteLayout OfferDetail;
+        private MenuButton Menu;
 
         public OffersGoogleMapPage()
         {

@@ -1,4 +1,3 @@
-using LorraLia.Hi.Library.Models;
 using LorraLia.Hi.MobileApp.CustomControls;
 using LorraLia.Hi.MobileApp.ViewModels;
 using LorraLia.Hi.MobileApp.Views.Controls;
@@ -9,12 +8,14 @@ using Xamarin.Forms;
 
 namespace LorraLia.Hi.MobileApp.Views
 {
-    [DesignTimeVisible(false)]
     public partial class OffersListPage : ContentPage
     {
+        // Members of an older copy of this page, out of the build: OffersListPage.xaml.cs holds the ones built.
+#if false
         private OffersListViewModel _viewModel;
         private bool _regenerate;
         public bool IsAccept { get; set; }
+#endif
 
         private AbsoluteLayout ListViewLayout;
         private ListView ItemsListView;
@@ -26,6 +27,7 @@ namespace LorraLia.Hi.MobileApp.Views
         private CheckBoxView OwnAlcohol;
         private CheckBoxView Adult;
 
+#if false
         public OffersListPage(bool isAccept = false)
         {
             InitializeComponent();
@@ -34,6 +36,7 @@ namespace LorraLia.Hi.MobileApp.Views
             // command.
             BindingContext = _viewModel = new OffersListViewModel(isAccept);
         }
+#endif
 
         private void InitializeComponent()
         {
@@ -47,7 +50,7 @@ namespace LorraLia.Hi.MobileApp.Views
                 IsPullToRefreshEnabled = true,
                 SeparatorVisibility = SeparatorVisibility.None,
                 BackgroundColor = Color.White,
-                ItemTemplate = new DataTemplate(LoadItemTemplate),
+                ItemTemplate = new DataTemplate(CreateOfferCell),
                 Header = new StackLayout { HeightRequest = 120 },
                 Footer = new StackLayout { HeightRequest = 200 }
             };
@@ -326,6 +329,7 @@ namespace LorraLia.Hi.MobileApp.Views
             return (T)Application.Current.Resources[key];
         }
 
+#if false
         protected override async void OnAppearing()
         {
             //- przy powrocie z detali wydarzenia nie odświeżaj listy
@@ -350,6 +354,7 @@ namespace LorraLia.Hi.MobileApp.Views
 
             base.OnAppearing();
         }
+#endif
 
         protected override void OnSizeAllocated(double width, double height)
         {
@@ -373,6 +378,7 @@ namespace LorraLia.Hi.MobileApp.Views
             }
         }
 
+#if false
         async void AddItem_Clicked(object sender, EventArgs e)
         {
             await Navigation.PushAsync(new ItemDetailPage());
@@ -404,5 +410,6 @@ namespace LorraLia.Hi.MobileApp.Views
         {
             await Menu.TranslateTo(0, 60);
         }
+#endif
     }
 }

@@ -1,4 +1,3 @@
-using LorraLia.Hi.MobileApp.Mvvm;
 using LorraLia.Hi.MobileApp.Services;
 using LorraLia.Hi.MobileApp.ViewModels;
 using System;
@@ -10,10 +9,13 @@ namespace LorraLia.Hi.MobileApp.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class OffersListPage : ContentPage
     {
+        // A second parameterless constructor, out of the build: OffersListPage.xaml.cs holds the one built.
+#if false
         public OffersListPage()
         {
             InitializeComponent();
         }
+#endif
 
         /// <summary>
         /// This throws KeyNotFoundException if the key is missing from the application resources.

@@ -1,5 +1,5 @@
 using LorraLia.Hi.MobileApp.Utils;
-using LorraLia.Hi.MobileApp.Utils.Enums;
+using static LorraLia.Hi.MobileApp.Utils.Enums;
 using LorraLia.Hi.MobileApp.Views.Pages;
 using LorraLia.Hi.WebService.Models;
 using NotificationTypes = LorraLia.Hi.MobileApp.Utils.Enums.NotificationTypes;
@@ -140,7 +140,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
                             IsRatedByHost = getTicketResponse.Ticket.IsRatedByHost ?? false,
                             IsAnsweredByHost = getTicketResponse.Ticket.IsAnsweredByHost ?? false,
 
-                            RateByGuest = getTicketResponse.Ticket.RateByGuest ?? 0,
+                            RateByGuest = getTicketResponse.Ticket.RateByGuest ?? false,
                             RateDescriptionByGuest = getTicketResponse.Ticket.RateDescriptionByGuest,
                             RateStampByGuest = getTicketResponse.Ticket.RateStampByGuest ?? new DateTime(),
                             Description = getTicketResponse.Ticket.Description

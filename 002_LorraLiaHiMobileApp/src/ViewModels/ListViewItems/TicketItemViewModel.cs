@@ -10,7 +10,7 @@ using LorraLia.Hi.MobileApp.Views.Popups;
 using LorraLia.Hi.MobileApp.Models.Popups;
 using LorraLia.Hi.WebService;
 using LorraLia.Hi.MobileApp.Utils;
-using LorraLia.Hi.MobileApp.Utils.Enums;
+using static LorraLia.Hi.MobileApp.Utils.Enums;
 using TicketStateEnum = LorraLia.Hi.MobileApp.Utils.Enums.TicketState;
 
 namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems

@@ -4,14 +4,9 @@ using System.Runtime.CompilerServices;
 
 using System.Windows.Input;
 using Xamarin.Forms;
-using LorraLia.Hi.MobileApp.Localization;
 using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Resources;
-using LorraLia.Hi.MobileApp.Views.PageViews;
 using LorraLia.Hi.MobileApp.Views.Popups;
-using LorraLia.Hi.Library.Models;
-using LorraLia.Hi.Library.Presentation;
 using LorraLia.Hi.WebService.Models;
 using System.Net.Http;
 using LorraLia.Hi.MobileApp.ViewModels.Popups;

@@ -4,7 +4,6 @@ using LorraLia.Hi.MobileApp.HiDataBase.Tables;
 using LorraLia.Hi.MobileApp.Interfaces;
 using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Models.Singlar;
 using LorraLia.Hi.MobileApp.ViewModels.Popups;
 using LorraLia.Hi.MobileApp.Views.Controls;
 using LorraLia.Hi.MobileApp.Views.Popups;
@@ -122,8 +121,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
         public ChatMessagesViewModel(ChatListElement chatListElement, 
             INavigation navigation, 
-            string defaultMessage,
-            EditorXF editorXF)
+            string defaultMessage = "",
+            EditorXF editorXF = null)
         {
             if (editorXF != null)
                 this.EditorXF = editorXF;

@@ -1,13 +1,9 @@
-using LorraLia.Hi.MobileApp.Controls;
 using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Models.Storage;
-using LorraLia.Hi.MobileApp.ViewModels.Pages.ModalPickers;
 using LorraLia.Hi.MobileApp.Views;
 using LorraLia.Hi.MobileApp.Views.Popups;
 using LorraLia.Hi.WebService.Models;
 using Xamarin.Essentials;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;

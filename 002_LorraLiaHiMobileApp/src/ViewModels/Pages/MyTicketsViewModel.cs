@@ -166,7 +166,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                         await Navigation.PopAsync();
                     }
                     else
-                        await App.GetMainPage().NavigateFromMenu((int)MenuEnum.Tickets);
+                        await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyTickets);
                 };
                 pnlText.Children.Add(btn2);
 
@@ -314,7 +314,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
             // The app returns to the tickets screen before the response is checked, so the scanner
             // closes on success and on failure alike.
-            await App.GetMainPage().NavigateFromMenu((int)MenuEnum.Tickets);
+            await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyTickets);
 
             if (!await App.MainRoot.CheckResponse(checkResult?.ErrorInfo))
             {

@@ -10,7 +10,7 @@ using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.Models.ListViewItems;
 using LorraLia.Hi.MobileApp.Models.Pages;
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Utils.Enums;
+using static LorraLia.Hi.MobileApp.Utils.Enums;
 using LorraLia.Hi.MobileApp.ViewModels.ListViewItems;
 using LorraLia.Hi.MobileApp.ViewModels.Popups;
 using LorraLia.Hi.MobileApp.Views.Pages;

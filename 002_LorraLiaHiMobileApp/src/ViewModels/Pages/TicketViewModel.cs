@@ -1,9 +1,7 @@
 using System;
 using System.Timers;
 using System.Windows.Input;
-using LorraLia.Hi.MobileApp.Extensions;
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Models.Services;
 using LorraLia.Hi.MobileApp.Utils;
 using LorraLia.Hi.MobileApp.ViewModels.ListViewItems;
 using LorraLia.Hi.MobileApp.Views.Popups;
@@ -11,7 +9,6 @@ using LorraLia.Hi.WebService.Models;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using static LorraLia.Hi.MobileApp.Utils.Enums;
-using MessageModel = LorraLia.Hi.WebService.Models.MessageModel;
 using ChatManager = LorraLia.Hi.MobileApp.Root.ChatManager;
 
 namespace LorraLia.Hi.MobileApp.ViewModels.Pages

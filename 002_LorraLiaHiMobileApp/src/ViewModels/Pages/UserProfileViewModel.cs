@@ -1,6 +1,4 @@
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Models.Services;
-using LorraLia.Hi.MobileApp.Resources.Fonts;
 using LorraLia.Hi.MobileApp.Utils;
 using LorraLia.Hi.MobileApp.Views.Pages;
 using LorraLia.Hi.MobileApp.Views.Popups;
@@ -298,7 +296,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             if (!await App.MainRoot.CheckResponse(response.ErrorInfo))
             {
                 // When the profile cannot be loaded, the app navigates back to the friends menu.
-                await App.GetMainPage().NavigateFromMenu((int)MenuPopupView.MenuItemEnum.Friends);
+                await App.GetMainPage().NavigateFromMenu((int)LorraLia.Hi.MobileApp.Models.ListViewItems.MenuPageType.Favorites);
                 return;
 
             }

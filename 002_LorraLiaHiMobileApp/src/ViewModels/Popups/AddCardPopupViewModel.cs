@@ -1,5 +1,5 @@
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.Resources;
+using LorraLia.Hi.MobileApp.LanguageResources;
 using LorraLia.Hi.MobileApp.Views.Popups;
 using Rg.Plugins.Popup.Services;
 using System;

@@ -1,5 +1,4 @@
 using LorraLia.Hi.MobileApp.LanguageResources;
-using LorraLia.Hi.MobileApp.Converters;
 using LorraLia.Hi.MobileApp.CustomControls;
 using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.Models.Popups;

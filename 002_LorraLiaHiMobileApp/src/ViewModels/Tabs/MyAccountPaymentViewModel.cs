@@ -1,4 +1,3 @@
-using LorraLia.Hi.MobileApp.Constants;
 using LorraLia.Hi.MobileApp.Models.Popups;
 using LorraLia.Hi.MobileApp.Root;
 using LorraLia.Hi.MobileApp.ViewModels.Popups;

@@ -1,11 +1,6 @@
-using LorraLia.Hi.MobileApp.Common;
-using LorraLia.Hi.MobileApp.Common.Models.Records;
-using LorraLia.Hi.MobileApp.Helpers;
 using LorraLia.Hi.MobileApp.Models;
 using LorraLia.Hi.MobileApp.Models.Popups;
 using LorraLia.Hi.MobileApp.Models.Tabs;
-using LorraLia.Hi.MobileApp.Pages;
-using LorraLia.Hi.MobileApp.Services.Factories;
 using LorraLia.Hi.MobileApp.ViewModels.Pages;
 using LorraLia.Hi.MobileApp.Views.Popups;
 using LorraLia.Hi.WebService.Models;
@@ -17,7 +12,6 @@ using System.Linq;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using static LorraLia.Hi.WebService.HiClientEnums;
 
 namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 {

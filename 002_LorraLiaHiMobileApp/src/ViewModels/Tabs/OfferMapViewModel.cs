@@ -11,6 +11,7 @@ using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;
+using Map = Xamarin.Forms.GoogleMaps.Map;
 
 namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 {

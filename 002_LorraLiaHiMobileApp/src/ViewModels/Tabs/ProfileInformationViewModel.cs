@@ -1,5 +1,4 @@
 using LorraLia.Hi.MobileApp.Models;
-using LorraLia.Hi.MobileApp.MonkeyModels;
 using LorraLia.Hi.MobileApp.Models.Popups;
 using LorraLia.Hi.MobileApp.ViewModels.Controls;
 using LorraLia.Hi.MobileApp.Views.Controls;

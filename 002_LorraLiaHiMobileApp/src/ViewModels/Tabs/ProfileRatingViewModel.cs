@@ -1,5 +1,4 @@
 using LorraLia.Hi.MobileApp.Models.Popups;
-using LorraLia.Hi.MobileApp.MonkeyModels;
 using LorraLia.Hi.MobileApp.ViewModels.ListViewItems;
 using LorraLia.Hi.MobileApp.Views.Popups;
 using LorraLia.Hi.WebService.Models;

@@ -1,6 +1,5 @@
 using LorraLia.Hi.MobileApp.ViewModels.Controls;
 using LorraLia.Hi.WebService.Models;
-using LorraLia.Hi.WebService.Models.Outputs;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -19,7 +19,7 @@ namespace LorraLia.Hi.MobileApp.Views.Pages
             {
                 // On iOS the page is padded by the device safe area so content clears the notch
                 // and status bar.
-                var safeArea = PageControls.SafeAreaInsets(On<PlatformConfiguration.iOS>());
+                var safeArea = PageControls.SafeAreaInsets(On<Xamarin.Forms.PlatformConfiguration.iOS>());
                 // Devices without a notch report a zero top inset, so a 20 point top is used to
                 // stay below the status bar.
                 if (safeArea.Top <= 0)

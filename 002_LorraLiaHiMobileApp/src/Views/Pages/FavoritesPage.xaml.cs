@@ -6,6 +6,7 @@ using Xamarin.Forms.PlatformConfiguration;
 using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 using Page = Xamarin.Forms.PlatformConfiguration.iOSSpecific.Page;
+using ListView = Xamarin.Forms.ListView;
 
 namespace LorraLia.Hi.MobileApp.Views.Pages
 {

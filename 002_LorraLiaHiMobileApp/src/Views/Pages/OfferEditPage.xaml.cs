@@ -1,7 +1,5 @@
 using LorraLia.Hi.MobileApp.ViewModels.Pages;
 using LorraLia.Hi.MobileApp.Views.Tabs;
-using Rg.Plugins.Popup.Contracts;
-using Rg.Plugins.Popup.Events;
 using Rg.Plugins.Popup.Services;
 using System.Collections.Generic;
 using Xamarin.Forms;
@@ -35,7 +33,7 @@ namespace LorraLia.Hi.MobileApp.Views.Pages
 
         protected override void OnAppearing()
         {
-            Menu.OnAppearing(hasLoaded: true);
+            Menu.OnAppearing(showBackButton: true);
             // Runs on every appearance, not once in the constructor.
             MapView.InitMap();
             if (Device.RuntimePlatform == Device.iOS)

@@ -9,13 +9,9 @@ using Xamarin.Forms.Xaml;
 namespace LorraLia.Hi.MobileApp.Views.Pages
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views\\Pages\\TicketPage.xaml")]
     public partial class TicketPage : ContentPage
     {
         private TicketViewModel _viewModel;
-
-        [System.CodeDom.Compiler.GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private LorraLia.Hi.MobileApp.Views.Controls.MenuButton Menu;
 
         public TicketPage(TicketItemViewModel ticket, bool asHost)
         {

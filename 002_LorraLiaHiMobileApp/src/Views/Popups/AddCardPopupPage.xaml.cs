@@ -12,6 +12,9 @@ namespace LorraLia.Hi.MobileApp.Views.Popups
     {
         #region definition
         AddCardPopupViewModel _viewModel;
+
+        // Built by InitializeComponent in AddCardPopupPage.2.xaml.cs.
+        Label NumberErrorText, FirstNameErrorText, LastNameErrorText, MonthErrorText, YearErrorText, CvvCodeErrorText;
         #endregion
 
         #region constructor

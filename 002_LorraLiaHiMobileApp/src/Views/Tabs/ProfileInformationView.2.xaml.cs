@@ -1,11 +1,9 @@
-using LorraLia.Hi.MobileApp.ViewModels.Profile;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace LorraLia.Hi.MobileApp.Views.Tabs
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ProfileInformationView : ContentView
     {
         /// <summary>

@@ -9,6 +9,9 @@ namespace LorraLia.Hi.MobileApp.Views.Tabs
     {
         private ProfileInformationViewModel _viewModel;
 
+        private CarouselView OffersAsHostCarousel;
+        private CarouselView OffersAsGuestCarousel;
+
         public ProfileInformationView()
         {
             InitializeComponent();
@@ -24,6 +27,21 @@ namespace LorraLia.Hi.MobileApp.Views.Tabs
         public void Init(string tikTokText, string instagramText, string facebookText, string localization, string state, long userId, bool isLooking)
         {
             _viewModel.Init(tikTokText, instagramText, facebookText, localization, state, userId, isLooking);
+        }
+
+        // The carousels' item template loaders (see InitializeComponent); both build the offer row of ProfileHeaderTemplate.
+        private sealed class OffersAsHostItemTemplate
+        {
+            internal object[] parentValues;
+            internal object root;
+            internal object LoadDataTemplate() => new ProfileHeaderTemplate().LoadDataTemplate();
+        }
+
+        private sealed class OffersAsGuestItemTemplate
+        {
+            internal object[] parentValues;
+            internal object root;
+            internal object LoadDataTemplate() => new ProfileHeaderTemplate().LoadDataTemplate();
         }
     }
 }

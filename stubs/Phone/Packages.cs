@@ -1,0 +1,49 @@
+// The renderer's part for the stand-ins of outside packages: popups (Rg.Plugins.Popup) and map
+// pins (Xamarin.Forms.GoogleMaps).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using GoogleMap = Xamarin.Forms.GoogleMaps.Map;
+using GooglePin = Xamarin.Forms.GoogleMaps.Pin;
+
+namespace PhoneHost
+{
+    public sealed partial class Phone
+    {
+        static IEnumerable<Page> Popups() => PopupNavigation.Instance.PopupStack;
+
+        static bool PopupBack() => PopupNavigation.SendBackButtonPressed();
+
+        void ClosePopups()
+        {
+            if (!Popups().Any()) return;
+            loop.Execute(() => PopupNavigation.Instance.PopAllAsync());
+            while (loop.HasQueued) loop.RunOne(0);
+        }
+
+        // Views whose content a renderer draws: a map lists its pins.
+        bool WalkPackageView(Element element, int depth, List<string> lines, Shot shot, bool compact)
+        {
+            if (element is GoogleMap map)
+            {
+                foreach (var pin in map.Pins.Where(p => p.IsVisible))
+                {
+                    shot.Reach((map, pin), pin.Label);
+                    lines.Add((compact ? "" : new string(' ', 2 * depth)) + $"pin {Quote(pin.Label)} at {pin.Position}" + (pin == map.SelectedPin ? " (selected)" : ""));
+                }
+                return true;
+            }
+            return false;
+        }
+
+        // A tap on what a package's view draws (a map pin); null when the target is not one.
+        static Action TapPackage(object target)
+        {
+            if (target is ValueTuple<GoogleMap, GooglePin> mapPin)
+                return () => mapPin.Item1.SendPinClicked(mapPin.Item2);
+            return null;
+        }
+    }
+}
