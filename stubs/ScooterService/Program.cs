@@ -1,4 +1,4 @@
-// Stand-in for the LorraLia scooter service host: POST {base}/ScooterService/{operation} with JSON, as 004's ScooterClient sends it.
+// Stand-in for the LorraLia scooter service host: POST {base}/ScooterService/{operation} with JSON, as 004's ScooterClient sends it, and the same operations in SOAP at {base}/ScooterService/soap (Soap.cs).
 namespace ScooterService;
 
 public static class Program
@@ -22,6 +22,12 @@ public static class Program
             var body = await new StreamReader(request.Body).ReadToEndAsync();
             var json = service.Call(op, body);
             return json == null ? Results.NotFound() : Results.Text(json, "application/json");
+        });
+        // The same operations in SOAP, for 001's generated ScooterServiceClient.
+        app.MapPost("/ScooterService/soap", async (HttpRequest request) =>
+        {
+            var (status, xml) = Soap.Call(service, request.Headers["SOAPAction"], await new StreamReader(request.Body).ReadToEndAsync());
+            return Results.Text(xml, "text/xml; charset=utf-8", statusCode: status);
         });
         app.MapGet("/ScooterService/Payment/{id:int}", (int id) => Results.Text(service.PaymentPage(id)));
         app.Start();

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 using Scooter.Repo.ScooterServices;
 using Scooter.Repo.ScooterServices.AddDeviceNote;
 using Scooter.Repo.ScooterServices.Common;
+using Scooter.Repo.ScooterServices.GetAllReservationDevices;
 using Scooter.Repo.ScooterServices.GetCardData;
 using Scooter.Repo.ScooterServices.GetDeviceInfo;
 using Scooter.Repo.ScooterServices.GetDeviceInfoByNumber;
@@ -140,6 +141,11 @@ public class Service
             if (r.Lat != null && r.Lon != null)
                 free = free.OrderBy(v => Math.Pow((double)(v.Lat - r.Lat.Value), 2) + Math.Pow((double)(v.Lon - r.Lon.Value) * Math.Cos((double)v.Lat * Math.PI / 180), 2));
             return new GetAllFreeDevicesResponse { Stamp = DateTime.Now, Discount = ByEmail(r.UserEmail)?.Discount ?? 0, Devices = free.Select(Dto).ToList() };
+        });
+        On<GetAllReservationDevicesRequest, GetAllFreeDevicesResponse>("GetAllReservationDevices", r =>
+        {
+            var u = Auth(r.IdentityToken);
+            return new GetAllFreeDevicesResponse { Stamp = DateTime.Now, Discount = u.Discount, Devices = s.Vehicles.Where(v => v.HolderId == u.Id && v.Status == "Reservation").Select(Dto).ToList() };
         });
         On<GetDeviceInfoRequest, GetDeviceInfoResponse>("GetDeviceInfo", r => new GetDeviceInfoResponse { DeviceInfo = Info(Find(r.DeviceId)) });
         On<GetDeviceInfoByNumberRequest, GetDeviceInfoByNumberResponse>("GetDeviceInfoByNumber", r => new GetDeviceInfoByNumberResponse

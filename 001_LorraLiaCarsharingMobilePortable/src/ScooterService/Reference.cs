@@ -148,12 +148,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAllFreeDevicesResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.GetAllFreeDevicesResponse data;
+        public Scooter.Repo.ScooterServices.GetAllFreeDevicesResponse data;
         
         public GetAllFreeDevicesResponse() {
         }
         
-        public GetAllFreeDevicesResponse(Scooter.Repo.Shared.Responses.GetAllFreeDevicesResponse data) {
+        public GetAllFreeDevicesResponse(Scooter.Repo.ScooterServices.GetAllFreeDevicesResponse data) {
             this.data = data;
         }
     }
@@ -165,12 +165,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAllFreeDevicesRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.GetAllFreeDevicesRequest data;
+        public Scooter.Repo.ScooterServices.GetAllFreeDevicesRequest data;
         
         public GetAllFreeDevicesRequest() {
         }
         
-        public GetAllFreeDevicesRequest(Scooter.Repo.Shared.Requests.GetAllFreeDevicesRequest data) {
+        public GetAllFreeDevicesRequest(Scooter.Repo.ScooterServices.GetAllFreeDevicesRequest data) {
             this.data = data;
         }
     }
@@ -182,12 +182,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="ReservationResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.ReservationResponse data;
+        public Scooter.Repo.ScooterServices.Reservation.ReservationResponse data;
         
         public ReservationResponse() {
         }
         
-        public ReservationResponse(Scooter.Repo.Shared.Responses.ReservationResponse data) {
+        public ReservationResponse(Scooter.Repo.ScooterServices.Reservation.ReservationResponse data) {
             this.data = data;
         }
     }
@@ -199,12 +199,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="ReservationRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.ReservationRequest data;
+        public Scooter.Repo.ScooterServices.Reservation.ReservationRequest data;
         
         public ReservationRequest() {
         }
         
-        public ReservationRequest(Scooter.Repo.Shared.Requests.ReservationRequest data) {
+        public ReservationRequest(Scooter.Repo.ScooterServices.Reservation.ReservationRequest data) {
             this.data = data;
         }
     }
@@ -216,12 +216,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="UnReservationResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.ErrorInfo data;
+        public Scooter.Repo.ScooterServices.Common.ErrorInfo data;
         
         public UnReservationResponse() {
         }
         
-        public UnReservationResponse(Scooter.Repo.Shared.ErrorInfo data) {
+        public UnReservationResponse(Scooter.Repo.ScooterServices.Common.ErrorInfo data) {
             this.data = data;
         }
     }
@@ -233,12 +233,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="UnReservationRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.UnReservationRequest data;
+        public Scooter.Repo.ScooterServices.UnReservation.UnReservationRequest data;
         
         public UnReservationRequest() {
         }
         
-        public UnReservationRequest(Scooter.Repo.Shared.Requests.UnReservationRequest data) {
+        public UnReservationRequest(Scooter.Repo.ScooterServices.UnReservation.UnReservationRequest data) {
             this.data = data;
         }
     }
@@ -250,12 +250,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAllReservationDevicesResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.GetAllFreeDevicesResponse data;
+        public Scooter.Repo.ScooterServices.GetAllFreeDevicesResponse data;
         
         public GetAllReservationDevicesResponse() {
         }
         
-        public GetAllReservationDevicesResponse(Scooter.Repo.Shared.Responses.GetAllFreeDevicesResponse data) {
+        public GetAllReservationDevicesResponse(Scooter.Repo.ScooterServices.GetAllFreeDevicesResponse data) {
             this.data = data;
         }
     }
@@ -267,12 +267,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="GetAllReservationDevicesRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.GetAllReservationDevicesRequest data;
+        public Scooter.Repo.ScooterServices.GetAllReservationDevices.GetAllReservationDevicesRequest data;
         
         public GetAllReservationDevicesRequest() {
         }
         
-        public GetAllReservationDevicesRequest(Scooter.Repo.Shared.Requests.GetAllReservationDevicesRequest data) {
+        public GetAllReservationDevicesRequest(Scooter.Repo.ScooterServices.GetAllReservationDevices.GetAllReservationDevicesRequest data) {
             this.data = data;
         }
     }
@@ -284,12 +284,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="TestLoginResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.ErrorInfo data;
+        public Scooter.Repo.ScooterServices.Common.ErrorInfo data;
         
         public TestLoginResponse() {
         }
         
-        public TestLoginResponse(Scooter.Repo.Shared.ErrorInfo data) {
+        public TestLoginResponse(Scooter.Repo.ScooterServices.Common.ErrorInfo data) {
             this.data = data;
         }
     }
@@ -318,12 +318,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="MyAccount", Namespace="CarSharing/MyAccount", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.MyAccount data;
+        public Scooter.Repo.ScooterServices.Common.MyAccount data;
         
         public MyAccount() {
         }
         
-        public MyAccount(Scooter.Repo.Shared.Responses.MyAccount data) {
+        public MyAccount(Scooter.Repo.ScooterServices.Common.MyAccount data) {
             this.data = data;
         }
     }
@@ -335,12 +335,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="StartUsingResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.StartUsingResponse data;
+        public Scooter.Repo.ScooterServices.StartUsing.StartUsingResponse data;
         
         public StartUsingResponse() {
         }
         
-        public StartUsingResponse(Scooter.Repo.Shared.Responses.StartUsingResponse data) {
+        public StartUsingResponse(Scooter.Repo.ScooterServices.StartUsing.StartUsingResponse data) {
             this.data = data;
         }
     }
@@ -352,12 +352,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="StartUsingRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.StartUsingRequest data;
+        public Scooter.Repo.ScooterServices.StartUsing.StartUsingRequest data;
         
         public StartUsingRequest() {
         }
         
-        public StartUsingRequest(Scooter.Repo.Shared.Requests.StartUsingRequest data) {
+        public StartUsingRequest(Scooter.Repo.ScooterServices.StartUsing.StartUsingRequest data) {
             this.data = data;
         }
     }
@@ -369,12 +369,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="StopUsingResponse", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.StopUsingResponse data;
+        public Scooter.Repo.ScooterServices.StopUsing.StopUsingResponse data;
         
         public StopUsingResponse() {
         }
         
-        public StopUsingResponse(Scooter.Repo.Shared.Responses.StopUsingResponse data) {
+        public StopUsingResponse(Scooter.Repo.ScooterServices.StopUsing.StopUsingResponse data) {
             this.data = data;
         }
     }
@@ -386,12 +386,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="StopUsingRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.StopUsingRequest data;
+        public Scooter.Repo.ScooterServices.StopUsing.StopUsingRequest data;
         
         public StopUsingRequest() {
         }
         
-        public StopUsingRequest(Scooter.Repo.Shared.Requests.StopUsingRequest data) {
+        public StopUsingRequest(Scooter.Repo.ScooterServices.StopUsing.StopUsingRequest data) {
             this.data = data;
         }
     }
@@ -403,12 +403,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="ParkingResponseData", Namespace="CarSharing/Responses", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Responses.ParkingResponse data;
+        public Scooter.Repo.ScooterServices.Parking.ParkingResponse data;
         
         public ParkingResponse() {
         }
         
-        public ParkingResponse(Scooter.Repo.Shared.Responses.ParkingResponse data) {
+        public ParkingResponse(Scooter.Repo.ScooterServices.Parking.ParkingResponse data) {
             this.data = data;
         }
     }
@@ -420,12 +420,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Name="ParkingRequest", Namespace="CarSharing/Requests", Order=0)]
         [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
-        public Scooter.Repo.Shared.Requests.ParkingRequest data;
+        public Scooter.Repo.ScooterServices.Parking.ParkingRequest data;
         
         public ParkingRequest() {
         }
         
-        public ParkingRequest(Scooter.Repo.Shared.Requests.ParkingRequest data) {
+        public ParkingRequest(Scooter.Repo.ScooterServices.Parking.ParkingRequest data) {
             this.data = data;
         }
     }

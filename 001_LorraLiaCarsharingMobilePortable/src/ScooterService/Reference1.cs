@@ -11,70 +11,70 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
     public interface IScooterService {
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/GetAllFreeDevicesNaviparking", ReplyAction="CarSharing/GetAllFreeDevicesResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/GetAllFreeDevicesNaviparking", ReplyAction="CarSharing/GetAllFreeDevicesResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginGetAllFreeDevicesNaviparking(LorraLia.Carsharing.Mobile.Portable.ScooterService.GetAllFreeDevicesRequest parameters, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.GetAllFreeDevicesResponse EndGetAllFreeDevicesNaviparking(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/GetAllFreeDevices", ReplyAction="CarSharing/GetAllFreeDevicesResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/GetAllFreeDevices", ReplyAction="CarSharing/GetAllFreeDevicesResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginGetAllFreeDevices(LorraLia.Carsharing.Mobile.Portable.ScooterService.GetAllFreeDevicesRequest parameters, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.GetAllFreeDevicesResponse EndGetAllFreeDevices(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/Reservation", ReplyAction="CarSharing/ReservationResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/Reservation", ReplyAction="CarSharing/ReservationResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginReservation(LorraLia.Carsharing.Mobile.Portable.ScooterService.ReservationRequest parameters, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.ReservationResponse EndReservation(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/UnReservation", ReplyAction="CarSharing/UnReservationResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/UnReservation", ReplyAction="CarSharing/UnReservationResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginUnReservation(LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationRequest parameters, System.AsyncCallback callback, object asyncState);
         
-        LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo EndUnReservation(System.IAsyncResult result);
+        LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationResponse EndUnReservation(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/GetAllReservationDevices", ReplyAction="CarSharing/GetAllReservationDevicesResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/GetAllReservationDevices", ReplyAction="CarSharing/GetAllReservationDevicesResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginGetAllReservationDevices(LorraLia.Carsharing.Mobile.Portable.ScooterService.GetAllReservationDevicesRequest parameters, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.GetAllReservationDevicesResponse EndGetAllReservationDevices(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/TestLogin", ReplyAction="CarSharing/TestLoginResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/TestLogin", ReplyAction="CarSharing/TestLoginResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginTestLogin(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken parameters, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo EndTestLogin(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/GetMyAccount", ReplyAction="CarSharing/MyAccount")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/GetMyAccount", ReplyAction="CarSharing/MyAccount")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.IAsyncResult BeginGetMyAccount(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken request, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginGetMyAccount(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage request, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.MyAccount EndGetMyAccount(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/StartUsing", ReplyAction="CarSharing/StartUsingResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/StartUsing", ReplyAction="CarSharing/StartUsingResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginStartUsing(LorraLia.Carsharing.Mobile.Portable.ScooterService.StartUsingRequest request, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.StartUsingResponse EndStartUsing(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/StopUsing", ReplyAction="CarSharing/StopUsingResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/StopUsing", ReplyAction="CarSharing/StopUsingResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginStopUsing(LorraLia.Carsharing.Mobile.Portable.ScooterService.StopUsingRequest request, System.AsyncCallback callback, object asyncState);
         
         LorraLia.Carsharing.Mobile.Portable.ScooterService.StopUsingResponse EndStopUsing(System.IAsyncResult result);
         
         // CODEGEN: Zamawianie kontraktu jest niemożliwe, ponieważ właściwość wiadomości Przedstawiciel jest ustawiona na wartość inną niż „nieopakowany”.
-        [OperationContractAttribute(Action="CarSharing/Parking", ReplyAction="CarSharing/ParkingResponse")]
+        [OperationContractAttribute(AsyncPattern=true, Action="CarSharing/Parking", ReplyAction="CarSharing/ParkingResponse")]
         [XmlSerializerFormatAttribute(SupportFaults=true)]
         System.IAsyncResult BeginParking(LorraLia.Carsharing.Mobile.Portable.ScooterService.ParkingRequest request, System.AsyncCallback callback, object asyncState);
         
@@ -367,7 +367,7 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService.EndUnReservation(System.IAsyncResult result) {
+        LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationResponse LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService.EndUnReservation(System.IAsyncResult result) {
             return base.Channel.EndUnReservation(result);
         }
         
@@ -377,7 +377,7 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         }
         
         private object[] OnEndUnReservation(System.IAsyncResult result) {
-            LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo retVal = ((LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService)(this)).EndUnReservation(result);
+            LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationResponse retVal = ((LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService)(this)).EndUnReservation(result);
             return new object[] {
                     retVal};
         }
@@ -500,7 +500,7 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        System.IAsyncResult LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService.BeginGetMyAccount(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken request, System.AsyncCallback callback, object asyncState) {
+        System.IAsyncResult LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService.BeginGetMyAccount(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage request, System.AsyncCallback callback, object asyncState) {
             return base.Channel.BeginGetMyAccount(request, callback, asyncState);
         }
         
@@ -510,7 +510,7 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
         }
         
         private System.IAsyncResult OnBeginGetMyAccount(object[] inValues, System.AsyncCallback callback, object asyncState) {
-            LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken request = ((LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken)(inValues[0]));
+            LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage request = ((LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage)(inValues[0]));
             return ((LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService)(this)).BeginGetMyAccount(request, callback, asyncState);
         }
         
@@ -527,11 +527,11 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
             }
         }
         
-        public void GetMyAccountAsync(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken request) {
+        public void GetMyAccountAsync(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage request) {
             this.GetMyAccountAsync(request, null);
         }
         
-        public void GetMyAccountAsync(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken request, object userState) {
+        public void GetMyAccountAsync(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage request, object userState) {
             if ((this.onBeginGetMyAccountDelegate == null)) {
                 this.onBeginGetMyAccountDelegate = new System.ServiceModel.ClientBase<LorraLia.Carsharing.Mobile.Portable.ScooterService.IScooterService>.BeginOperationDelegate(this.OnBeginGetMyAccount);
             }
@@ -813,9 +813,9 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
                 return _result;
             }
             
-            public LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo EndUnReservation(System.IAsyncResult result) {
+            public LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationResponse EndUnReservation(System.IAsyncResult result) {
                 object[] _args = new object[0];
-                LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo _result = ((LorraLia.Carsharing.Mobile.Portable.ScooterService.ErrorInfo)(base.EndInvoke("UnReservation", _args, result)));
+                LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationResponse _result = ((LorraLia.Carsharing.Mobile.Portable.ScooterService.UnReservationResponse)(base.EndInvoke("UnReservation", _args, result)));
                 return _result;
             }
             
@@ -845,7 +845,7 @@ namespace LorraLia.Carsharing.Mobile.Portable.ScooterService {
                 return _result;
             }
             
-            public System.IAsyncResult BeginGetMyAccount(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityToken request, System.AsyncCallback callback, object asyncState) {
+            public System.IAsyncResult BeginGetMyAccount(LorraLia.Carsharing.Mobile.Portable.ScooterService.IdentityTokenMessage request, System.AsyncCallback callback, object asyncState) {
                 object[] _args = new object[1];
                 _args[0] = request;
                 System.IAsyncResult _result = base.BeginInvoke("GetMyAccount", _args, callback, asyncState);
