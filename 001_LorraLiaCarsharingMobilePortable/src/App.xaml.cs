@@ -1,7 +1,6 @@
 using System;
 
 
-using System.ServiceModel;
 
 
 
@@ -31,7 +30,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
         public App()
         {
             InitializeComponent();
-            Consts.SetUrl("https://bikes-service.example/ScooterService/", "YOUR_API_KEY");
+            Consts.SetUrl(Environment.GetEnvironmentVariable("SCOOTER_SERVICE_URL") ?? "https://bikes-service.example/ScooterService/", "YOUR_API_KEY");
             Configuration= new Configuration();
 
             MainPage = new NavigationPage(new MainPage());

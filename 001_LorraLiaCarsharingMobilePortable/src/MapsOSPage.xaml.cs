@@ -29,7 +29,6 @@ using Mapsui;
 using Mapsui.Styles;
 using Mapsui.Providers;
 using Position = Scooter.Repo.ScooterServices.Common.PositionDto;
-using Bitmap = Mapsui.Styles.Bitmap;
 using Scooter.Repo.Shared.Tools;
 using Scooter.Repo.Shared.CommonFunction;
 using Point = Xamarin.Forms.Point;
@@ -799,7 +798,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             }
         }
 
-        private void CenterMap(object sender, ToggledEventArgs e)
+        private void CenterMap(object sender, EventArgs e)
         {
             CreateActualLocalisation();
             // The marker is refreshed without waiting, and the map centres on the stored position.

@@ -9,11 +9,9 @@ using Xamarin.Forms.Xaml;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using LorraLia.Carsharing.Mobile.Portable.Models;
-using LorraLia.Carsharing.Mobile.Portable.ServiceReference;
 
 namespace LorraLia.Carsharing.Mobile.Portable
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class VehicleDetails : ContentPage
     {
         /// <summary>
@@ -68,6 +66,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
         private Grid SlideMenu;
         private ActivityIndicator LoadingScreen;
 
+#if OLD_SERVICE_LAYER // the older app's constructor (App.CarSharingService, Vehicle, ServiceResource): not built; the layout below is
         public VehicleDetails(Vehicle vehicle)
         {
             InitializeComponent();
@@ -167,6 +166,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             LoadingScreen.IsVisible = false;
 
         }
+#endif
 
         /// <summary>
         /// Builds the whole page in code and assigns every field. The constructor reads those
@@ -583,6 +583,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             return button;
         }
 
+#if OLD_SERVICE_LAYER // the handlers of the older app, written against its service layer: not built
         private void OnSlideMenu(object sender, EventArgs eventArgs)
         {
             // IsEnabled doubles as the open/closed state, and IsVisible is always kept equal to
@@ -791,6 +792,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             });
 
         }
+#endif
 
     }
 }

@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace LorraLia.Carsharing.Mobile.Portable
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class VehicleDetails : ContentPage
 	{
         

@@ -60,8 +60,12 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			byte[] imageBytes = Convert.FromBase64String(base64picture);
 			return ImageSource.FromStream(() => new System.IO.MemoryStream(imageBytes));
 		}
-		private async void SetResources()
+		private void SetResources()
 		{
+			// Loads the page through the current service API (the .3 refresh); the old body below
+			// is written against device-info calls and fields 004 no longer has.
+			Refresh_OnClicked(null, null);
+#if OLD_SERVICE_API
 			// A device id other than -1 takes precedence, so the side number is cleared and the
 			// lookup goes by id.
 			if (_deviceId != -1)
@@ -213,6 +217,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 				SetLoading(false);
 				await DisplayAlert(AppResources.Common_Error, ex.Message, AppResources.Common_Ok);
 			}
+#endif
 		}
 		/// <summary>
 		/// Rebuilds the rental history list from the server, putting a divider line after each

@@ -1,7 +1,9 @@
 // Stand-in for Mapsui's Mapsui.Geometries.Point (the package is not served): a plain x/y pair.
+using System;
+
 namespace Mapsui.Geometries
 {
-    public class Point
+    public class Point : Geometry
     {
         public Point() { }
 
@@ -13,5 +15,11 @@ namespace Mapsui.Geometries
 
         public double X { get; set; }
         public double Y { get; set; }
+
+        /// <summary>The straight distance to another point, in the points' units.</summary>
+        public double Distance(Point point)
+        {
+            return Math.Sqrt(Math.Pow(X - point.X, 2) + Math.Pow(Y - point.Y, 2));
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace PhoneHost
 {
     public sealed partial class Phone
     {
-        public const string Help = "commands: show | type NAME TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | wait MS | quit";
+        public const string Help = "commands: show | type NAME[ #N] TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | wait MS | quit";
 
         /// <summary>Runs one command, pumps until the app is idle and returns the new screen, or an error line for a bad command.</summary>
         public string Run(string command)
@@ -101,8 +101,8 @@ namespace PhoneHost
             }
         }
 
-        // The target on screen with this name, else this text, else this text in any case; with no
-        // key, the first target of the kind. "KEY #N" takes the N-th of several alike, in screen order.
+        // The target on screen with this name, else this text, else this text in any case, else of
+        // this type (e.g. Entry); with no key, the first target of the kind. "KEY #N" takes the N-th of several alike, in screen order.
         object Find(string key, Func<object, bool> kind)
         {
             var targets = Take().Targets.Where(t => kind == null || kind(t.Target)).ToList();
@@ -113,11 +113,12 @@ namespace PhoneHost
                 key = key.Substring(0, mark);
             else
                 nth = 1;
-            var found = new Func<(object Target, string Key, bool IsName), bool>[]
+            var found = new Func<(object Target, string Key, int Rank), bool>[]
             {
-                t => t.IsName && t.Key == key,
-                t => t.Key == key,
-                t => string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase),
+                t => t.Rank == 0 && t.Key == key,
+                t => t.Rank == 1 && t.Key == key,
+                t => t.Rank < 2 && string.Equals(t.Key, key, StringComparison.OrdinalIgnoreCase),
+                t => t.Rank == 2 && t.Key == key,
             }.Select(match => targets.Where(match).Select(t => t.Target).Distinct().ElementAtOrDefault(nth - 1)).FirstOrDefault(t => t != null);
             return found ?? throw new CommandException($"nothing on the screen is called \"{key}\"" + (nth > 1 ? $" {nth} times" : ""));
         }
@@ -129,6 +130,12 @@ namespace PhoneHost
             {
                 var key = end < 0 ? rest : rest.Substring(0, end);
                 var text = end < 0 ? "" : rest.Substring(end + 1);
+                var nth = text.Split(' ')[0];
+                if (nth.Length > 1 && nth[0] == '#' && int.TryParse(nth.Substring(1), out _))
+                {
+                    key += " " + nth;
+                    text = text.Substring(nth.Length).TrimStart(' ');
+                }
                 object target = null;
                 try { target = Find(key, t => t is InputView); } catch (CommandException) when (end >= 0) { }
                 if (target is InputView input)

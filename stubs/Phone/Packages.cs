@@ -1,8 +1,12 @@
-// The renderer's part for the stand-ins of outside packages: popups (Rg.Plugins.Popup) and map
-// pins (Xamarin.Forms.GoogleMaps).
+// The renderer's part for the stand-ins of outside packages: popups (Rg.Plugins.Popup), map pins
+// (Xamarin.Forms.GoogleMaps) and map features (Mapsui.UI.Forms).
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Mapsui.Layers;
+using Mapsui.Projection;
+using Mapsui.Providers;
+using Mapsui.UI.Forms;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using GoogleMap = Xamarin.Forms.GoogleMaps.Map;
@@ -35,14 +39,29 @@ namespace PhoneHost
                 }
                 return true;
             }
+            if (element is MapView mapView)
+            {
+                foreach (var layer in mapView.Map.Layers.OfType<Layer>().Where(l => l.DataSource != null))
+                    foreach (var feature in layer.DataSource.Features)
+                    {
+                        var label = feature["Label"]?.ToString();
+                        shot.Reach((mapView.Map, feature), label);
+                        var at = feature.Geometry is Mapsui.Geometries.Point point ? SphericalMercator.ToLonLat(point.X, point.Y) : null;
+                        lines.Add((compact ? "" : new string(' ', 2 * depth)) + $"{layer.Name}: {Quote(label)}"
+                            + (at != null ? FormattableString.Invariant($" at {at.Y:0.######}, {at.X:0.######}") : $" ({feature.Geometry?.GetType().Name.ToLowerInvariant()})"));
+                    }
+                return true;
+            }
             return false;
         }
 
-        // A tap on what a package's view draws (a map pin); null when the target is not one.
+        // A tap on what a package's view draws (a map pin or feature); null when the target is not one.
         static Action TapPackage(object target)
         {
             if (target is ValueTuple<GoogleMap, GooglePin> mapPin)
                 return () => mapPin.Item1.SendPinClicked(mapPin.Item2);
+            if (target is ValueTuple<Mapsui.Map, IFeature> mapFeature)
+                return () => mapFeature.Item1.SendInfo(mapFeature.Item2);
             return null;
         }
     }

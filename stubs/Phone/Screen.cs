@@ -1,6 +1,5 @@
 // Stand-in for the phone's display: the current page, its top popup, an open dialog and what
 // the device shows, written as text, one element a line, indented by depth.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -20,11 +19,12 @@ namespace PhoneHost
         sealed class Shot
         {
             public readonly List<string> Lines = new List<string>();
-            public readonly List<(object Target, string Key, bool IsName)> Targets = new List<(object, string, bool)>();
+            // Rank 0: a name (StyleId, AutomationId); 1: a text the user sees; 2: the element's type.
+            public readonly List<(object Target, string Key, int Rank)> Targets = new List<(object, string, int)>();
 
-            public void Reach(object target, string key, bool isName = false)
+            public void Reach(object target, string key, int rank = 1)
             {
-                if (!string.IsNullOrWhiteSpace(key)) Targets.Add((target, key.Trim(), isName));
+                if (!string.IsNullOrWhiteSpace(key)) Targets.Add((target, key.Trim(), rank));
             }
         }
 
@@ -78,7 +78,7 @@ namespace PhoneHost
                 else if (p is NavigationPage navigation)
                 {
                     var stack = navigation.Navigation.NavigationStack;
-                    if (stack.Count > 1) shot.Lines.Add($"back: {stack[stack.Count - 2].Title}");
+                    if (stack.Count > 1) shot.Lines.Add("back: " + (stack[stack.Count - 2].Title ?? $"({stack[stack.Count - 2].GetType().Name})"));
                     p = navigation.CurrentPage;
                 }
                 else if (p is TabbedPage || p is CarouselPage)
@@ -116,8 +116,9 @@ namespace PhoneHost
             if (!(element is Page))
             {
                 var name = element.StyleId ?? element.AutomationId;
-                shot.Reach(element, element.StyleId, true);
-                shot.Reach(element, element.AutomationId, true);
+                shot.Reach(element, element.StyleId, 0);
+                shot.Reach(element, element.AutomationId, 0);
+                shot.Reach(element, element.GetType().Name, 2);
                 var text = Describe(element, shot);
                 if (compact && element is Label && text != null) text = text.Substring(1, text.Length - 2);
                 if (text == null && name != null && !compact) text = element.GetType().Name;
@@ -225,7 +226,7 @@ namespace PhoneHost
                     return string.IsNullOrEmpty(text) ? null : Quote(text);
                 case Entry entry:
                     shot.Reach(entry, entry.Placeholder);
-                    return $"Entry {Quote(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}{Hint(entry.Placeholder)}";
+                    return $"{entry.GetType().Name} {Quote(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}{Hint(entry.Placeholder)}";
                 case InputView input:
                     shot.Reach(input, input.Placeholder);
                     return $"{input.GetType().Name} {Quote(input.Text)}{Hint(input.Placeholder)}";
@@ -233,6 +234,7 @@ namespace PhoneHost
                     shot.Reach(button, button.Text);
                     return $"[{button.Text}]" + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton imageButton:
+                    if (imageButton.Source is FileImageSource buttonFile) shot.Reach(imageButton, buttonFile.File);
                     return $"[image {Source(imageButton.Source)}]" + (imageButton.IsEnabled ? "" : " (disabled)");
                 case Switch toggle:
                     return "Switch " + (toggle.IsToggled ? "on" : "off");
@@ -246,6 +248,7 @@ namespace PhoneHost
                 case TimePicker time:
                     return $"TimePicker {time.Time:hh\\:mm}";
                 case Image image:
+                    if (image.Source is FileImageSource file) shot.Reach(image, file.File);
                     return image.Source == null ? null : "Image " + Source(image.Source);
                 case ActivityIndicator busy:
                     return busy.IsRunning ? "(busy)" : null;

@@ -254,6 +254,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.Resources {
             }
         }
         
+        internal static string CreateAccount_Area {
+            get {
+                return ResourceManager.GetString("CreateAccount_Area", resourceCulture);
+            }
+        }
+        
         internal static string CreateAccount_Email {
             get {
                 return ResourceManager.GetString("CreateAccount_Email", resourceCulture);
@@ -419,6 +425,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.Resources {
         internal static string MapsOSPage_Discount {
             get {
                 return ResourceManager.GetString("MapsOSPage_Discount", resourceCulture);
+            }
+        }
+        
+        internal static string MapsOSPage_DistanceUnit {
+            get {
+                return ResourceManager.GetString("MapsOSPage_DistanceUnit", resourceCulture);
             }
         }
         
@@ -839,6 +851,12 @@ namespace LorraLia.Carsharing.Mobile.Portable.Resources {
         internal static string VehicleDetails_Launched {
             get {
                 return ResourceManager.GetString("VehicleDetails_Launched", resourceCulture);
+            }
+        }
+        
+        internal static string VehicleDetails_Message {
+            get {
+                return ResourceManager.GetString("VehicleDetails_Message", resourceCulture);
             }
         }
         
