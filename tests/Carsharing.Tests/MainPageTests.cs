@@ -1,7 +1,3 @@
-using System;
-using System.IO;
-using LorraLia.Carsharing.Mobile.Portable;
-using PhoneHost;
 using Xunit;
 
 // Xamarin.Forms keeps its platform in statics: one phone at a time.
@@ -14,8 +10,8 @@ namespace Carsharing.Tests
         [Fact]
         public void TheStartShowsTheMainPageInPolish()
         {
-            CarsharingPhone.Program.RegisterPlatformServices(Path.Combine(Path.GetTempPath(), "Carsharing.Tests", Guid.NewGuid().ToString("N")));
-            using var phone = Phone.Start(() => new App());
+            using var session = new ScooterSession();
+            var phone = session.Phone;
 
             var screen = phone.Screen();
             Assert.StartsWith("== (MainPage) ==", screen);

@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Linq;
+using LorraLia.Carsharing.Mobile.Portable;
+using Microsoft.AspNetCore.Builder;
+using PhoneHost;
+using Xunit;
+
+namespace Carsharing.Tests
+{
+    /// <summary>The scooter stand-in started in-process on a free port, and 001 started on the phone stand-in through its Phone program's registration.</summary>
+    public sealed class ScooterSession : IDisposable
+    {
+        public readonly WebApplication Service = ScooterService.Program.Start("http://127.0.0.1:0");
+        public readonly string DataFolder = Directory.CreateTempSubdirectory("carsharing-phone-").FullName;
+        public Phone Phone;
+
+        public ScooterSession()
+        {
+            Environment.SetEnvironmentVariable("SCOOTER_SERVICE_URL", Service.Urls.First() + "/ScooterService/");
+            Start();
+        }
+
+        /// <summary>Starts the app (again, after Stop), keeping the data folder.</summary>
+        public void Start()
+        {
+            CarsharingPhone.Program.RegisterPlatformServices(DataFolder);
+            Phone = Phone.Start(() => new App());
+        }
+
+        public void Stop() => Phone.Dispose();
+
+        public string Run(string command) => Phone.Run(command);
+
+        /// <summary>Runs the command, then waits until the screen shows the text.</summary>
+        public string RunUntil(string command, string text)
+        {
+            Run(command);
+            Assert.True(Phone.WaitUntil(() => Phone.Screen().Contains(text)), Phone.Screen());
+            return Phone.Screen();
+        }
+
+        public void Dispose()
+        {
+            Phone.Dispose();
+            Service.StopAsync().GetAwaiter().GetResult();
+            ((IDisposable)Service).Dispose();
+        }
+    }
+}
