@@ -34,6 +34,7 @@ namespace LorraLia.Carsharing.Mobile.Portable {
                 if (locator != null && App.MyAccount == null)
                 {
                     PermissionLoginToStore savedLogin = PermissionHelper.GetLogin();
+                    if (savedLogin == null) return;
                     IdentityToken identityToken = new IdentityToken
                     {
                         Email = Helper.Strip(savedLogin?.Login),
@@ -43,7 +44,7 @@ namespace LorraLia.Carsharing.Mobile.Portable {
 
                     ScooterClient _client = new ScooterClient();
                     var testLogin = await _client.TestLogin(identityToken);
-                    if (testLogin.IsError == false)
+                    if (testLogin?.IsError == false)
                     {
                         App.IdentityToken = identityToken;
                         App.MyAccount = await _client.GetMyAccount(App.IdentityToken);

@@ -1,0 +1,75 @@
+using System;
+using System.Globalization;
+using LorraLia.Carsharing.Mobile.Portable;
+using Xunit;
+
+namespace Carsharing.Tests
+{
+    public class AccountTests : IDisposable
+    {
+        const string Email = "jan.kowalski@example.com";
+        readonly CultureInfo culture = CultureInfo.CurrentCulture;
+
+        // The sign-in lives in App's statics: each test (and each restart) begins signed out, as a new process would.
+        public AccountTests() => SignOutStatics();
+
+        public void Dispose()
+        {
+            SignOutStatics();
+            CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = culture;
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = null;
+        }
+
+        static void SignOutStatics()
+        {
+            App.MyAccount = null;
+            App.IdentityToken = null;
+        }
+
+        static void Restart(ScooterSession session)
+        {
+            session.Stop();
+            SignOutStatics();
+            session.Start();
+        }
+
+        // Fills in PermisionsPage (on screen) and taps ZALOGUJ SIĘ.
+        static string SignIn(ScooterSession session, string password = "Scooter1", bool remember = false)
+        {
+            session.Run("type LoginInput " + Email);
+            session.Run("type PasswordInput " + password);
+            if (remember) session.Run("check RememberPasswordCheck");
+            return session.Run("tap ButtonLogin");
+        }
+
+        [Fact]
+        public void TheStoredLoginSignsInWhenTheMainPageAppears()
+        {
+            using var session = new ScooterSession();
+            // Nothing stored: the app stays signed out, with no alert.
+            var screen = session.Run("tap Hamburger.png");
+            Assert.Contains("ButtonLogin: \"ZALOGUJ SIĘ\"", screen);
+            Assert.DoesNotContain("alert", screen);
+
+            session.Run("tap ZALOGUJ SIĘ");
+            SignIn(session, remember: true);
+            Restart(session);
+            session.RunUntil("tap Hamburger.png", $"UserLogin: \"{Email}\"");
+        }
+
+        [Fact]
+        public void SignInOpensTheTargetPageAndShowsErrors()
+        {
+            using var session = new ScooterSession();
+            session.Run("tap MOJE KONTO");
+            Assert.Contains("Podaj e-mail i hasło.", session.Run("tap ButtonLogin"));
+            session.Run("answer Ok");
+            Assert.Contains("Wrong e-mail or password", SignIn(session, "wrong"));
+            session.Run("answer Ok");
+
+            var screen = SignIn(session);
+            Assert.StartsWith("== (MyAccountPage) ==\nback: (MainPage)", screen);
+            Assert.Contains("FirstNameInput: DarkEntry \"Jan\"", screen);
+        }
+    }
+}
