@@ -71,5 +71,31 @@ namespace Carsharing.Tests
             Assert.StartsWith("== (MyAccountPage) ==\nback: (MainPage)", screen);
             Assert.Contains("FirstNameInput: DarkEntry \"Jan\"", screen);
         }
+
+        [Fact]
+        public void RecoverPasswordSendsTheInstructions()
+        {
+            using var session = new ScooterSession();
+            session.Run("tap MOJE KONTO");
+            session.Run("type LoginInput " + Email);
+            Assert.Contains("Password reset instructions sent to " + Email, session.Run("tap LabelRecoverPassword"));
+        }
+
+        [Fact]
+        public void SignOutForgetsTheStoredLogin()
+        {
+            using var session = new ScooterSession();
+            session.Run("tap MOJE KONTO");
+            SignIn(session, remember: true);
+            session.Run("back");
+            session.Run("tap Hamburger.png");
+            Assert.StartsWith("== (PermisionsPage) ==", session.Run("tap WYLOGUJ"));
+            session.Run("back");
+            Assert.Contains("ButtonLogin: \"ZALOGUJ SIĘ\"", session.Run("tap Hamburger.png"));
+
+            Restart(session);
+            session.Phone.Pump(500);
+            Assert.Contains("ButtonLogin: \"ZALOGUJ SIĘ\"", session.Run("tap Hamburger.png"));
+        }
     }
 }

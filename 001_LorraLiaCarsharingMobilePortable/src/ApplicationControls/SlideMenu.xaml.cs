@@ -81,6 +81,7 @@ namespace LorraLia.Carsharing.Mobile.Portable.ApplicationControls
             // the menu already shows the signed-out state if the user returns.
             App.MyAccount = null;
             App.IdentityToken = null;
+            Tools.PermissionHelper.CleanSavedLogin();
             this.SetLogin();
 
             await this.Navigation.PushAsync(new PermisionsPage("MainPage"));
