@@ -34,9 +34,9 @@ namespace Carsharing.Tests
         }
 
         // Fills in PermisionsPage (on screen) and taps ZALOGUJ SIĘ.
-        static string SignIn(ScooterSession session, string password = "Scooter1", bool remember = false)
+        static string SignIn(ScooterSession session, string password = "Scooter1", bool remember = false, string email = Email)
         {
-            session.Run("type LoginInput " + Email);
+            session.Run("type LoginInput " + email);
             session.Run("type PasswordInput " + password);
             if (remember) session.Run("check RememberPasswordCheck");
             return session.Run("tap ButtonLogin");
@@ -96,6 +96,24 @@ namespace Carsharing.Tests
             Restart(session);
             session.Phone.Pump(500);
             Assert.Contains("ButtonLogin: \"ZALOGUJ SIĘ\"", session.Run("tap Hamburger.png"));
+        }
+
+        [Fact]
+        public void ANewAccountCanSignIn()
+        {
+            using var session = new ScooterSession();
+            session.Run("tap MOJE KONTO");
+            session.Run("tap LabelCreateAccount");
+            foreach (var command in new[] { "type EmailInput ala@example.com", "type PasswordInput Rower123", "type RepeatPasswordInput Rower123",
+                "pick AreaPicker Gdańsk Śródmieście", "check AcceptRegulationCheck" })
+                session.Run(command);
+            Assert.Contains("Zgody oznaczone * są wymagane.\n[Ok]", session.Run("tap ButtonRegister"));
+            session.Run("answer Ok");
+            session.Run("check AcceptPrivateCheck");
+            Assert.Contains("Konto zostało utworzone.", session.Run("tap ButtonRegister"));
+
+            Assert.StartsWith("== (PermisionsPage) ==", session.Run("answer Ok"));
+            Assert.StartsWith("== (MyAccountPage) ==", SignIn(session, "Rower123", email: "ala@example.com"));
         }
     }
 }
