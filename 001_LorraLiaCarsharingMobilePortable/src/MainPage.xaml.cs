@@ -280,9 +280,8 @@ namespace LorraLia.Carsharing.Mobile.Portable {
                 PermissionHelper.SaveUserCulture(ci.Name);
 
                 ScooterClient _scooterClient = new ScooterClient();
-                await _scooterClient.SetLanguage(ci.ToString(), App.IdentityToken);
-
-                await Navigation.PopAsync();
+                if (App.IdentityToken != null)
+                    await _scooterClient.SetLanguage(ci.ToString(), App.IdentityToken);
 
             } catch (Exception) {
 				await DisplayAlert(AppResources.Common_Error, AppResources.MainPage_LanguageChangeError, AppResources.Common_Ok);

@@ -1,6 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
 using LorraLia.Carsharing.Mobile.Portable;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Xunit;
 
 namespace Carsharing.Tests
@@ -31,6 +38,27 @@ namespace Carsharing.Tests
             session.Stop();
             SignOutStatics();
             session.Start();
+        }
+
+        // Restarts the app against a relay that notes each request ("Op body") and passes it on to the scooter stand-in.
+        static List<string> Record(ScooterSession session)
+        {
+            var sent = new List<string>();
+            var target = session.Service.Urls.First() + "/ScooterService/";
+            var http = new HttpClient();
+            var relay = WebApplication.Create();
+            relay.Urls.Add("http://127.0.0.1:0");
+            relay.MapPost("/ScooterService/{op}", async (string op, HttpRequest request) =>
+            {
+                var body = await new StreamReader(request.Body).ReadToEndAsync();
+                lock (sent) sent.Add(op + " " + body);
+                var reply = await http.PostAsync(target + op, new StringContent(body, Encoding.UTF8, "application/json"));
+                return Results.Text(await reply.Content.ReadAsStringAsync(), "application/json");
+            });
+            relay.StartAsync().GetAwaiter().GetResult();
+            Environment.SetEnvironmentVariable("SCOOTER_SERVICE_URL", relay.Urls.First() + "/ScooterService/");
+            Restart(session);
+            return sent;
         }
 
         // Fills in PermisionsPage (on screen) and taps ZALOGUJ SIĘ.
@@ -114,6 +142,26 @@ namespace Carsharing.Tests
 
             Assert.StartsWith("== (PermisionsPage) ==", session.Run("answer Ok"));
             Assert.StartsWith("== (MyAccountPage) ==", SignIn(session, "Rower123", email: "ala@example.com"));
+        }
+
+        [Fact]
+        public void TheLanguageIsStoredAndSentWhenSignedIn()
+        {
+            using var session = new ScooterSession();
+            var sent = Record(session);
+            session.Run("tap SelectedLanguage");
+            var screen = session.Run("tap UnitedKingdomIcon.png");
+            Assert.Contains("SelectedLanguage: Image UnitedKingdomIcon.png", screen);
+            Assert.Contains("ButtonLabel: \"MY ACCOUNT\"", screen);
+            Assert.DoesNotContain(sent, r => r.StartsWith("SetLanguage"));
+
+            Restart(session);
+            session.Run("tap MY ACCOUNT");
+            SignIn(session);
+            session.Run("back");
+            session.Run("tap SelectedLanguage");
+            Assert.Contains("ButtonLabel: \"MOJE KONTO\"", session.Run("tap PolandIcon.png"));
+            Assert.Contains(sent, r => r.StartsWith("SetLanguage") && r.Contains(Email) && r.Contains("\"Lang\":\"pl-PL\""));
         }
     }
 }
