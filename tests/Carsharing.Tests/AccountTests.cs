@@ -163,5 +163,47 @@ namespace Carsharing.Tests
             Assert.Contains("ButtonLabel: \"MOJE KONTO\"", session.Run("tap PolandIcon.png"));
             Assert.Contains(sent, r => r.StartsWith("SetLanguage") && r.Contains(Email) && r.Contains("\"Lang\":\"pl-PL\""));
         }
+
+        [Fact]
+        public void MyAccountSavesTheDataAndADocumentPhoto()
+        {
+            using var session = new ScooterSession();
+            var photo = Path.Combine(session.DataFolder, "front.png");
+            File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
+            session.Run("tap MOJE KONTO");
+            Assert.Contains("Liczba dodanych zdjęć: 0", SignIn(session));
+            session.Run("type CityInput Sopot");
+            session.Run("tap ButtonGetPicture1");
+            Assert.Contains("Liczba dodanych zdjęć: 1", session.Run("file " + photo));
+            Assert.Contains("Dane zostały zapisane.", session.Run("tap ButtonSaveChanges"));
+            session.Run("answer Ok");
+            session.Run("back");
+
+            var screen = session.Run("tap MOJE KONTO");
+            Assert.Contains("CityInput: DarkEntry \"Sopot\"", screen);
+            Assert.Contains("Liczba dodanych zdjęć: 1", screen);
+        }
+
+        [Fact]
+        public void PaymentTopsUpKeepsACardAndTakesAPromotionCode()
+        {
+            using var session = new ScooterSession();
+            session.Run("tap Hamburger.png");
+            session.Run("tap DOŁADUJ");
+            Assert.Contains("LabelBalanceValue: \"50", SignIn(session));
+            session.Run("type AmountInput 20");
+            Assert.Contains("PayU", session.Run("tap ButtonAddToAccount"));
+            Assert.Contains("device: opened: " + session.Service.Urls.First() + "/ScooterService/Payment/1", session.Run("answer Ok"));
+
+            foreach (var command in new[] { "type CardNumberInput 4111111111111111", "type CardExpirationDateInput 12/39", "type CVVCodeInput 123" })
+                session.Run(command);
+            Assert.Contains("LabelSavedCardNumber: \"**** 1111\"", session.Run("tap ButtonSaveCardData"));
+            Assert.Contains("UseCardCheck: CheckBox [x]", session.Run("check UseCardCheck"));
+            session.Run("tap ButtonDelete");
+            Assert.Contains("CardNumberInput: DarkEntry", session.Run("answer Tak"));
+
+            session.Run("type CodeInput START10");
+            Assert.Contains("Kod został wykorzystany.", session.Run("tap ButtonUseCode"));
+        }
     }
 }
