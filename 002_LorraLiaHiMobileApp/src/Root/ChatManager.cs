@@ -129,6 +129,17 @@ namespace LorraLia.Hi.MobileApp.Root
 			}
 		}
 
+		/// <summary>
+		/// Closes the signed-in user's connection at logout; the heartbeat does nothing without one.
+		/// </summary>
+		public async Task StopChat()
+		{
+			var connection = _hubConnection;
+			_hubConnection = null;
+			if (connection != null)
+				await connection.DisposeAsync();
+		}
+
 		private async void ReceiveCommand(string message)
 		{
 			// Hub callbacks arrive off the UI thread. Popups and MessagingCenter subscribers touch

@@ -37,15 +37,13 @@ namespace LorraLia.Hi.MobileApp.Views
         }
 
         /// <summary>
-        /// Drops the cached pages for ids 3, 6, 11 and 7, so the next visit to any of them builds a
-        /// new page. Removing an id that was never cached does nothing.
+        /// Drops every cached page but the offers list (id 1), so the next visit to any of them builds a
+        /// new page without the previous user's data.
         /// </summary>
         public void ClosePages()
         {
-            _menuPages.Remove(3);
-            _menuPages.Remove(6);
-            _menuPages.Remove(11);
-            _menuPages.Remove(7);
+            foreach (var id in _menuPages.Keys.Where(k => k != 1).ToList())
+                _menuPages.Remove(id);
         }
 
         /// <summary>

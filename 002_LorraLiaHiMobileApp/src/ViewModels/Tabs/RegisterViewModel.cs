@@ -243,14 +243,15 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 }
             }
 
-            // Checkbox validation marks unticked required boxes on screen but does not affect the
-            // returned result, which counts field errors only.
+            // Checkbox validation marks unticked required boxes on screen; one of them blocks
+            // the submission like a field error.
+            var consentsReady = true;
             foreach (var c in CheckBoxViews)
             {
-                c.viewModel.CheckBoxValidation();
+                consentsReady &= c.viewModel.CheckBoxValidation();
             }
 
-            return errors.Count == 0;
+            return errors.Count == 0 && consentsReady;
         }
 
         private void RegisterServerValidation(string ErrorCode)

@@ -43,11 +43,13 @@ namespace LorraLia.Hi.MobileApp.Views.Controls
         }
 
         /// <summary>
-        /// Runs for any Checked change, so the toggle goes through CheckCommand like a row tap.
+        /// Runs for any Checked change; a tap on the box goes through CheckCommand like a row tap,
+        /// a change that only follows the bound IsChecked does nothing.
         /// </summary>
         private void CheckBox_CheckedChanged(object sender, CheckedChangedEventArgs e)
         {
-            viewModel.CheckCommand.Execute(null);
+            if (viewModel != null && viewModel.IsChecked != e.Value)
+                viewModel.CheckCommand.Execute(null);
         }
     }
 }
