@@ -14,8 +14,9 @@ namespace LorraLia.Hi.WebService.Models
         /// </summary>
         public GetMyOfferImageRequest(UserLoginToken userLoginToken, long offerId, int imageId, string secretHash)
         {
-                        // userLoginToken must not be null, because its fields are read directly.
+                        // A null userLoginToken (signed out) is sent as none; published offers' images are public.
                         // DeviceStruct stays null with this constructor.
+                        if (userLoginToken != null)
                         this.UserLoginToken =  new GetMyOfferImageRequestUserLoginToken(userLoginToken.UserId, userLoginToken.UserToken, userLoginToken.LanguageKey);
                         this.OfferId = offerId;
             this.ImageId = imageId;

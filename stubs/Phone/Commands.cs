@@ -129,6 +129,8 @@ namespace PhoneHost
             {
                 var key = end < 0 ? rest : rest.Substring(0, end);
                 var text = end < 0 ? "" : rest.Substring(end + 1);
+                var nth = System.Text.RegularExpressions.Regex.Match(text, @"^#\d+( |$)");
+                if (nth.Success) (key, text) = (key + " " + nth.Value.Trim(), text.Substring(nth.Length));
                 object target = null;
                 try { target = Find(key, t => t is InputView); } catch (CommandException) when (end >= 0) { }
                 if (target is InputView input)

@@ -27,6 +27,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels
         private List<CheckBoxView> _offerPropertyFilterList;
 
         private bool _blockFilter;
+        // Set while the filter boxes are built: their pre-checks must not save a half-built filter.
+        private bool _buildingFilter;
         public bool _isShowFilter;
         public bool IsShowFilter
         {
@@ -49,9 +51,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels
             get => FilterModel.MaxPrice.ToString();
             set
             {
-                // Text that does not parse, such as an empty field, clears the limit. That path
-                // does not reload the list, so the cleared limit only applies on the next filter
-                // change.
+                // Text that does not parse, such as an empty field, clears the limit and reloads
+                // the list.
                 int maxPrice = 0;
                 if(int.TryParse(value, out maxPrice))
                 {
@@ -61,6 +62,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
                 else
                 {
                     FilterModel.MaxPrice = null;
+                    SaveFilterAndRefreshList();
                 }
 
             }
@@ -80,6 +82,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
                 else
                 {
                     FilterModel.MinPrice = null;
+                    SaveFilterAndRefreshList();
                 }
             }
         }
@@ -240,6 +243,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
 
         public void InitTypeOfferFilter(StackLayout offerTypeFilterList)
         {
+            _buildingFilter = true;
             CheckBoxViews = new List<CheckBoxView>();
 
             offerTypeFilterList.Children.Clear();
@@ -270,6 +274,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
             {
                 offerTypeFilterList.Children.Add(item);
             }
+            _buildingFilter = false;
 
         }
 
@@ -355,6 +360,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels
         }
         void SaveFilterAndRefreshList()
         {
+            if (_buildingFilter)
+                return;
             // Set before the reload so the scroll events it causes leave the filter panel open.
             _blockFilter = true;
             SaveFilter();

@@ -59,7 +59,6 @@ namespace LorraLia.Hi.MobileApp.Views
             if (_viewModel.Items.Count == 0)
             {
                 _viewModel.LoadItemsCommand.Execute(null);
-                _viewModel.IsBusy = false;
             }
 
             // A pending offer is opened once and then cleared, so the next appearance does not

@@ -1,0 +1,76 @@
+using System;
+using System.Linq;
+using HiService;
+using LorraLia.Hi.MobileApp;
+using LorraLia.Hi.WebService.Models;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+/// <summary>Jobs 7-14 of 002: the offers list, its filter and map, offer details, my offers.</summary>
+public class OffersTests : IDisposable
+{
+    // App.MainRoot is static: a new process has none, so each test starts (and leaves) without it.
+    public OffersTests() => App.MainRoot = null;
+    public void Dispose() => App.MainRoot = null;
+
+    static State StateOf(HiSession session) => session.Service.Services.GetRequiredService<State>();
+
+    static int Rows(string screen) => screen.Split('\n').Count(l => l.StartsWith("- "));
+
+    [Fact]
+    public void ListPagesRefreshesScrollsAndOpensAnOffer()
+    {
+        using var session = new HiSession();
+        var state = StateOf(session);
+        lock (state)
+            for (var i = 1; i <= 12; i++)
+                state.Offers.Add(new Offer
+                {
+                    UserId = 3,
+                    Basic = new OfferEditBasicDto { Id = 900 + i, IsPublish = true, Name = $"Spacer {i:00}", Price = 5, Count = 10, OfferTypeId = 0,
+                        StampFrom = DateTime.UtcNow.AddDays(30 + i), StampTo = DateTime.UtcNow.AddDays(30 + i).AddHours(2) },
+                    Map = new OfferEditMapDto { CityId = 1 },
+                });
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Phone.Screen()) == 3), session.Phone.Screen());
+
+        var screen = session.RunUntil("refresh", "Spacer 07");
+        Assert.Equal(10, Rows(screen));
+        Assert.DoesNotContain("Spacer 08", screen);
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Run("scroll")) == 15), session.Phone.Screen());
+        Assert.Contains("Spacer 12", session.Phone.Screen());
+
+        screen = session.RunUntil("tap Kolacja włoska", "Domowy makaron, tiramisu i wino.");
+        Assert.Contains("(OfferPage)", screen);
+        Assert.DoesNotContain("error:", screen);
+    }
+
+    [Fact]
+    public void FilterByTypeIsKeptAndByPropertiesTitleAndPrice()
+    {
+        using var session = new HiSession();
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Phone.Screen()) == 3), session.Phone.Screen());
+        session.Run("tap Filtry");
+        session.Run("tap Jedzenie");
+        Assert.Equal(2, Rows(session.Run("tap Impreza")));
+        session.Run("tap Zamknij");
+        session.Run("menu");
+        session.Run("tap Kontakt");
+        session.Run("menu");
+        var screen = session.Run("tap Wydarzenia");
+        Assert.Equal(2, Rows(screen));
+        Assert.DoesNotContain("Wieczór gier planszowych", screen);
+
+        session.Run("tap Filtry");
+        screen = session.Run("check ButtonAnim #7");
+        Assert.Equal(1, Rows(screen));
+        Assert.Contains("Impreza na dachu", screen);
+        session.Run("check ButtonAnim #7");
+        Assert.Equal(1, Rows(session.Run("type Entry #1 KOLACJA")));
+        session.Run("type Entry #1 ");
+        session.Run("type Entry #2 40");
+        screen = session.Run("type Entry #3 50");
+        Assert.Equal(1, Rows(screen));
+        Assert.Contains("Impreza na dachu", screen);
+        Assert.Equal(2, Rows(session.Run("type Entry #3 ")));
+    }
+}
