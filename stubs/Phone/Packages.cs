@@ -31,6 +31,7 @@ namespace PhoneHost
                 foreach (var pin in map.Pins.Where(p => p.IsVisible))
                 {
                     shot.Reach((map, pin), pin.Label);
+                    shot.Reach((map, pin), "pin"); // a pin with no label: "tap pin #N"
                     lines.Add((compact ? "" : new string(' ', 2 * depth)) + $"pin {Quote(pin.Label)} at {pin.Position}" + (pin == map.SelectedPin ? " (selected)" : ""));
                 }
                 return true;

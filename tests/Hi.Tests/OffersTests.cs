@@ -15,12 +15,9 @@ public class OffersTests : IDisposable
 
     static State StateOf(HiSession session) => session.Service.Services.GetRequiredService<State>();
 
-    static int Rows(string screen) => screen.Split('\n').Count(l => l.StartsWith("- "));
-
-    [Fact]
-    public void ListPagesRefreshesScrollsAndOpensAnOffer()
+    // 12 more published offers (type "Inne", price 5), after the seed's in time.
+    static void AddOffers(HiSession session)
     {
-        using var session = new HiSession();
         var state = StateOf(session);
         lock (state)
             for (var i = 1; i <= 12; i++)
@@ -29,8 +26,17 @@ public class OffersTests : IDisposable
                     UserId = 3,
                     Basic = new OfferEditBasicDto { Id = 900 + i, IsPublish = true, Name = $"Spacer {i:00}", Price = 5, Count = 10, OfferTypeId = 0,
                         StampFrom = DateTime.UtcNow.AddDays(30 + i), StampTo = DateTime.UtcNow.AddDays(30 + i).AddHours(2) },
-                    Map = new OfferEditMapDto { CityId = 1 },
+                    Map = new OfferEditMapDto { CityId = 1, Lat = -22.9 + i / 100.0, Lon = -43.2 },
                 });
+    }
+
+    static int Rows(string screen) => screen.Split('\n').Count(l => l.StartsWith("- "));
+
+    [Fact]
+    public void ListPagesRefreshesScrollsAndOpensAnOffer()
+    {
+        using var session = new HiSession();
+        AddOffers(session);
         Assert.True(session.Phone.WaitUntil(() => Rows(session.Phone.Screen()) == 3), session.Phone.Screen());
 
         var screen = session.RunUntil("refresh", "Spacer 07");
@@ -72,5 +78,30 @@ public class OffersTests : IDisposable
         Assert.Equal(1, Rows(screen));
         Assert.Contains("Impreza na dachu", screen);
         Assert.Equal(2, Rows(session.Run("type Entry #3 ")));
+    }
+
+    [Fact]
+    public void MapShowsPinsCardsAndOffersWithoutChangingTheListFilter()
+    {
+        using var session = new HiSession();
+        AddOffers(session);
+        session.Run("tap Filtry");
+        session.Run("tap Inne");
+        session.Run("tap Impreza");
+        session.Run("tap Zamknij");
+        var screen = session.RunUntil("tap Mapa", "(OffersGoogleMapPage)");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Split('\n').Count(l => l.Contains("pin \"\" at")) == 14), session.Phone.Screen());
+        Assert.Contains("at -22.88, -43.2", session.Phone.Screen());
+
+        Assert.Contains("Impreza na dachu", session.Run("tap pin #2"));
+        Assert.Contains("Spacer 01", session.Run("tap prawo.png"));
+        Assert.Contains("Impreza na dachu", session.Run("tap lewo.png"));
+        Assert.Contains("Muzyka, widok na miasto", session.RunUntil("tap Impreza na dachu", "(OfferPage)"));
+        session.Run("back");
+        session.RunUntil("tap Lista", "(OffersListPage)");
+        screen = session.RunUntil("refresh", "Spacer 08");
+        Assert.Equal(10, Rows(screen));
+        Assert.DoesNotContain("Spacer 09", screen);
+        Assert.DoesNotContain("Kolacja włoska", screen);
     }
 }

@@ -233,7 +233,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels
             // Starts the detail panel 500 units below its resting position, so it is hidden until
             // ShowPopUp slides it back to 0.
             _ = OfferDetail.TranslateTo(0, 500, 250);
-            FilterModel = App.MainRoot.OffersFilter;
+            // A copy: the map's bounds and type choices must not change the list's filter.
+            var listFilter = App.MainRoot.OffersFilter;
+            FilterModel = new OffersFilter(listFilter.OfferTypes?.ToList(), listFilter.OfferProperty?.ToList(), listFilter.OfferTitle, listFilter.MaxPrice, listFilter.MinPrice);
             CheckBoxViews = new List<CheckBoxView>();
             InitTypeOfferFilter(OfferTypeFilterList);
         
@@ -397,17 +399,16 @@ namespace LorraLia.Hi.MobileApp.ViewModels
         {
 
 
-            // Overwrites the shared filter on App.MainRoot before every load with fixed bounds and
-            // AllOffers = true, so any geographic bounds set elsewhere do not survive a call to
-            // LoadOffers.
-            App.MainRoot.OffersFilter.MinLat = 0;
-            App.MainRoot.OffersFilter.MaxLat = 100;
+            // Overwrites the map's filter before every load with fixed bounds and AllOffers = true,
+            // so any geographic bounds set elsewhere do not survive a call to LoadOffers.
+            FilterModel.MinLat = -90;
+            FilterModel.MaxLat = 90;
 
-            App.MainRoot.OffersFilter.MinLon = 0;
-            App.MainRoot.OffersFilter.MaxLon = 90;
+            FilterModel.MinLon = -180;
+            FilterModel.MaxLon = 180;
 
 
-            App.MainRoot.OffersFilter.AllOffers = true;
+            FilterModel.AllOffers = true;
 
 
         }
@@ -426,7 +427,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
                 // GetExceptedIds sends the IDs already shown, so each call asks the service only
                 // for offers not yet on the map. Callers must clear _offerListItemDtos first to
                 // get a full reload.
-                WebService.Models.GetNextPageResponse offerList = await App.MainRoot.HiClient.GetOffersNextPage(App.MainRoot.CurrentUser, GetExceptedIds(), App.MainRoot.OffersFilter, App.MainRoot.DeviceStruct);
+                WebService.Models.GetNextPageResponse offerList = await App.MainRoot.HiClient.GetOffersNextPage(App.MainRoot.CurrentUser, GetExceptedIds(), FilterModel, App.MainRoot.DeviceStruct);
 
 
                 if (!await App.MainRoot.CheckResponse(offerList.ErrorInfo, null))
