@@ -104,4 +104,27 @@ public class OffersTests : IDisposable
         Assert.DoesNotContain("Spacer 09", screen);
         Assert.DoesNotContain("Kolacja włoska", screen);
     }
+
+    [Fact]
+    public void OfferDetailsShowDataGuestsPlaceAndShareAskNavigate()
+    {
+        using var session = new HiSession();
+        var state = StateOf(session);
+        lock (state)
+        {
+            state.Offers.First(o => o.Id == 102).Basic.VisibilityGuestListForOthers = true;
+            state.Tickets.Add(new Ticket { Id = 700, OfferId = 102, UserId = 3, BuyUserId = 3, StateId = TicketStates.Accepted, BuyStamp = DateTime.UtcNow });
+        }
+        session.Login("piotr@hi.test", "Piotr1234!");
+        var screen = session.RunUntil("tap Impreza na dachu", "Wejście od podwórza");
+        Assert.Contains("\"Anna, 31\"", screen);
+        Assert.Contains("Puławska 100", screen);
+        Assert.Contains("pin \"\" at 52.1935, 21.0215", screen);
+        Assert.Contains("Kasia", screen);
+        Assert.Contains("device: share", session.Run("tap udostępnij ofertę"));
+        Assert.Contains("https://offers.example/offer/102", session.Phone.Screen());
+        Assert.Contains("device: opened: geo:52.1935,21.0215", session.Run("tap NAWIGUJ"));
+        screen = session.RunUntil("tap zapytaj o ofertę", "(ChatMessagesPage)");
+        Assert.Contains("Impreza na dachu", screen);
+    }
 }
