@@ -127,4 +127,29 @@ public class OffersTests : IDisposable
         screen = session.RunUntil("tap zapytaj o ofertę", "(ChatMessagesPage)");
         Assert.Contains("Impreza na dachu", screen);
     }
+
+    [Fact]
+    public void MyPublishedOffersAndDraftsPage()
+    {
+        using var session = new HiSession();
+        AddOffers(session);
+        var state = StateOf(session);
+        lock (state)
+            for (var i = 1; i <= 11; i++)
+                state.Offers.Add(new Offer { UserId = 3, Basic = new OfferEditBasicDto { Id = 950 + i, IsPublish = false, Name = $"Szkic {i:00}", Price = 1, Count = 1, OfferTypeId = 0 } });
+        int MyRows() => session.Phone.Screen().Split('\n').Count(l => l.TrimStart().StartsWith("- "));
+        session.Login("kasia@hi.test", "Kasia1234!");
+        session.Run("menu");
+        session.RunUntil("tap Moje wydarzenia", "Spacer 12");
+        Assert.Equal(10, MyRows());
+        Assert.DoesNotContain("Spacer 02", session.Phone.Screen());
+        session.Run("scroll");
+        Assert.True(session.Phone.WaitUntil(() => MyRows() == 12), session.Phone.Screen());
+
+        session.RunUntil("tap Robocze", "Szkic");
+        Assert.Equal(10, MyRows());
+        session.Run("scroll");
+        Assert.True(session.Phone.WaitUntil(() => MyRows() == 12), session.Phone.Screen());
+        Assert.Contains("Bieg nad Wisłą", session.Phone.Screen());
+    }
 }
