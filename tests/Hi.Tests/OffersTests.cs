@@ -152,4 +152,24 @@ public class OffersTests : IDisposable
         Assert.True(session.Phone.WaitUntil(() => MyRows() == 12), session.Phone.Screen());
         Assert.Contains("Bieg nad Wisłą", session.Phone.Screen());
     }
+
+    [Fact]
+    public void AddAnOfferBadPriceShowsItsMessage()
+    {
+        using var session = new HiSession();
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        session.Run("tap Moje wydarzenia");
+        session.Run("tap add_icon.png");
+        session.Run("type Entry #1 Grill");
+        var screen = session.Run("type Entry #2 1x");
+        Assert.DoesNotContain("error:", screen);
+        session.Run("pick OfferTypePicker Jedzenie");
+        Assert.Contains("Cena nie może być pusta", session.Run("tap DODAJ"));
+        session.Run("type Entry #2 25");
+        screen = session.RunUntil("tap DODAJ", "(OfferEditPage)");
+        Assert.Contains("NameEntry: Entry \"Grill\"", screen);
+        Assert.Contains("PriceEntry: Entry \"25\"", screen);
+        Assert.Contains(StateOf(session).Offers, o => o.Basic.Name == "Grill" && o.Basic.OfferTypeId == 2 && o.UserId == 1);
+    }
 }

@@ -45,9 +45,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
             {
                 if (_model.Price.ToString() != value)
                 {
-                    // An empty or whitespace entry clears the price to null; any other text must
-                    // parse as a decimal, or decimal.Parse throws here in the setter.
-                    _model.Price = !string.IsNullOrWhiteSpace(value) ? decimal.Parse(value) : new Nullable<decimal>();
+                    // Text that is not a number (or is empty) clears the price to null, so the
+                    // required-price message shows on submit.
+                    _model.Price = decimal.TryParse(value, out var price) ? price : new Nullable<decimal>();
                     OnPropertyChanged(nameof(Price));
                 }
             }
@@ -124,9 +124,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
                         _ = Navigation.PushAsync(new OfferEditPage((long)response.OfferId, Name));
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    throw;
+                    await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(ex.Message)));
                 }
             });
 
