@@ -118,7 +118,8 @@ namespace PhoneHost
                 var name = element.StyleId ?? element.AutomationId;
                 shot.Reach(element, element.StyleId, 0);
                 shot.Reach(element, element.AutomationId, 0);
-                shot.Reach(element, element.GetType().Name, 2);
+                for (var type = element.GetType(); type != null && type != typeof(View); type = type.BaseType)
+                    shot.Reach(element, type.Name, 2); // also a subclass by its base's name ("Entry", "ListView")
                 var text = Describe(element, shot);
                 if (compact && element is Label && text != null) text = text.Substring(1, text.Length - 2);
                 if (text == null && name != null && !compact) text = element.GetType().Name;

@@ -1,0 +1,175 @@
+using System;
+using System.Linq;
+using HiService;
+using LorraLia.Hi.MobileApp;
+using LorraLia.Hi.WebService.Models;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+/// <summary>Jobs 7-14 of 002: the offers list, its filter and map, offer details, my offers.</summary>
+public class OffersTests : IDisposable
+{
+    // App.MainRoot is static: a new process has none, so each test starts (and leaves) without it.
+    public OffersTests() => App.MainRoot = null;
+    public void Dispose() => App.MainRoot = null;
+
+    static State StateOf(HiSession session) => session.Service.Services.GetRequiredService<State>();
+
+    // 12 more published offers (type "Inne", price 5), after the seed's in time.
+    static void AddOffers(HiSession session)
+    {
+        var state = StateOf(session);
+        lock (state)
+            for (var i = 1; i <= 12; i++)
+                state.Offers.Add(new Offer
+                {
+                    UserId = 3,
+                    Basic = new OfferEditBasicDto { Id = 900 + i, IsPublish = true, Name = $"Spacer {i:00}", Price = 5, Count = 10, OfferTypeId = 0,
+                        StampFrom = DateTime.UtcNow.AddDays(30 + i), StampTo = DateTime.UtcNow.AddDays(30 + i).AddHours(2) },
+                    Map = new OfferEditMapDto { CityId = 1, Lat = -22.9 + i / 100.0, Lon = -43.2 },
+                });
+    }
+
+    static int Rows(string screen) => screen.Split('\n').Count(l => l.StartsWith("- "));
+
+    [Fact]
+    public void ListPagesRefreshesScrollsAndOpensAnOffer()
+    {
+        using var session = new HiSession();
+        AddOffers(session);
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Phone.Screen()) == 3), session.Phone.Screen());
+
+        var screen = session.RunUntil("refresh", "Spacer 07");
+        Assert.Equal(10, Rows(screen));
+        Assert.DoesNotContain("Spacer 08", screen);
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Run("scroll")) == 15), session.Phone.Screen());
+        Assert.Contains("Spacer 12", session.Phone.Screen());
+
+        screen = session.RunUntil("tap Kolacja włoska", "Domowy makaron, tiramisu i wino.");
+        Assert.Contains("(OfferPage)", screen);
+        Assert.DoesNotContain("error:", screen);
+    }
+
+    [Fact]
+    public void FilterByTypeIsKeptAndByPropertiesTitleAndPrice()
+    {
+        using var session = new HiSession();
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Phone.Screen()) == 3), session.Phone.Screen());
+        session.Run("tap Filtry");
+        session.Run("tap Jedzenie");
+        Assert.Equal(2, Rows(session.Run("tap Impreza")));
+        session.Run("tap Zamknij");
+        session.Run("menu");
+        session.Run("tap Kontakt");
+        session.Run("menu");
+        var screen = session.Run("tap Wydarzenia");
+        Assert.Equal(2, Rows(screen));
+        Assert.DoesNotContain("Wieczór gier planszowych", screen);
+
+        session.Run("tap Filtry");
+        screen = session.Run("check ButtonAnim #7");
+        Assert.Equal(1, Rows(screen));
+        Assert.Contains("Impreza na dachu", screen);
+        session.Run("check ButtonAnim #7");
+        Assert.Equal(1, Rows(session.Run("type Entry #1 KOLACJA")));
+        session.Run("type Entry #1 ");
+        session.Run("type Entry #2 40");
+        screen = session.Run("type Entry #3 50");
+        Assert.Equal(1, Rows(screen));
+        Assert.Contains("Impreza na dachu", screen);
+        Assert.Equal(2, Rows(session.Run("type Entry #3 ")));
+    }
+
+    [Fact]
+    public void MapShowsPinsCardsAndOffersWithoutChangingTheListFilter()
+    {
+        using var session = new HiSession();
+        AddOffers(session);
+        session.Run("tap Filtry");
+        session.Run("tap Inne");
+        session.Run("tap Impreza");
+        session.Run("tap Zamknij");
+        var screen = session.RunUntil("tap Mapa", "(OffersGoogleMapPage)");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Split('\n').Count(l => l.Contains("pin \"\" at")) == 14), session.Phone.Screen());
+        Assert.Contains("at -22.88, -43.2", session.Phone.Screen());
+
+        Assert.Contains("Impreza na dachu", session.Run("tap pin #2"));
+        Assert.Contains("Spacer 01", session.Run("tap prawo.png"));
+        Assert.Contains("Impreza na dachu", session.Run("tap lewo.png"));
+        Assert.Contains("Muzyka, widok na miasto", session.RunUntil("tap Impreza na dachu", "(OfferPage)"));
+        session.Run("back");
+        session.RunUntil("tap Lista", "(OffersListPage)");
+        screen = session.RunUntil("refresh", "Spacer 08");
+        Assert.Equal(10, Rows(screen));
+        Assert.DoesNotContain("Spacer 09", screen);
+        Assert.DoesNotContain("Kolacja włoska", screen);
+    }
+
+    [Fact]
+    public void OfferDetailsShowDataGuestsPlaceAndShareAskNavigate()
+    {
+        using var session = new HiSession();
+        var state = StateOf(session);
+        lock (state)
+        {
+            state.Offers.First(o => o.Id == 102).Basic.VisibilityGuestListForOthers = true;
+            state.Tickets.Add(new Ticket { Id = 700, OfferId = 102, UserId = 3, BuyUserId = 3, StateId = TicketStates.Accepted, BuyStamp = DateTime.UtcNow });
+        }
+        session.Login("piotr@hi.test", "Piotr1234!");
+        var screen = session.RunUntil("tap Impreza na dachu", "Wejście od podwórza");
+        Assert.Contains("\"Anna, 31\"", screen);
+        Assert.Contains("Puławska 100", screen);
+        Assert.Contains("pin \"\" at 52.1935, 21.0215", screen);
+        Assert.Contains("Kasia", screen);
+        Assert.Contains("device: share", session.Run("tap udostępnij ofertę"));
+        Assert.Contains("https://offers.example/offer/102", session.Phone.Screen());
+        Assert.Contains("device: opened: geo:52.1935,21.0215", session.Run("tap NAWIGUJ"));
+        screen = session.RunUntil("tap zapytaj o ofertę", "(ChatMessagesPage)");
+        Assert.Contains("Impreza na dachu", screen);
+    }
+
+    [Fact]
+    public void MyPublishedOffersAndDraftsPage()
+    {
+        using var session = new HiSession();
+        AddOffers(session);
+        var state = StateOf(session);
+        lock (state)
+            for (var i = 1; i <= 11; i++)
+                state.Offers.Add(new Offer { UserId = 3, Basic = new OfferEditBasicDto { Id = 950 + i, IsPublish = false, Name = $"Szkic {i:00}", Price = 1, Count = 1, OfferTypeId = 0 } });
+        int MyRows() => session.Phone.Screen().Split('\n').Count(l => l.TrimStart().StartsWith("- "));
+        session.Login("kasia@hi.test", "Kasia1234!");
+        session.Run("menu");
+        session.RunUntil("tap Moje wydarzenia", "Spacer 12");
+        Assert.Equal(10, MyRows());
+        Assert.DoesNotContain("Spacer 02", session.Phone.Screen());
+        session.Run("scroll");
+        Assert.True(session.Phone.WaitUntil(() => MyRows() == 12), session.Phone.Screen());
+
+        session.RunUntil("tap Robocze", "Szkic");
+        Assert.Equal(10, MyRows());
+        session.Run("scroll");
+        Assert.True(session.Phone.WaitUntil(() => MyRows() == 12), session.Phone.Screen());
+        Assert.Contains("Bieg nad Wisłą", session.Phone.Screen());
+    }
+
+    [Fact]
+    public void AddAnOfferBadPriceShowsItsMessage()
+    {
+        using var session = new HiSession();
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        session.Run("tap Moje wydarzenia");
+        session.Run("tap add_icon.png");
+        session.Run("type Entry #1 Grill");
+        var screen = session.Run("type Entry #2 1x");
+        Assert.DoesNotContain("error:", screen);
+        session.Run("pick OfferTypePicker Jedzenie");
+        Assert.Contains("Cena nie może być pusta", session.Run("tap DODAJ"));
+        session.Run("type Entry #2 25");
+        screen = session.RunUntil("tap DODAJ", "(OfferEditPage)");
+        Assert.Contains("NameEntry: EntryNoLine \"Grill\"", screen);
+        Assert.Contains("PriceEntry: EntryNoLine \"25\"", screen);
+        Assert.Contains(StateOf(session).Offers, o => o.Basic.Name == "Grill" && o.Basic.OfferTypeId == 2 && o.UserId == 1);
+    }
+}
