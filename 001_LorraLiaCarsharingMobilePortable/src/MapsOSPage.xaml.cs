@@ -159,7 +159,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 // Pojazdy
                 var devicesRes = await client.GetAllFreeDevices(App.IdentityToken == null ? "Anonim" : App.IdentityToken.Email, Device.RuntimePlatform, (decimal)Consts.LastKnowPosition.Y, (decimal)Consts.LastKnowPosition.X);
                 // The discount label stays hidden when the discount is 0 or negative.
-                discount = devicesRes.Discount;
+                discount = devicesRes?.Discount ?? 0;
                 if (discount > 0)
                 {
                     LabelDiscount.IsVisible = true;
@@ -245,16 +245,17 @@ namespace LorraLia.Carsharing.Mobile.Portable
             }
             catch (Exception e)
             {
-
-
+                // A failure still shows the map with what was loaded.
+                if (!ContentGrid.Children.Contains(mapControl))
+                    ContentGrid.Children.Add(mapControl);
             }
             SetLoading(false);
         }
 
         private MapsuiPoint GetLastKnownPosition()
         {         
-            // The fixed coordinates are the fallback when no position has been stored.
-            return MapsOS.GetLastKnownPosition(54.356256, 18.639352);
+            // The fixed coordinates (Gdańsk) are the fallback when no position has been stored.
+            return MapsOS.GetLastKnownPosition(18.639352, 54.356256);
         }
 
         private async void CreateActualLocalisation()

@@ -27,11 +27,15 @@ namespace PhoneHost
             while (loop.HasQueued) loop.RunOne(0);
         }
 
-        // Views whose content a renderer draws: a map lists its pins.
+        // Views whose content a renderer draws: a map shows where it looks, its areas and pins.
         bool WalkPackageView(Element element, int depth, List<string> lines, Shot shot, bool compact)
         {
+            var indent = compact ? "" : new string(' ', 2 * depth);
             if (element is GoogleMap map)
             {
+                lines.Add(indent + FormattableString.Invariant($"centre at {map.CameraPosition.Target.Latitude:0.######}, {map.CameraPosition.Target.Longitude:0.######}"));
+                foreach (var polygon in map.Polygons)
+                    lines.Add(indent + $"area ({polygon.Positions.Count} points)");
                 foreach (var pin in map.Pins.Where(p => p.IsVisible))
                 {
                     shot.Reach((map, pin), pin.Label);
@@ -41,6 +45,8 @@ namespace PhoneHost
             }
             if (element is MapView mapView)
             {
+                var centre = SphericalMercator.ToLonLat(mapView.Map.Viewport.Center.X, mapView.Map.Viewport.Center.Y);
+                lines.Add(indent + FormattableString.Invariant($"centre at {centre.Y:0.######}, {centre.X:0.######}"));
                 foreach (var layer in mapView.Map.Layers.OfType<Layer>().Where(l => l.DataSource != null))
                     foreach (var feature in layer.DataSource.Features)
                     {

@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text;
+using LorraLia.Carsharing.Mobile.Portable;
+using PhoneDevice;
+using Scooter.Repo.Shared.Tools;
+using Xunit;
+
+namespace Carsharing.Tests
+{
+    public class MapTests
+    {
+        // A new start of the app's process: its statics are empty again.
+        public static ScooterSession Fresh(string position = "54.3562,18.6393")
+        {
+            App.IdentityToken = null;
+            App.MyAccount = null;
+            Consts.LastKnowPosition = null;
+            DeviceIO.Position = position;
+            return new ScooterSession();
+        }
+
+        internal static void SignIn(ScooterSession session, string email, string password)
+        {
+            session.Run("tap Hamburger.png");
+            session.Run("tap ButtonLogin");
+            session.Run("type LoginInput " + email);
+            session.Run("type PasswordInput " + password);
+            session.RunUntil("tap ZALOGUJ SIĘ", "== (MainPage) ==");
+        }
+
+        // What another client (or another user) does on the server meanwhile.
+        public static string Post(ScooterSession session, string op, string email, string password, string fields = "")
+        {
+            var md5 = Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(password)));
+            var body = $"{{\"IdentityToken\":{{\"Email\":\"{email}\",\"PassMd5\":\"{md5}\",\"SecretHash\":\"YOUR_API_KEY\"}}{fields}}}";
+            using var http = new HttpClient();
+            return http.PostAsync(session.Service.Urls.First() + "/ScooterService/" + op, new StringContent(body, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        [Fact]
+        public void TheOsMapShowsAreasVehiclesMyPositionAndDiscount()
+        {
+            using var session = Fresh();
+            // First start without the service: the map still shows, on Gdańsk.
+            session.Stop();
+            Environment.SetEnvironmentVariable("SCOOTER_SERVICE_URL", "http://127.0.0.1:9/ScooterService/");
+            session.Start();
+            var screen = session.RunUntil("tap MAPA", "centre at");
+            Assert.Contains("centre at 54.356256, 18.639352", screen);
+            Assert.DoesNotContain("Icon:", screen);
+            Assert.Contains("== (MainPage) ==", session.Run("tap Back.png"));
+
+            // With the service: jan holds S008 and has a 10% discount.
+            session.Stop();
+            Environment.SetEnvironmentVariable("SCOOTER_SERVICE_URL", session.Service.Urls.First() + "/ScooterService/");
+            DeviceIO.Position = "54.3562,18.6393";
+            session.Start();
+            Post(session, "Reservation", "jan.kowalski@example.com", "Scooter1", ",\"DeviceId\":2");
+            Post(session, "UsePromotionCode", "jan.kowalski@example.com", "Scooter1", ",\"PromotionCode\":\"START10\"");
+            SignIn(session, "jan.kowalski@example.com", "Scooter1");
+            screen = session.RunUntil("tap MAPA", "Icon:");
+            Assert.Contains("Areas: \"Gdańsk Śródmieście\" (polygon)", screen);
+            Assert.Contains("Icon: \"Skuter 1\" at 54.35712, 18.64021", screen);
+            Assert.Contains("Icon: \"Skuter 8\" at 54.35501, 18.63795", screen);
+            Assert.Contains("User: \"Actual position\" at 54.3562, 18.6393", screen);
+            Assert.Contains("centre at 54.3562, 18.6393", screen);
+            screen = session.Run("tap Skuter 8");
+            Assert.Contains("DiscountValue: \"-10%\"", screen);
+            Assert.Contains("GoToVehicleDetails: \"SZCZEGÓŁY\"", screen);
+        }
+    }
+}
