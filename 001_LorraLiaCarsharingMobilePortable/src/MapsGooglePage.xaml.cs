@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Map = Xamarin.Forms.GoogleMaps.Map;
@@ -89,6 +90,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			stlTypes.Children.Add(btn3);
 
 			ContentGrid.Children.Add(map);
+			map.PinClicked += Map_PinClicked;
 		}
 
 		/// <summary>
@@ -150,6 +152,10 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			try
 			{
 				SetLoading(true);
+				// Each appearance draws the map anew.
+				map.Pins.Clear();
+				map.Polygons.Clear();
+				pinHere = null;
 
 				// The map starts on fixed default coordinates at a 1 km radius. Once a real
 				// position is known, it recentres at 2 km.
@@ -173,7 +179,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 																				   (decimal)point.Longitude);
 				// The discount row appears only for a positive discount. For example, 15 is shown
 				// as "-15%".
-				discount = freeDevices.Discount;
+				discount = freeDevices?.Discount ?? 0;
 
 				// Show discount in navigationBar
 				if (discount > 0)
@@ -588,19 +594,19 @@ namespace LorraLia.Carsharing.Mobile.Portable
 		}
 
 		/// <summary>
-		/// Pins are added only for free devices. Each pin carries its DeviceDto in BindingContext,
+		/// Pins are added for free, reserved and in-use devices. Each pin carries its DeviceDto in BindingContext,
 		/// and the tap handler reads it from there.
 		/// </summary>
 		private void GetIconFeatures(List<DeviceDto> freeDevices, List<DeviceDto> reservedDevices, List<DeviceDto> usedDevices)
 		{
 			// Load device icons
-			map.PinClicked += Map_PinClicked;
-			foreach (var device in freeDevices)
+			foreach (var device in freeDevices.Concat(reservedDevices).Concat(usedDevices))
 			{
 				Pin pinf = new Pin();
 				pinf.Position = new Position((double)device.Position.Lat, (double)device.Position.Lon);
 
-				MemoryStream stream = new MemoryStream(Convert.FromBase64String(Properties.Resources.ImageBase64Vehicle));
+				MemoryStream stream = new MemoryStream(Convert.FromBase64String(reservedDevices.Contains(device) ? Properties.Resources.ImageBase64ReservationVehicle
+					: usedDevices.Contains(device) ? Properties.Resources.ImageBase64UsingVehicle : Properties.Resources.ImageBase64Vehicle));
 				pinf.BindingContext = device;
 				pinf.Label = device.Name;
 				// Set device icon

@@ -71,5 +71,26 @@ namespace Carsharing.Tests
             Assert.Contains("DiscountValue: \"-10%\"", screen);
             Assert.Contains("GoToVehicleDetails: \"SZCZEGÓŁY\"", screen);
         }
+
+        [Fact]
+        public void TheGoogleMapShowsMyReservedVehicleOnceOnEachVisit()
+        {
+            using var session = Fresh();
+            Post(session, "Reservation", "anna.nowak@example.com", "Scooter2", ",\"DeviceId\":1");
+            Post(session, "UsePromotionCode", "anna.nowak@example.com", "Scooter2", ",\"PromotionCode\":\"START10\"");
+            SignIn(session, "anna.nowak@example.com", "Scooter2");
+            var screen = session.RunUntil("tap MAPA", "pin \"Skuter 1\"");
+            Assert.Contains("== (MapsGooglePage) ==", screen);
+            Assert.Contains("area (5 points)", screen);
+            Assert.Contains("pin \"Tu jesteś\" at 54.3562, 18.6393", screen);
+            session.Run("tap Skuter 8");
+            session.RunUntil("tap GoToVehicleDetails", "== (VehicleDetails) ==");
+            screen = session.RunUntil("back", "pin \"Skuter 1\"");
+            Assert.Single(screen.Split('\n'), line => line.Contains("pin \"Skuter 8\""));
+            Assert.Single(screen.Split('\n'), line => line.Contains("area ("));
+            screen = session.Run("tap Skuter 1");
+            Assert.Contains("DiscountValue: \"-10%\"", screen);
+            Assert.Contains("GoToVehicleDetails: \"SZCZEGÓŁY\"", screen);
+        }
     }
 }
