@@ -9,7 +9,7 @@ namespace PhoneHost
 {
     public sealed partial class Phone
     {
-        public const string Help = "commands: show | type NAME[ #N] TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | wait MS | quit";
+        public const string Help = "commands: show | type NAME[ #N] TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | position LAT,LON (the device moves) | wait MS | quit";
 
         /// <summary>Runs one command, pumps until the app is idle and returns the new screen, or an error line for a bad command.</summary>
         public string Run(string command)
@@ -49,6 +49,8 @@ namespace PhoneHost
             {
                 case "show":
                     return null;
+                case "position":
+                    return () => DeviceIO.Position = rest.Length == 0 ? null : rest;
                 case "wait":
                     if (!int.TryParse(rest, out var ms)) throw new CommandException("wait MS");
                     return () => Pump(ms);

@@ -92,5 +92,16 @@ namespace Carsharing.Tests
             Assert.Contains("DiscountValue: \"-10%\"", screen);
             Assert.Contains("GoToVehicleDetails: \"SZCZEGÓŁY\"", screen);
         }
+
+        [Fact]
+        public void CentreMapFollowsMyNewPosition()
+        {
+            using var session = Fresh();
+            session.RunUntil("tap MAPA", "centre at 54.3562, 18.6393");
+            Assert.Contains("centre at 54.3562, 18.6393", session.Run("position 54.36,18.645"));
+            var screen = session.Run("tap CenterMap.png");
+            Assert.Contains("centre at 54.36, 18.645", screen);
+            Assert.Contains("User: \"Actual position\" at 54.36, 18.645", screen);
+        }
     }
 }
