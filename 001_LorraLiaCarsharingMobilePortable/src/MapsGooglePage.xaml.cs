@@ -324,6 +324,8 @@ namespace LorraLia.Carsharing.Mobile.Portable
 
 			SelectedDeviceId = device.Id;
 			SelectedDevice = device;
+			// Rows hidden for the previous vehicle come back.
+			RangeValue.IsVisible = LabelRange.IsVisible = BatteryLevelLayout.IsVisible = true;
 
 			RangeValue.Text = $"{device.Range.ToString("N0")} {AppResources.MapsOSPage_DistanceUnit}";
 			LabelRange.Text = AppResources.MapsOSPage_Range;

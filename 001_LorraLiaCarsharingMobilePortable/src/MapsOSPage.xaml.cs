@@ -95,6 +95,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
         int discount;
         int SelectedDeviceId;
         DeviceDto SelectedDevice;
+        List<DeviceDto> devices;
         private MapsUIView mapControl;
         bool EventAdded = false;
         IFeature centralFeature;
@@ -186,14 +187,14 @@ namespace LorraLia.Carsharing.Mobile.Portable
                     ILayer mapIconLayer = GenerateIconLayer(devicesRes.Devices, myReservationDevice, myUsingDevice);
                     mapControl.NativeMap.Layers.Add(mapIconLayer);
                     mapControl.NativeMap.InfoLayers.Add(mapIconLayer);
-                    List<DeviceDto> devices = devicesRes.Devices;
+                    devices = devicesRes.Devices;
                     // Reserved and in-use vehicles are appended so that a tap on their icons also
                     // finds a DeviceDto.
                     devices.AddRange(myReservationDevice);
                     devices.AddRange(myUsingDevice);
 
                     // GenerateMap runs on every OnAppearing, but the tap handler is attached only
-                    // once. The lambda keeps the devices list from the call that attached it.
+                    // once. The lambda reads the devices list of the latest call.
                     if (!EventAdded)
                     {
                         mapControl.NativeMap.Info += (sender, args) =>
@@ -356,6 +357,8 @@ namespace LorraLia.Carsharing.Mobile.Portable
 
             SelectedDeviceId = device.Id;
             SelectedDevice = device;
+            // Rows hidden for the previous vehicle come back.
+            RangeValue.IsVisible = LabelRange.IsVisible = BatteryLevelLayout.IsVisible = true;
 
             // Zapisanie vechicle
             RangeValue.Text = device.Range.ToString("N0") + " km";

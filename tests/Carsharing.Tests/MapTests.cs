@@ -103,5 +103,30 @@ namespace Carsharing.Tests
             Assert.Contains("centre at 54.36, 18.645", screen);
             Assert.Contains("User: \"Actual position\" at 54.36, 18.645", screen);
         }
+
+        [Fact]
+        public void AVehicleTappedOnTheMapShowsItsPopupAndButton()
+        {
+            using var session = Fresh();
+            Post(session, "Reservation", "anna.nowak@example.com", "Scooter2", ",\"DeviceId\":2");
+            Assert.DoesNotContain("Skuter 8", session.RunUntil("tap MAPA", "Icon:"));
+            Post(session, "UnReservation", "anna.nowak@example.com", "Scooter2", ",\"DeviceId\":2");
+
+            session.Run("tap Partner 1");
+            Assert.Contains("device: opened: https://www.vozilla.pl/", session.Run("tap Przejdź do Vozilla"));
+            Assert.DoesNotContain("LabelRange", session.Run("tap Rower 9"));
+            session.RunUntil("tap ZAREZERWUJ", "== (PermisionsPage) ==");
+            // Back on the map, anna's vehicle is free again.
+            session.RunUntil("back", "Icon: \"Skuter 8\"");
+            var screen = session.Run("tap Skuter 8");
+            foreach (var line in new[] { "LabelRange: \"Zasięg:\"", "RangeValue: \"22 km\"", "PowerIcon2: Image PowerIcon.png", "PowerIcon3g: Image PowerIconGray.png",
+                "PriceValue: \"0.99 zł/min\"", "RegistrationNumberValue: \"GD 8008E\"", "SideNumberValue: \"S008\"" })
+                Assert.Contains(line, screen);
+            session.RunUntil("tap ZAREZERWUJ", "== (PermisionsPage) ==");
+            session.Run("type LoginInput jan.kowalski@example.com");
+            session.Run("type PasswordInput Scooter1");
+            screen = session.RunUntil("tap ZALOGUJ SIĘ", "\"S008\"");
+            Assert.StartsWith("== (VehicleDetails) ==", screen);
+        }
     }
 }
