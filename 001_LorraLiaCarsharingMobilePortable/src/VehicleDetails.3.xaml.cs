@@ -111,8 +111,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 				}
 			}
             // A side-number lookup replaces whatever id the account gave. The busy check below
-            // runs before that replacement, so it compares the account's vehicles with the id
-            // chosen so far.
+            // compares the account's vehicles with the vehicle found.
             if (_sideNumber != null)
 			{
 				//Czyli szuka jeszcze po numerza bocznym
@@ -127,7 +126,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 						return;
 					}
 					//Pojazd zajety
-					if (getDeviceInfoByNumberResponse.DeviceInfo.Status != "Free" && App.MyAccount.UsingDevice?.Id != _deviceId && App.MyAccount.ReservationDevice?.Id != _deviceId)
+					if (getDeviceInfoByNumberResponse.DeviceInfo.Status != "Free" && App.MyAccount.UsingDevice?.Id != getDeviceInfoByNumberResponse.DeviceInfo.Id && App.MyAccount.ReservationDevice?.Id != getDeviceInfoByNumberResponse.DeviceInfo.Id)
 					{
 						await DisplayAlert(AppResources.Common_Error, "Pojazd jest zajęty", AppResources.Common_Ok);
 						await Navigation.PopToRootAsync();

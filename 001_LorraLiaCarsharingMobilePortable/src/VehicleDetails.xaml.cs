@@ -41,6 +41,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			InitializeComponent();
 			SetLoading(true);
 			_client = new ScooterClient();
+			_deviceId = -1;
 			_sideNumber = sideNumber;
 		}
 		protected override void OnAppearing()
