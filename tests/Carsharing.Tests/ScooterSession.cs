@@ -24,6 +24,10 @@ namespace Carsharing.Tests
         /// <summary>Starts the app (again, after Stop), keeping the data folder.</summary>
         public void Start()
         {
+            // A new start is a new process: the app's statics begin empty.
+            App.IdentityToken = null;
+            App.MyAccount = null;
+            Scooter.Repo.Shared.Tools.Consts.LastKnowPosition = null;
             CarsharingPhone.Program.RegisterPlatformServices(DataFolder);
             Phone = Phone.Start(() => new App());
         }

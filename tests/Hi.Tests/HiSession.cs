@@ -24,6 +24,8 @@ public sealed class HiSession : IDisposable
     /// <summary>Starts the app (again, after Stop), keeping the data folder.</summary>
     public void Start()
     {
+        // A new start is a new process: the app's statics begin empty.
+        App.MainRoot = null;
         HiPhone.Program.RegisterPlatformServices(DataFolder);
         Phone = Phone.Start(() => new App());
     }
