@@ -9,7 +9,7 @@ namespace PhoneHost
 {
     public sealed partial class Phone
     {
-        public const string Help = "commands: show | type NAME[ #N] TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | position LAT,LON (the device moves) | wait MS | quit";
+        public const string Help = "commands: show | type NAME[ #N] TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT (a date yyyy-MM-dd, a time HH:mm) | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | position LAT,LON (the device moves) | pan [NAME] LAT,LON (drag a map there) | wait MS | quit";
 
         /// <summary>Runs one command, pumps until the app is idle and returns the new screen, or an error line for a bad command.</summary>
         public string Run(string command)
@@ -74,6 +74,8 @@ namespace PhoneHost
                     return Tap(Find(rest, null));
                 case "pick":
                     return Pick(rest);
+                case "pan":
+                    return Pan(rest);
                 case "check":
                     var box = Find(rest, t => t is Switch || t is CheckBox);
                     if (box is Switch toggle) return () => toggle.SetValueFromRenderer(Switch.IsToggledProperty, !toggle.IsToggled);
@@ -152,8 +154,15 @@ namespace PhoneHost
         {
             var space = rest.LastIndexOf(' ');
             if (space < 0) throw new CommandException("pick NAME INDEX");
-            var picker = (Picker)Find(rest.Substring(0, space), t => t is Picker);
             var value = rest.Substring(space + 1);
+            var target = Find(rest.Substring(0, space), t => t is Picker || t is DatePicker || t is TimePicker);
+            if (target is DatePicker date)
+                return DateTime.TryParseExact(value, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out var day)
+                    ? () => date.SetValueFromRenderer(DatePicker.DateProperty, day) : throw new CommandException("pick NAME yyyy-MM-dd");
+            if (target is TimePicker time)
+                return TimeSpan.TryParseExact(value, "h\\:mm", null, out var at)
+                    ? () => time.SetValueFromRenderer(TimePicker.TimeProperty, at) : throw new CommandException("pick NAME HH:mm");
+            var picker = (Picker)target;
             var index = int.TryParse(value, out var i) ? i : picker.Items.IndexOf(value);
             if (index < 0 || index >= picker.Items.Count) throw new CommandException($"the picker has no item {value}");
             return () => picker.SetValueFromRenderer(Picker.SelectedIndexProperty, index);
@@ -186,6 +195,8 @@ namespace PhoneHost
                         return () => toggle.SetValueFromRenderer(Switch.IsToggledProperty, !toggle.IsToggled);
                     case CheckBox check:
                         return () => check.SetValueFromRenderer(CheckBox.IsCheckedProperty, !check.IsChecked);
+                    case RadioButton radio:
+                        return () => radio.SetValueFromRenderer(RadioButton.IsCheckedProperty, true);
                     case View view when view.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.NumberOfTapsRequired <= 1):
                         return () =>
                         {

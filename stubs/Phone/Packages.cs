@@ -2,6 +2,7 @@
 // (Xamarin.Forms.GoogleMaps) and map features (Mapsui.UI.Forms).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Mapsui.Layers;
 using Mapsui.Projection;
@@ -11,6 +12,7 @@ using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using GoogleMap = Xamarin.Forms.GoogleMaps.Map;
 using GooglePin = Xamarin.Forms.GoogleMaps.Pin;
+using Xamarin.Forms.GoogleMaps;
 
 namespace PhoneHost
 {
@@ -60,6 +62,18 @@ namespace PhoneHost
                 return true;
             }
             return false;
+        }
+
+        // The user drags a map until its centre is at "LAT,LON".
+        Action Pan(string rest)
+        {
+            var space = rest.LastIndexOf(' ');
+            var map = (GoogleMap)Find(space < 0 ? "" : rest.Substring(0, space), t => t is GoogleMap);
+            var at = rest.Substring(space + 1).Split(',');
+            if (at.Length != 2 || !double.TryParse(at[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var lat)
+                || !double.TryParse(at[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var lon))
+                throw new CommandException("pan [NAME] LAT,LON");
+            return () => map.MoveCamera(CameraUpdateFactory.NewPositionZoom(new Position(lat, lon), map.CameraPosition.Zoom));
         }
 
         // A tap on what a package's view draws (a map pin or feature); null when the target is not one.

@@ -241,6 +241,9 @@ namespace PhoneHost
                     return "Switch " + (toggle.IsToggled ? "on" : "off");
                 case CheckBox check:
                     return "CheckBox " + (check.IsChecked ? "[x]" : "[ ]");
+                case RadioButton radio:
+                    shot.Reach(radio, radio.Content?.ToString());
+                    return $"RadioButton {Quote(radio.Content?.ToString())} " + (radio.IsChecked ? "(x)" : "( )");
                 case Picker picker:
                     shot.Reach(picker, picker.Title);
                     return $"Picker {Quote(picker.Title)}: " + string.Join(" | ", picker.Items.Select((item, i) => i == picker.SelectedIndex ? $"{i}:[{item}]" : $"{i}:{item}"));

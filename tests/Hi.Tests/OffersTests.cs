@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using HiService;
 using LorraLia.Hi.MobileApp;
@@ -154,7 +155,7 @@ public class OffersTests : IDisposable
     }
 
     [Fact]
-    public void AddAnOfferBadPriceShowsItsMessage()
+    public void AddAnOfferEditItsDataImagesPlaceAndPublishIt()
     {
         using var session = new HiSession();
         session.Login("anna@hi.test", "Anna1234!");
@@ -170,6 +171,46 @@ public class OffersTests : IDisposable
         screen = session.RunUntil("tap DODAJ", "(OfferEditPage)");
         Assert.Contains("NameEntry: EntryNoLine \"Grill\"", screen);
         Assert.Contains("PriceEntry: EntryNoLine \"25\"", screen);
-        Assert.Contains(StateOf(session).Offers, o => o.Basic.Name == "Grill" && o.Basic.OfferTypeId == 2 && o.UserId == 1);
+        var offer = StateOf(session).Offers.Single(o => o.Basic.Name == "Grill" && o.Basic.OfferTypeId == 2 && o.UserId == 1);
+
+        // Its data: tickets, type, dates and times, dress code, a preference.
+        session.Run("type ilość osób 20");
+        Assert.Contains("RadioButton \"Sportowe\" (x)", session.Run("tap Sportowe"));
+        session.Run("pick StartDatePicker 2027-01-10");
+        session.Run("pick StartTimePicker 18:30");
+        session.Run("pick EndDatePicker 2027-01-10");
+        session.Run("pick EndTimePicker 23:00");
+        session.Run("check CheckBox");
+        session.Run("pick DresscodePicker Elegancki");
+        session.Run("tap zwierzęta");
+        session.Run("tap ZAPISZ I PRZEJDŹ DALEJ");
+        // Its images: two picked, the first removed.
+        var image = Path.Combine(session.DataFolder, "grill.png");
+        File.WriteAllBytes(image, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
+        Assert.Contains("device waits: file", session.Run("tap dodaj zdjęcie 1"));
+        session.Run("file " + image);
+        session.Run("tap dodaj zdjęcie 2");
+        screen = session.Run("file " + image);
+        Assert.Equal(2, screen.Split('\n').Count(l => l.Contains("[usuń]")));
+        session.Run("tap usuń");
+        // Its place, then publish.
+        session.Run("tap ZAPISZ I PRZEJDŹ DALEJ");
+        session.Run("pick CityPicker Warszawa");
+        session.Run("pick RegionPicker Mokotów");
+        session.Run("type Ulica Prosta 1");
+        Assert.Contains("centre at 52.2, 21.01", session.Run("pan 52.2,21.01"));
+        session.Run("tap OPUBLIKUJ");
+        screen = session.RunUntil("tap Tak", "wystawiono wydarzenie");
+        Assert.Contains("(MyOffersPage)", screen);
+        Assert.Contains("- Grill | 10 January 2027 | Warszawa", screen);
+
+        var b = offer.Basic;
+        Assert.Equal("True 20 3 2027-01-10 18:30 2027-01-10 23:00", $"{b.IsPublish} {b.Count} {b.OfferTypeId} {b.StampFrom:yyyy-MM-dd HH:mm} {b.StampTo:yyyy-MM-dd HH:mm}");
+        Assert.Equal("True 2 True False", $"{b.IsDresscode} {b.DresscodeId} {b.Animals} {b.OwnAlcohol}");
+        Assert.Equal(new[] { 1 }, offer.Images.Keys);
+        var m = offer.Map;
+        Assert.Equal("1 2 Prosta 1 52.2 21.01", FormattableString.Invariant($"{m.CityId} {m.CityRegionId} {m.Street} {m.Lat} {m.Lon}"));
+        // Anna's followers, Piotr and Kasia, are notified.
+        Assert.Equal(new long[] { 2, 3 }, StateOf(session).Notifications.Where(n => n.OfferId == offer.Id).Select(n => n.RecipientUserId ?? 0).OrderBy(id => id));
     }
 }

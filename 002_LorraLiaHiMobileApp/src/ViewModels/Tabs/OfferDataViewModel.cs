@@ -602,8 +602,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             // time of day, but Save only reads its date part.
             _model = new OfferDataModel()
             {
-                StartDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day),
-                StartTime = new TimeSpan(DateTime.Now.Hour + 1, 0, 0),
+                StartDate = DateTime.Now.AddHours(1).Date,
+                StartTime = new TimeSpan(DateTime.Now.AddHours(1).Hour, 0, 0),
                 EndDate = DateTime.Now.AddDays(1),
                 EndTime = new TimeSpan(DateTime.Now.Hour, 0, 0),
             };
@@ -744,10 +744,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 // A missing count becomes "0". The Tickets setter turns 0 into null, so the field
                 // shows empty and Save sends no count.
                 Tickets = $"{response.Offer.Count ?? 0}";
-                // An offer without a start gets today, one hour past the current hour. The end
+                // An offer without a start gets the next full hour. The end
                 // falls back to tomorrow at the current hour.
-                StartDate = response.Offer.StampFrom ?? DateTime.Now;
-                StartTime = response.Offer.StampFrom?.TimeOfDay ?? new TimeSpan(DateTime.Now.Hour + 1, 0, 0);
+                StartDate = response.Offer.StampFrom ?? DateTime.Now.AddHours(1);
+                StartTime = response.Offer.StampFrom?.TimeOfDay ?? new TimeSpan(DateTime.Now.AddHours(1).Hour, 0, 0);
                 EndDate = response.Offer.StampTo ?? DateTime.Now.AddDays(1);
                 EndTime = response.Offer.StampTo?.TimeOfDay ?? new TimeSpan(DateTime.Now.Hour, 0, 0);
                 Description = response.Offer.Description;
