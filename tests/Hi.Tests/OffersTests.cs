@@ -213,4 +213,33 @@ public class OffersTests : IDisposable
         // Anna's followers, Piotr and Kasia, are notified.
         Assert.Equal(new long[] { 2, 3 }, StateOf(session).Notifications.Where(n => n.OfferId == offer.Id).Select(n => n.RecipientUserId ?? 0).OrderBy(id => id));
     }
+
+    [Fact]
+    public void PreviewMyOfferSendItBackToDraftsEditAndDeleteIt()
+    {
+        using var session = new HiSession();
+        var offer = StateOf(session).Offers.First(o => o.Id == 101);
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        session.RunUntil("tap Moje wydarzenia", "Wieczór gier planszowych");
+        var screen = session.RunUntil("tap eye_icon.png #2", "Gramy w nowości i klasyki");
+        Assert.Contains("(OfferPage)", screen);
+        session.Run("back");
+
+        session.RunUntil("tap Wieczór gier planszowych", "(ManageOfferPage)");
+        screen = session.RunUntil("tap Cofnij wydarzenie do roboczych póki nikt biletu kupić nie zdążył!", "Cofnięto wydarzenie do listy roboczych");
+        Assert.Contains("(MyOffersPage)", screen);
+        Assert.DoesNotContain("Wieczór gier planszowych", screen);
+        Assert.False(offer.Basic.IsPublish);
+        session.Run("tap OK");
+
+        session.RunUntil("tap Robocze", "Wieczór gier planszowych");
+        screen = session.RunUntil("tap Wieczór gier planszowych", "(OfferEditPage)");
+        Assert.Contains("\n\"Wieczór gier planszowych\"\n", screen);
+        session.Run("back");
+        Assert.Contains("Czy na pewno chcesz usunąć ofertę Wieczór gier planszowych", session.Run("tap bin_icon.png"));
+        session.RunUntil("tap Tak", "Usunięto ofertę");
+        Assert.True(offer.Deleted);
+        Assert.True(session.Phone.WaitUntil(() => !session.Phone.Screen().Contains("Wieczór gier planszowych")), session.Phone.Screen());
+    }
 }

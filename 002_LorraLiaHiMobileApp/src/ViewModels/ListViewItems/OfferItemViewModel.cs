@@ -130,7 +130,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
         {
             EditCommand = new Command(() =>
             {
-                Navigation.PushAsync(new OfferEditPage((long)Offer.Item.Id, this.Title));
+                Navigation.PushAsync(new OfferEditPage((long)Offer.Item.Id, Offer.Item.Name));
             });
 
             ManageCommand = new Command(() =>

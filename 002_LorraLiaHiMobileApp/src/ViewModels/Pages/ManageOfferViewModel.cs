@@ -94,16 +94,21 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
                 IsBusy = true;
 
-                // If this call throws, IsBusy is never cleared and later loads and this command
-                // stay blocked.
-                var response = await App.MainRoot.HiClient.BackToWipMyOffer(App.MainRoot.CurrentUser, OfferModel.Offer.Item!.Id.Value, App.MainRoot.DeviceStruct);
-                if (await App.MainRoot.CheckResponse(response.ErrorInfo, "Cofnięto wydarzenie do listy roboczych"))
+                try
                 {
-                    // Tells the draft and published offer lists to reload, since this offer moves
-                    // from one to the other.
-                    MessagingCenter.Send(this, "RefreshWIPOffer");
-                    MessagingCenter.Send(this, "RefreshPublicOffer");
-                    Navigation.PopAsync();
+                    var response = await App.MainRoot.HiClient.BackToWipMyOffer(App.MainRoot.CurrentUser, OfferModel.Offer.Item!.Id.Value, App.MainRoot.DeviceStruct);
+                    if (await App.MainRoot.CheckResponse(response.ErrorInfo, "Cofnięto wydarzenie do listy roboczych"))
+                    {
+                        // Tells the draft and published offer lists to reload, since this offer moves
+                        // from one to the other.
+                        MessagingCenter.Send(this, "RefreshWIPOffer");
+                        MessagingCenter.Send(this, "RefreshPublicOffer");
+                        Navigation.PopAsync();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new Models.Popups.PopupModel(ex.Message)));
                 }
 
                 IsBusy = false;
