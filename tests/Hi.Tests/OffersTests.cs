@@ -242,4 +242,31 @@ public class OffersTests : IDisposable
         Assert.True(offer.Deleted);
         Assert.True(session.Phone.WaitUntil(() => !session.Phone.Screen().Contains("Wieczór gier planszowych")), session.Phone.Screen());
     }
+
+    [Fact]
+    public void ManageAPublishedOfferListsItsGuestsTicketsAndOpensOne()
+    {
+        using var session = new HiSession();
+        var state = StateOf(session);
+        lock (state)
+        {
+            state.Tickets.Add(new Ticket { Id = 700, OfferId = 102, UserId = 2, BuyUserId = 2, StateId = TicketStates.Accepted, BuyStamp = DateTime.UtcNow });
+            state.Tickets.Add(new Ticket { Id = 701, OfferId = 102, UserId = 3, BuyUserId = 3, StateId = TicketStates.WaitingForAccept, BuyStamp = DateTime.UtcNow });
+        }
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        session.RunUntil("tap Moje wydarzenia", "Impreza na dachu");
+        session.Run("tap Impreza na dachu");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Kowalski") && session.Phone.Screen().Contains("Wiśniewska")), session.Phone.Screen());
+        var rows = session.Phone.Screen().Split('\n').Where(l => l.TrimStart().StartsWith("- ")).ToList();
+        Assert.Equal(2, rows.Count);
+        Assert.Matches("Piotr \\| Kowalski .* akceptowane$", rows[0]);
+        Assert.Matches("Kasia \\| Wiśniewska .* akceptuj \\| odrzuć$", rows[1]);
+        Assert.DoesNotContain("Cofnij wydarzenie", session.Phone.Screen());
+
+        var screen = session.RunUntil("tap Wiśniewska", "(TicketPage)");
+        Assert.Contains("\"Bilet: Oczekiwanie na akceptację\"", screen);
+        Assert.Contains("\"Impreza na dachu\"", screen);
+        Assert.Contains("\"Warszawa, Mokotów\"", screen);
+    }
 }

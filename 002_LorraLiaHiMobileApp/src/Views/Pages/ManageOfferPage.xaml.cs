@@ -41,7 +41,7 @@ namespace LorraLia.Hi.MobileApp.Views.Pages
             }
         }
 
-        public async void OnItemSelected(object sender, ItemTappedEventArgs e)
+        public async void OnItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             // The cast with "as" yields null for any item that is not a ticket, and the handler
             // then returns.
