@@ -89,6 +89,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 
 			// Scooter icon by default; it is replaced further down when the vehicle is a bike.
 			VehicleIcon.Source = "scooterCleanIcon.png";
+			_deviceInfo = null; // every refresh reads the vehicle again
 			
 			
 			//Pobierz deviceId
@@ -160,6 +161,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 					// Restores the row height that the no-vehicle branch may have set to zero on
 					// an earlier refresh.
 					VehicleDetailsLayoutSize.Height = GridLength.Auto;
+					VehicleDetailsLayout.IsVisible = true;
 
 					// Skipped when the side-number lookup has already filled _deviceInfo, so the
 					// vehicle is fetched only once.
@@ -206,6 +208,8 @@ namespace LorraLia.Carsharing.Mobile.Portable
 					// Four charge bars come from the range. Each band shows that many coloured
 					// icons and the rest grey. For example, 20 km gives two coloured and two grey
 					// bars. A range of 0 or less, or a missing one, gives four grey bars.
+					PowerIcon1.IsVisible = PowerIcon2.IsVisible = PowerIcon3.IsVisible = PowerIcon4.IsVisible = false;
+					PowerIcon1g.IsVisible = PowerIcon2g.IsVisible = PowerIcon3g.IsVisible = PowerIcon4g.IsVisible = false;
 					if (_deviceInfo?.Range > 45)
 					{
 						PowerIcon1.IsVisible = true;
