@@ -425,7 +425,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 						SetLoading(false);
 						return;
 					}
-					App.MyAccount.UsingDevice = null;
+					App.MyAccount.UsingDevice = parkingResponse.Device;
 					App.MyAccount.ReservationDevice = null;
 					SetStatus(parkingResponse.Device.Status);
 				}

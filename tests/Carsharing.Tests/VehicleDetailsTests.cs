@@ -10,10 +10,13 @@ namespace Carsharing.Tests
         // Signs in as the seeded user through the scanner's sign-in, then scans the vehicle's code.
         static string Open(ScooterSession session, string number)
         {
-            session.Run("tap SKANER");
+            // As in a new app process, nobody is signed in (an earlier test's sign-in stays in App's statics).
+            App.IdentityToken = null;
+            App.MyAccount = null;
+            Assert.Contains("== (PermisionsPage) ==", session.Run("tap SKANER"));
             session.Run("type LoginInput jan.kowalski@example.com");
             session.Run("type PasswordInput Scooter1");
-            session.RunUntil("tap ZALOGUJ SIĘ", "(MainPage)");
+            session.RunUntil("tap ZALOGUJ SIĘ", "== (MainPage) ==");
             session.Run("tap SKANER");
             return session.RunUntil("scan " + number, "\"" + number + "\"");
         }
@@ -44,6 +47,125 @@ namespace Carsharing.Tests
             Assert.DoesNotContain("Rezerwacja do:", screen);
             Assert.Equal(2, Count(screen, "Image PowerIcon.png"));
             Assert.Equal(2, Count(screen, "Image PowerIconGray.png"));
+        }
+
+        [Fact]
+        public void MyRideHistoryShowsARowPerRide()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S001");
+            session.Run("tap ZAREZERWUJ");
+            session.Run("tap URUCHOM");
+            session.Run("tap ZAKOŃCZ");
+            session.Run("answer Tak");
+            var screen = session.Run("tap ODŚWIEŻ");
+            Assert.Matches("\"Początek: \\d\\d-\\d\\d-\\d\\d \\d\\d:\\d\\d:\\d\\d\"", screen);
+            Assert.Contains("\"Rejestracja: GD 1001E\"", screen);
+            Assert.Contains("\"Numer pojazdu: S001\"", screen);
+            Assert.Matches("km 0[.,]79 zł\"", screen);
+        }
+
+        [Fact]
+        public void ReservingShowsTheReservationEnd()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S001");
+            var screen = session.Run("tap ZAREZERWUJ");
+            Assert.Contains("\"Zarezerwowany\"", screen);
+            var end = Regex.Match(screen, "\"Rezerwacja do:\"\\n *\"([^\"]+)\"").Groups[1].Value;
+            var minutes = (System.DateTime.ParseExact(end, "yy-MM-dd HH:mm:ss", null) - System.DateTime.Now).TotalMinutes;
+            Assert.InRange(minutes, 14, 15);
+            Assert.Contains("\"URUCHOM\"", screen);
+            Assert.Contains("\"ANULUJ\"", screen);
+            Assert.DoesNotContain("ZAREZERWUJ", screen);
+        }
+
+        [Fact]
+        public void CancellingFreesTheVehicle()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S001");
+            session.Run("tap ZAREZERWUJ");
+            var screen = session.Run("tap ANULUJ");
+            Assert.Contains("\"Gotowy do jazdy\"", screen);
+            Assert.DoesNotContain("ANULUJ", screen);
+            // The server freed it: it can be reserved again.
+            Assert.Contains("\"Zarezerwowany\"", session.Run("tap ZAREZERWUJ"));
+        }
+
+        [Fact]
+        public void StartingTheRideShowsItRunning()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S001");
+            session.Run("tap ZAREZERWUJ");
+            var screen = session.Run("tap URUCHOM");
+            Assert.Contains("\"Uruchomiony\"", screen);
+            Assert.Contains("\"PŁATNY PARKING\"", screen);
+            Assert.Contains("\"ZAKOŃCZ\"", screen);
+            Assert.DoesNotContain("Image LightOn.png", screen);
+            Assert.Contains("\"Uruchomiony\"", session.Run("tap ODŚWIEŻ"));
+        }
+
+        [Fact]
+        public void PaidParkingPausesTheRideAndRunResumesIt()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S001");
+            session.Run("tap ZAREZERWUJ");
+            session.Run("tap URUCHOM");
+            var screen = session.Run("tap PŁATNY PARKING");
+            Assert.Contains("\"Zaparkowany\"", screen);
+            Assert.DoesNotContain("PŁATNY PARKING", screen);
+            screen = session.Run("tap ODŚWIEŻ");
+            Assert.Contains("\"Zaparkowany\"", screen);
+            Assert.Contains("\"Uruchomiony\"", session.Run("tap URUCHOM"));
+        }
+
+        [Fact]
+        public void EndingAsksForTheHelmetButNotOnABike()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S001");
+            session.Run("tap ZAREZERWUJ");
+            session.Run("tap URUCHOM");
+            Assert.Contains("Czy kask został odłożony do kufra?", session.Run("tap ZAKOŃCZ"));
+            Assert.Contains("Odłóż kask do kufra, aby zakończyć wypożyczenie.", session.Run("answer Nie"));
+            Assert.Contains("\"Uruchomiony\"", session.Run("answer Ok"));
+            session.Run("tap ZAKOŃCZ");
+            Assert.Contains("\"Gotowy do jazdy\"", session.Run("answer Tak"));
+
+            session.Run("tap Back.png");
+            session.Run("tap SKANER");
+            session.RunUntil("scan R009", "\"R009\"");
+            session.Run("tap ZAREZERWUJ");
+            session.Run("tap URUCHOM");
+            var screen = session.Run("tap ZAKOŃCZ");
+            Assert.DoesNotContain("alert", screen);
+            Assert.Contains("\"Gotowy do jazdy\"", screen);
+        }
+
+        [Fact]
+        public void LightsSwitchWhileRidingAType8()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S008");
+            Assert.DoesNotContain("Image LightOn.png", session.Run("tap ZAREZERWUJ"));
+            Assert.Contains("Image LightOff.png", session.Run("tap URUCHOM"));
+            foreach (var light in new[] { "LightOn.png", "LightOff.png" })
+            {
+                var screen = session.Run("tap " + light);
+                Assert.DoesNotContain("alert", screen);
+                Assert.Contains("\"Uruchomiony\"", screen);
+            }
+        }
+
+        [Fact]
+        public void NavigateOpensTheVehiclesPlaceInMaps()
+        {
+            using var session = new ScooterSession();
+            Open(session, "S008");
+            Assert.Contains("device: opened: geo:54.355010,18.637950?q=54.355010,18.637950", session.Run("tap NAWIGUJ"));
         }
     }
 }
