@@ -50,7 +50,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             // value stays.
             this.VehicleRegistrationNumberInput.Text = this._deviceNoteDto?.DeviceRegistrationNumber ?? this.VehicleRegistrationNumberInput.Text;
             // Rebuilds the preview from the draft's Base64 image each time the page appears.
-            this.GetPictureImage.Source = this._deviceNoteDto == null ? null : ImageSource.FromStream(() => new MemoryStream(Convert.FromBase64String(this._deviceNoteDto.ImageBase64)));
+            this.GetPictureImage.Source = string.IsNullOrEmpty(this._deviceNoteDto?.ImageBase64) ? null : ImageSource.FromStream(() => new MemoryStream(Convert.FromBase64String(this._deviceNoteDto.ImageBase64)));
             // The placeholder label and the image are shown alternately, never both.
             this.GetPictureLabel.IsVisible = this.GetPictureImage.Source == null;
             this.GetPictureImage.IsVisible = this.GetPictureImage.Source != null;
@@ -113,9 +113,8 @@ namespace LorraLia.Carsharing.Mobile.Portable
                     // An empty stream is ignored and leaves the previous image in place.
                     if (imageBytes != null && imageBytes.Length != 0)
                     {
-                        // Writes into the shared draft object, which is the same object as
-                        // _deviceNoteDto, so OnCallSend picks up the image.
-                        deviceNoteDto.ImageBase64 = Convert.ToBase64String(imageBytes);
+                        // Writes into this page's draft, which OnCallSend sends.
+                        this._deviceNoteDto.ImageBase64 = Convert.ToBase64String(imageBytes);
                         // The lambda creates a new stream on every read, because the image control
                         // may load the source more than once.
                         this.GetPictureImage.Source = ImageSource.FromStream(() => new MemoryStream(imageBytes));
@@ -161,7 +160,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 
                 AddDeviceNoteResponse result = await this.client.AddDeviceNote(App.IdentityToken, deviceNoteDto);
 
-                if (result.ErrorInfo.IsError == false)
+                if (result?.ErrorInfo?.IsError == false)
                 {
                     await this.DisplayAlert(AppResources.Common_Info, AppResources.BugReportingPage_CorrectlySended, AppResources.Common_Ok);
 
@@ -172,7 +171,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
                     // Clearing the stored image stops the next report from sending it again.
                     if (this._deviceNoteDto != null) this._deviceNoteDto.ImageBase64 = string.Empty;
                 }
-                else if (result.ErrorInfo != null && result.ErrorInfo.IsError)
+                else if (result?.ErrorInfo != null && result.ErrorInfo.IsError)
                 {
                     await this.DisplayAlert(AppResources.Common_Error, result.ErrorInfo.ErrorMessage, AppResources.Common_Ok);
                 }

@@ -167,5 +167,30 @@ namespace Carsharing.Tests
             Open(session, "S008");
             Assert.Contains("device: opened: geo:54.355010,18.637950?q=54.355010,18.637950", session.Run("tap NAWIGUJ"));
         }
+
+        [Fact]
+        public void AFaultReportKeepsItsPhotoWhenThePageIsRebuilt()
+        {
+            using var session = new ScooterSession();
+            var photo = System.IO.Path.Combine(session.DataFolder, "fault.png");
+            System.IO.File.WriteAllBytes(photo, new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 });
+            Open(session, "S001");
+            var screen = session.Run("tap ZGŁOŚ PROBLEM");
+            Assert.Contains("VehicleRegistrationNumberInput: DarkEntry \"GD 1001E\"", screen);
+            Assert.Contains("Opisz problem.", session.Run("tap WYŚLIJ"));
+            session.Run("answer Ok");
+            session.Run("type ProblemDescriptionInput brake squeaks");
+
+            // While the gallery is open the page is built again from the draft.
+            session.Run("tap DODAJ ZDJĘCIE");
+            session.Run("tap Hamburger.png");
+            screen = session.Run("tap ZGŁOŚ BŁĄD");
+            Assert.Contains("ProblemDescriptionInput: DarkEntry \"brake squeaks\"", screen);
+            Assert.Contains("GetPictureLabel: \"DODAJ ZDJĘCIE\"", screen);
+            screen = session.Run("file " + photo);
+            Assert.Contains("GetPictureImage: Image (picture)", screen);
+            Assert.DoesNotContain("alert", screen);
+            Assert.Contains("Zgłoszenie zostało wysłane.", session.Run("tap WYŚLIJ"));
+        }
     }
 }
