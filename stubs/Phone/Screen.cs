@@ -245,6 +245,8 @@ namespace PhoneHost
                     return $"DatePicker {date.Date:yyyy-MM-dd}";
                 case TimePicker time:
                     return $"TimePicker {time.Time:hh\\:mm}";
+                case Image image when image.GetType().GetProperty("BarcodeValue")?.GetValue(image) is string code:
+                    return "QR " + Quote(code); // a barcode view: what its picture encodes, as a scanner reads it
                 case Image image:
                     return image.Source == null ? null : "Image " + Source(image.Source);
                 case ActivityIndicator busy:

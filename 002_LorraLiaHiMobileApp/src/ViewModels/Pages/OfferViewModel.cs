@@ -322,6 +322,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                     MessagingCenter.Subscribe<PopupViewModel, bool>(this, "PopupResponse",
                     async (sender, popupResponse) =>
                     {
+                        // One answer only: the success popup's OK below must not buy again.
+                        MessagingCenter.Unsubscribe<PopupViewModel, bool>(this, "PopupResponse");
                         try
                         {
                             if (popupResponse)
