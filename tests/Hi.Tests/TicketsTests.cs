@@ -1,5 +1,14 @@
+using System;
+using System.Collections.Concurrent;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using LorraLia.Hi.Library.Chat;
+using LorraLia.Hi.Library.Crypt;
+using LorraLia.Hi.WebService;
+using LorraLia.Hi.WebService.Models;
+using Microsoft.AspNetCore.SignalR.Client;
+using Newtonsoft.Json;
 using Xunit;
 
 /// <summary>App.MainRoot is static and outlives a session: each test of a derived class starts and leaves it unset (logged out).</summary>
@@ -8,6 +17,35 @@ public abstract class FreshApp : System.IDisposable
     protected FreshApp() => LorraLia.Hi.MobileApp.App.MainRoot = null;
 
     public void Dispose() => LorraLia.Hi.MobileApp.App.MainRoot = null;
+}
+
+/// <summary>The other user of a ticket job, on another phone: the service through 003's HiClient, and the chat hub's commands.</summary>
+sealed class TicketPeer : IDisposable
+{
+    public readonly HiClient Client = new HiClient();
+    public readonly UserLoginToken Token;
+    readonly HubConnection hub;
+    readonly BlockingCollection<CommandMessage> received = new BlockingCollection<CommandMessage>();
+
+    public TicketPeer(string email, string password)
+    {
+        var login = Call(c => c.LoginByEmailOrPhone(email, PasswordHash.GenerateSHA256String(password), new DeviceStruct()));
+        Token = new UserLoginToken { UserId = login.UserId.Value, UserToken = login.Token };
+        hub = new HubConnectionBuilder().WithUrl(Environment.GetEnvironmentVariable("HI_CHAT_URL") + $"/ChatTextMessage?userId={login.UserId}&token={login.Token}").Build();
+        hub.On<string>("ReceiveCommand", json => received.Add(JsonConvert.DeserializeObject<CommandMessage>(json)));
+        Task.Run(() => hub.StartAsync()).GetAwaiter().GetResult();
+    }
+
+    /// <summary>Calls the service off the test thread, where the phone's UI loop would wait for the continuations.</summary>
+    public T Call<T>(Func<HiClient, Task<T>> call) => Task.Run(() => call(Client)).GetAwaiter().GetResult();
+
+    public void Send(long toUserId, string command, string param) => Task.Run(() => hub.InvokeAsync("SendCommand", "CommandMessage",
+        JsonConvert.SerializeObject(new CommandMessage { ToUserId = toUserId, Command = command, CommandParam = param }))).GetAwaiter().GetResult();
+
+    /// <summary>The next command the hub brings, or null after 15 s.</summary>
+    public CommandMessage Next() => received.TryTake(out var c, 15000) ? c : null;
+
+    public void Dispose() => Task.Run(() => hub.DisposeAsync().AsTask()).GetAwaiter().GetResult();
 }
 
 public class TicketsTests : FreshApp
@@ -53,5 +91,46 @@ public class TicketsTests : FreshApp
         Assert.Contains("\"Chmielna 5\"", screen);
         Assert.Matches(new Regex("QR \"\\d+-3\""), screen); // ticket id - kasia's id
         Assert.Contains("\"Twoja opinia\"", screen);
+    }
+
+    [Fact]
+    public void PayingATicketOpensTheLinkAndKeepsTheServerState()
+    {
+        using var s = new HiSession();
+        s.Login("kasia@hi.test", "Kasia1234!");
+        Buy(s, "Impreza na dachu", 1, "do zapłaty 45.00 zł");
+        s.Run("tap OK");
+        s.RunUntil("tap Impreza na dachu", "(TicketPage)");
+        s.RunUntil("tap Opłać bilet", "Opłacenie biletu");
+        var screen = s.RunUntil("tap OK", "Płatność jest w trakcie realizacji.");
+        Assert.Matches(@"device: opened: http://127\.0\.0\.1:\d+/Pay\?for=ticket \d+", screen);
+        Assert.Contains("\"Bilet: Oczekiwanie na płatność\"", screen);
+    }
+
+    [Fact]
+    public void TakingATicketForMeAndHandingOneOver()
+    {
+        using var s = new HiSession();
+        s.Login("kasia@hi.test", "Kasia1234!");
+        Buy(s, "Wieczór gier planszowych", 2, "Bilety są Twoje.");
+        s.Run("tap OK");
+        s.RunUntil("tap Wieczór gier planszowych #1", "(TicketPage)");
+        var screen = s.RunUntil("tap Dla mnie", "Bilet został poprawnie do Ciebie przypisany");
+        Assert.DoesNotContain("[Dla mnie]", screen);
+        s.Run("tap OK");
+        s.Run("back");
+        screen = s.RunUntil("tap Wieczór gier planszowych #2", "(TicketPage)");
+        var ticketId = long.Parse(Regex.Match(screen, "QR \"(\\d+)-3\"").Groups[1].Value);
+        s.Run("tap Przekaż komuś");
+
+        using var piotr = new TicketPeer("piotr@hi.test", "Piotr1234!");
+        Assert.True(piotr.Call(c => c.CheckTransfer(piotr.Token, ticketId, 3, new DeviceStruct())).Result);
+        piotr.Send(3, "TransferTicket", $"{ticketId}-{piotr.Token.UserId}");
+        s.RunUntil("show", "Czy chcesz przekazać bilet?");
+        s.Run("tap TAK");
+        var answer = piotr.Next();
+        Assert.Equal(("ConfirmTransferTicket", "true"), (answer?.Command, answer?.CommandParam));
+        var held = piotr.Call(c => c.GetTicketsNextPage(piotr.Token, new(), new DeviceStruct())).Tickets;
+        Assert.Equal(piotr.Token.UserId, held.Single(t => t.Id == ticketId).UserId);
     }
 }

@@ -837,6 +837,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             OnPropertyChanged(nameof(YourFeedbackLabelText));
             OnPropertyChanged(nameof(Title));
             OnPropertyChanged(nameof(UserIsNotSelected));
+            OnPropertyChanged(nameof(UserCanBeSelected));
 
         }
 

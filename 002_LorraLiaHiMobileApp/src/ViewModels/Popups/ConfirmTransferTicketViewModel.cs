@@ -47,11 +47,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
 
                     if (dec == "true")
                     {
-                        // The call's result is not inspected; the "true" confirmation is sent to
-                        // the new user whenever the call returns without throwing.
-                        await App.MainRoot.HiClient.FinishTransfer(App.MainRoot.CurrentUser, ticketId, newUserId, App.MainRoot.DeviceStruct);
+                        // The new user hears "true" only when the service has handed the ticket over.
+                        var finish = await App.MainRoot.HiClient.FinishTransfer(App.MainRoot.CurrentUser, ticketId, newUserId, App.MainRoot.DeviceStruct);
 
-                        App.MainRoot.ChatManager.SendCommandMessage(newUserId, "ConfirmTransferTicket", "true");
+                        App.MainRoot.ChatManager.SendCommandMessage(newUserId, "ConfirmTransferTicket", finish.ErrorInfo == null ? "true" : "false");
                     }
                     else
                     {
