@@ -248,6 +248,7 @@ namespace PhoneHost
                 case Image image when image.GetType().GetProperty("BarcodeValue")?.GetValue(image) is string code:
                     return "QR " + Quote(code); // a barcode view: what its picture encodes, as a scanner reads it
                 case Image image:
+                    if (image.Source != null) shot.Reach(image, Source(image.Source)); // a tappable icon, by its file
                     return image.Source == null ? null : "Image " + Source(image.Source);
                 case ActivityIndicator busy:
                     return busy.IsRunning ? "(busy)" : null;

@@ -133,4 +133,57 @@ public class TicketsTests : FreshApp
         var held = piotr.Call(c => c.GetTicketsNextPage(piotr.Token, new(), new DeviceStruct())).Tickets;
         Assert.Equal(piotr.Token.UserId, held.Single(t => t.Id == ticketId).UserId);
     }
+
+    [Fact]
+    public void AtTheDoorTheHostAcceptsRejectsAndTheGuestConfirmsTheUse()
+    {
+        using var s = new HiSession();
+        // Kasia's free run, without automatic approval, is published; Piotr takes two tickets.
+        using (var kasia = new TicketPeer("kasia@hi.test", "Kasia1234!"))
+        {
+            kasia.Call(c => c.SaveMyOfferMap(kasia.Token, new SaveMyOfferMapRequestOffer { OfferId = 104, CityId = 1, Street = "Bulwary", Lat = 52.24, Lon = 21.03 }));
+            Assert.Null(kasia.Call(c => c.PublishMyOffer(kasia.Token, 104, new DeviceStruct())).ErrorInfo?.ErrorMessage);
+        }
+        using var piotr = new TicketPeer("piotr@hi.test", "Piotr1234!");
+        Assert.Null(piotr.Call(c => c.BuyTicket(piotr.Token, 104, 2, new DeviceStruct())).ErrorInfo?.ErrorMessage);
+        var tickets = piotr.Call(c => c.GetTicketsNextPage(piotr.Token, new(), new DeviceStruct())).Tickets.Select(t => t.Id.Value).OrderBy(id => id).ToList();
+
+        s.Login("kasia@hi.test", "Kasia1234!");
+        OpenScanner(s);
+        s.RunUntil($"scan {tickets[0]}-2", "Czy akceptujesz użytkownika?");
+        s.RunUntil("tap TAK", "Zaakceptowałeś bilet.");
+        Assert.Equal(("TicketIsAccepted", "Bieg nad Wisłą"), Command(piotr.Next()));
+        s.Run("tap OK");
+
+        // The scanner stops after a code and reads again when it is opened again.
+        s.Run("menu");
+        s.Run("tap Wydarzenia");
+        OpenScanner(s);
+        s.RunUntil($"scan {tickets[1]}-2", "Czy akceptujesz użytkownika?");
+        s.Run("tap NIE");
+        s.Run("type Reason Brak miejsc");
+        s.RunUntil("tap Odrzuć", "Odrzucono bilet.");
+        var rejected = piotr.Next();
+        Assert.Equal("TicketIsNotAccepted", rejected?.Command);
+        Assert.Contains("Brak miejsc", rejected.CommandParam);
+        s.Run("tap OK");
+
+        // The accepted ticket again: the guest is asked to confirm the use, and confirms.
+        s.Run("menu");
+        s.Run("tap Wydarzenia");
+        OpenScanner(s);
+        s.Run($"scan {tickets[0]}-2");
+        Assert.Equal(("UseTicket", $"{tickets[0]}-3"), Command(piotr.Next()));
+        piotr.Call(c => c.UseTicket(piotr.Token, tickets[0], new DeviceStruct()));
+        piotr.Send(3, "TicketUsed", "true");
+        s.RunUntil("show", "Bilet skasowany");
+    }
+
+    static void OpenScanner(HiSession s)
+    {
+        s.Run("tap qr_button.png");
+        s.RunUntil("tap Bilet", "device waits: scan");
+    }
+
+    static (string, string) Command(CommandMessage c) => (c?.Command, c?.CommandParam);
 }

@@ -251,7 +251,7 @@ namespace LorraLia.Hi.MobileApp.Root
 							}
 							else
 							{
-								PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Wystąpił problem przy potwierdzeniu kasowania biletu. Spróbuj ponownie a jezeli problem będzie się powtarzał, skontaktuj sie z infolinią", "", false)), true);
+								PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Wystąpił problem przy potwierdzeniu kasowania biletu. Spróbuj ponownie a jeżeli problem będzie się powtarzał, skontaktuj się z infolinią", "", false)), true);
 							}
 						}
 						else if (commandMessage.Command == "TicketIsAccepted")
