@@ -233,6 +233,7 @@ namespace PhoneHost
                     shot.Reach(button, button.Text);
                     return $"[{button.Text}]" + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton imageButton:
+                    if (imageButton.Source != null) shot.Reach(imageButton, Source(imageButton.Source)); // by its icon's file
                     return $"[image {Source(imageButton.Source)}]" + (imageButton.IsEnabled ? "" : " (disabled)");
                 case Switch toggle:
                     return "Switch " + (toggle.IsToggled ? "on" : "off");

@@ -179,6 +179,34 @@ public class TicketsTests : FreshApp
         s.RunUntil("show", "Bilet skasowany");
     }
 
+    [Fact]
+    public void RatingTheHostAndAnsweringTheHostsRating()
+    {
+        using var s = new HiSession();
+        s.Login("kasia@hi.test", "Kasia1234!");
+        Buy(s, "Wieczór gier planszowych", 1, "Bilety są Twoje.");
+        s.Run("tap OK");
+        // After the evening Anna, the host, rates her guest.
+        using var anna = new TicketPeer("anna@hi.test", "Anna1234!");
+        var ticketId = anna.Call(c => c.GetTicketsByOffer(anna.Token, 101, new(), new DeviceStruct())).Tickets.Single().Id.Value;
+        Assert.Null(anna.Call(c => c.SendFeedback(anna.Token, new RateDto { OfferTicketId = ticketId, OfferId = 101, RatedUserId = 3, RatingUserId = 1,
+            PositiveRate = true, NegativeRate = false, Description = "Super gość", RateAsHost = true }, new DeviceStruct())).ErrorInfo);
+
+        s.RunUntil("tap Wieczór gier planszowych", "Super gość");
+        s.Run("tap gray_like_icon.png");
+        s.Run("type RateDescription Świetny wieczór");
+        s.RunUntil("tap Wyslij opinię", "Dzięki za udzielenie komentarza :)");
+        Assert.Equal(("NewNotification", null), Command(anna.Next()));
+        s.Run("tap OK");
+        s.Run("type AnswerToRate Dziękuję!");
+        s.RunUntil("tap Wyslij odpowiedź", "Dzięki za udzielenie odpowiedzi :)");
+        Assert.Equal(("NewNotification", null), Command(anna.Next()));
+
+        var feedback = anna.Call(c => c.GetTicketFeedback(anna.Token, ticketId, 1, 3, new DeviceStruct()));
+        Assert.Equal((true, "Świetny wieczór"), (feedback.UserComment.PositiveRate, feedback.UserComment.Description));
+        Assert.Equal("Dziękuję!", feedback.OfferOwnerComment.Answer);
+    }
+
     static void OpenScanner(HiSession s)
     {
         s.Run("tap qr_button.png");
