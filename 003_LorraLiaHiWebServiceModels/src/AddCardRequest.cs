@@ -17,7 +17,7 @@ namespace LorraLia.Hi.WebService.Models
         {
             // Copies the card field by field, so a field added to CardInfo is not sent until it is
             // added here too.
-            this.CardInfo = new AddCardRequestCardInfo() {CardId = cardInfo.CardId, FirstName = cardInfo.FirstName, LastName = cardInfo.LastName, Name = cardInfo.Name, CardCvv = cardInfo.CardCvv, CardNumber = cardInfo.CardNumber, CardValidMc = cardInfo.CardValidMc, CardValidYear = cardInfo.CardValidYear};
+            this.CardInfo = new AddCardRequestCardInfo() {CardId = cardInfo.CardId, FirstName = cardInfo.FirstName, LastName = cardInfo.LastName, Name = cardInfo.Name, CardCvv = cardInfo.CardCvv, CardNumber = cardInfo.CardNumber, CardValidMc = cardInfo.CardValidMc, CardValidYear = cardInfo.CardValidYear, Status = cardInfo.Status, IsEnabled = cardInfo.IsEnabled};
             if(userLoginToken != null) {
                 this.UserLoginToken = new AddCardRequestUserLoginToken(userLoginToken.UserId, userLoginToken.UserToken, userLoginToken.LanguageKey);
             }

@@ -129,6 +129,12 @@ namespace PhoneHost
             {
                 var key = end < 0 ? rest : rest.Substring(0, end);
                 var text = end < 0 ? "" : rest.Substring(end + 1);
+                var nth = text.Split(' ')[0];
+                if (nth.Length > 1 && nth[0] == '#' && int.TryParse(nth.Substring(1), out _))
+                {
+                    key += " " + nth;
+                    text = text.Substring(nth.Length).TrimStart(' ');
+                }
                 object target = null;
                 try { target = Find(key, t => t is InputView); } catch (CommandException) when (end >= 0) { }
                 if (target is InputView input)

@@ -225,6 +225,7 @@ namespace PhoneHost
                     return string.IsNullOrEmpty(text) ? null : Quote(text);
                 case Entry entry:
                     shot.Reach(entry, entry.Placeholder);
+                    shot.Reach(entry, "Entry"); // an unnamed field by its kind: "type Entry #2 TEXT"
                     return $"Entry {Quote(entry.IsPassword ? new string('*', entry.Text?.Length ?? 0) : entry.Text)}{Hint(entry.Placeholder)}";
                 case InputView input:
                     shot.Reach(input, input.Placeholder);
@@ -238,6 +239,7 @@ namespace PhoneHost
                 case Switch toggle:
                     return "Switch " + (toggle.IsToggled ? "on" : "off");
                 case CheckBox check:
+                    shot.Reach(check, "CheckBox"); // an unnamed box by its kind: "check CheckBox #2"
                     return "CheckBox " + (check.IsChecked ? "[x]" : "[ ]");
                 case Picker picker:
                     shot.Reach(picker, picker.Title);

@@ -189,7 +189,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                     HorizontalOptions = LayoutOptions.End
                 };
                 // Fires on every check change, including user toggles; each change is sent
-                // straight to the server with no undo on failure.
+                // straight to the server, and a refused one reloads the list.
                 isSelectedCheckbox.CheckedChanged += (sender, e) =>
                 {
                     // A missing CardId becomes 0 here, whereas the delete handler throws on it.
@@ -312,7 +312,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 IsEnabled,
                 cardId,
                 App.MainRoot.DeviceStruct);
-            await App.MainRoot.CheckResponse(response.ErrorInfo);
+            // A refused change is shown as the server keeps it.
+            if (!await App.MainRoot.CheckResponse(response.ErrorInfo))
+                RefreshCardList();
         }
     }
 }
