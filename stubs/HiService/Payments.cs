@@ -72,6 +72,17 @@ namespace HiService
                 return new SetCardParamsResponse();
             });
 
+            // Pays part of the balance to return out to the deposit card.
+            Op<PayOutMoneyRequest, PayOutMoneyResponse>(app, s, Logged("UserLoginPayOutMoney"), (r, me) =>
+            {
+                Check(me.DepositCardId != null && me.Cards.Any(c => c.CardId == me.DepositCardId && Valid(c)), "Wybierz kartę do wypłaty.", "NoDepositCard");
+                Check(r.Value > 0 && r.Value <= me.BalanceToReturn, "Nieprawidłowa kwota wypłaty.", "WrongValue");
+                me.BalanceToReturn -= r.Value.Value;
+                me.Balance -= r.Value.Value;
+                me.BalanceHistory.Add(new BalanceDetailDto { Stamp = DateTime.UtcNow, Title = "Wypłata na kartę", Value = -r.Value, Balance = me.Balance });
+                return new PayOutMoneyResponse { BalanceToReturnMoney = me.BalanceToReturn };
+            });
+
             // The card payouts go to; null means none.
             Op<SetCardAsDepositRequest, SetCardAsDepositResponse>(app, s, Logged("SetCardAsDeposit"), (r, me) =>
             {

@@ -64,3 +64,29 @@ public class PaymentsTests : FreshApp
         Assert.Equal("WaitingForVerification", anna.Call(c => c.GetMyCardList(anna.Token, new DeviceStruct())).UserCards.Single().Status);
     }
 }
+
+public class SellerTests : FreshApp
+{
+    [Fact]
+    public void DepositCardAndPayOut()
+    {
+        using var s = new HiSession();
+        s.Login("anna@hi.test", "Anna1234!");
+        using var anna = new TicketPeer("anna@hi.test", "Anna1234!");
+        s.Run("menu");
+        s.Run("tap Ustawienia");
+        s.RunUntil("tap Sprzedawca", "\"Saldo do wypłacenia: \"");
+
+        // No card, then the card again: the server keeps each choice.
+        var screen = s.Run("pick CardPicker 1");
+        Assert.DoesNotContain("[Wypłać]", screen);
+        Assert.True(s.Phone.WaitUntil(() => anna.Call(c => c.GetMyValidCardList(anna.Token, new DeviceStruct())).DepositCardId == null));
+        s.RunUntil("pick CardPicker 0", "[Wypłać]");
+        Assert.True(s.Phone.WaitUntil(() => anna.Call(c => c.GetMyValidCardList(anna.Token, new DeviceStruct())).DepositCardId == 501));
+
+        s.Run("type Wartość do wypłacenia 20,50");
+        screen = s.RunUntil("tap Wypłać", "Zlecono wypłatę.");
+        Assert.Equal(2, screen.Split('\n').Count(l => l == "\"100.00\""));
+        Assert.Equal(100, anna.Call(c => c.GetMyBalance(anna.Token, new DeviceStruct())).BalanceToReturn);
+    }
+}

@@ -74,7 +74,14 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             set => SetProperty(ref this._balanceToReturn, value);
         }
 
+        public bool ShowBalanceToReturn => this.BalanceToReturn > 0;
+
+        /// <summary>The amount typed for a payout.</summary>
+        public string PayOutValue { get; set; }
+
         public ICommand AddCardCommand { get; set; }
+
+        public ICommand PayOutCommand { get; set; }
 
         public SellerViewModel(Picker cardPicker, Frame cardFrame, INavigation navigation)
         {
@@ -97,6 +104,15 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             });
 
             this._cardPicker.SelectedIndexChanged += this.SelectedCardChanged;
+
+            this.PayOutCommand = new Command(async () =>
+            {
+                if (!double.TryParse(this.PayOutValue?.Replace(',', '.'), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out var value))
+                    value = 0;
+                var response = await App.MainRoot.HiClient.PayOutMoney(App.MainRoot.CurrentUser, value, App.MainRoot.DeviceStruct);
+                if (await App.MainRoot.CheckResponse(response.ErrorInfo, "Zlecono wypłatę."))
+                    this.GetBalance();
+            });
         }
 
         /// <summary>
@@ -167,6 +183,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             // Missing amounts show as zero.
             this.Balance = response.Balance ?? 0;
             this.BalanceToReturn = response.BalanceToReturn ?? 0;
+            this.OnPropertyChanged(nameof(this.ShowBalanceToReturn));
 
             this.IsWaitingForBalance = false;
         }

@@ -22,6 +22,7 @@ namespace LorraLia.Hi.MobileApp.Views.Pages
 
         protected override void OnAppearing()
         {
+            base.OnAppearing();
             // Runs on every appearance, re-initialising the menu and view model each time.
             Menu.OnAppearing(_menuLeftArrow);
             _viewModel.Init();
