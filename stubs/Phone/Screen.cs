@@ -251,6 +251,8 @@ namespace PhoneHost
                     return $"DatePicker {date.Date:yyyy-MM-dd}";
                 case TimePicker time:
                     return $"TimePicker {time.Time:hh\\:mm}";
+                case Image image when image.GetType().GetProperty("BarcodeValue")?.GetValue(image) is string code:
+                    return "QR " + Quote(code); // a barcode view: what its picture encodes, as a scanner reads it
                 case Image image:
                     if (image.Source is FileImageSource file) shot.Reach(image, file.File);
                     return image.Source == null ? null : "Image " + Source(image.Source);
