@@ -91,6 +91,8 @@ namespace PhoneHost
             MessagingCenter.Unsubscribe<Page, AlertArguments>(this, Page.AlertSignalName);
             MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(this, Page.ActionSheetSignalName);
             MessagingCenter.Unsubscribe<Page, PromptArguments>(this, Page.PromptSignalName);
+            // The process ends: the app's own subscriptions go too, or its pages would answer the next app's messages.
+            typeof(MessagingCenter).GetMethod("ClearSubscribers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
             Application.Current = null;
             Device.PlatformServices = null;
             Device.Info = null;
