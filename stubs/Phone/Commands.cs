@@ -9,7 +9,7 @@ namespace PhoneHost
 {
     public sealed partial class Phone
     {
-        public const string Help = "commands: show | type NAME TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | wait MS | quit";
+        public const string Help = "commands: show | type NAME TEXT | tap NAME-or-TEXT[ #N] | pick NAME INDEX-or-TEXT | check NAME | back | home | menu | answer BUTTON | refresh [NAME] | scroll [NAME] | KIND VALUE (what the device waits for) | wait MS | quit";
 
         /// <summary>Runs one command, pumps until the app is idle and returns the new screen, or an error line for a bad command.</summary>
         public string Run(string command)
@@ -34,6 +34,8 @@ namespace PhoneHost
             PumpUntilIdle();
             return Screen();
         }
+
+        bool inBackground;
 
         sealed class CommandException : Exception
         {
@@ -79,6 +81,9 @@ namespace PhoneHost
                     return () => check.SetValueFromRenderer(CheckBox.IsCheckedProperty, !check.IsChecked);
                 case "back":
                     return Back;
+                case "home":
+                    // The home button: the app goes to the background, and comes back on the next press.
+                    return () => { if (inBackground = !inBackground) app.SendSleep(); else app.SendResume(); };
                 case "menu":
                     var flyout = PagesOnScreen().OfType<FlyoutPage>().FirstOrDefault() ?? throw new CommandException("this screen has no menu");
                     return () => flyout.IsPresented = !flyout.IsPresented;

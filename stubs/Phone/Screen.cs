@@ -246,6 +246,7 @@ namespace PhoneHost
                 case TimePicker time:
                     return $"TimePicker {time.Time:hh\\:mm}";
                 case Image image:
+                    if (image.Source != null) shot.Reach(image, Source(image.Source)); // a tappable icon, by its file
                     return image.Source == null ? null : "Image " + Source(image.Source);
                 case ActivityIndicator busy:
                     return busy.IsRunning ? "(busy)" : null;

@@ -402,21 +402,27 @@ namespace LorraLia.Hi.MobileApp.Root
 			// the main-thread callback.
 			ChatRepository chatRepository = new ChatRepository(App.MainRoot.HiDatabaseContext);
 
-			Device.BeginInvokeOnMainThread(() => {
+			Device.BeginInvokeOnMainThread(async () => {
 				try
 				{
 					if (message != null)
 					{
 						var message2 = JsonConvert.DeserializeObject<ChatMessageInfo>(message);
+						// The first message of a chat begun by the other user: its row, with the user, is stored first.
+						if (chatRepository.GetById(message2.ChatId.Value) == null)
+						{
+							var chat = (await App.MainRoot.HiClient.GetMyChats(App.MainRoot.CurrentUser)).Chats?.FirstOrDefault(c => c.ChatId == message2.ChatId);
+							if (chat != null)
+								chatRepository.UpdateChat(chat);
+						}
 
 						// A local notification is raised only for incoming messages, in chats that
-						// are not muted, while the app is in the background. SendByMe or ChatId
-						// being null throws here, and the message is then dropped for every view.
+						// are not muted, while the app is in the background.
 						if(!message2.SendByMe.Value)
 						{
-							if(!chatRepository.GetById(message2.ChatId.Value).IsMute && App.MainRoot.IsBackground)
+							if(chatRepository.GetById(message2.ChatId.Value)?.IsMute != true && App.MainRoot.IsBackground)
 							{
-								DependencyService.Get<ILocalNotificationService>().LocalNotification("Hi - new message", message2.MessageContant, 0, DateTime.Now);
+								DependencyService.Get<ILocalNotificationService>().LocalNotification("Hi - new message", message2.MessageContant, (int)message2.Id.Value, DateTime.Now);
 							}
 						}
 

@@ -62,7 +62,7 @@ namespace LorraLia.Hi.MobileApp.HiDataBase.Repositories
             }
 
             chat.LastMessage = chatInfo.LastChatMessage;
-            chat.UnreadMessages = chat.UnreadMessages;
+            chat.UnreadMessages = chatInfo.UnreadMessages ?? 0;
             chat.LastMessageStamp = chatInfo.LastMessageStamp;
             chat.UserId = chatInfo.UserId.Value;
             chat.UserName = chatInfo.UserName;

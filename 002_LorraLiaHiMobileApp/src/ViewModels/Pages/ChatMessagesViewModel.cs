@@ -678,10 +678,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                                 ChatMessageId = item.Id.Value
                             };
 
-                            // Elements added here get no View and are not added to the
-                            // StackLayout.
+                            // Only stored here: the views are built from the store afterwards.
                             listElement.InitPhoto();
-                            ChatMessages.Add(listElement);
                             lastElement = listElement;
                             _chatRepository.UpdateMessageChat(item);
                         }
@@ -852,6 +850,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
         {
             try 
             {
+                if (messageImage.ChatId != ChatListElement.ChatId)
+                    return;
                 AddChatMessage(messageImage);
                 ScrollToDown();
             }

@@ -277,9 +277,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 				// give 5.
 				TotalUnread = ItemsChats.Sum(p => p.UnreadMessages);
 
-				// This assigns a new collection with no property change raised here, so a view
-				// bound to the old instance may keep showing the unsorted list.
 				ItemsChats = new ObservableCollection<ChatListElement>(ItemsChats.OrderByDescending(x => x.LastMessageStamp).ToList());
+				OnPropertyChanged(nameof(ItemsChats));
 
 
 			}
@@ -339,8 +338,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 		}
 
 		/// <summary>
-		/// Counts one new message at a time; the total rises even when the chat is not in the list,
-		/// while that chat's own count does not.
+		/// Counts one new message at a time; a chat not in the list yet comes with the next sync.
+		/// The stored chat is updated by the menu button, which gets every message.
 		/// </summary>
 		public void NewMessage(ChatMessageInfo messageImage)
 		{
@@ -352,7 +351,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 				existingChat.LastMessageStamp = messageImage.SendStamp;
 				existingChat.UnreadMessages++;
 			}
-			_chatRepository.UpdateChat(messageImage);
+			else
+				SynchWithServer();
 		}
 	}
 }

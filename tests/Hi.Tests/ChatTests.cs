@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using LorraLia.Hi.Library.Crypt;
+using LorraLia.Hi.WebService;
+using LorraLia.Hi.WebService.Models;
+using Microsoft.AspNetCore.SignalR.Client;
+using Xunit;
+
+/// <summary>A second Hi user on another phone, driven directly through the service and its chat hub.</summary>
+sealed class OtherUser : IDisposable
+{
+    public readonly HiClient Client = new HiClient();
+    public UserLoginToken Token;
+    public HubConnection Hub;
+
+    // Off the phone's UI thread, which the test thread is.
+    public static T Off<T>(Func<Task<T>> work) => Task.Run(work).GetAwaiter().GetResult();
+
+    public OtherUser(string email, string password)
+    {
+        var login = Off(() => Client.LoginByEmailOrPhone(email, PasswordHash.GenerateSHA256String(password), new DeviceStruct()));
+        Token = new UserLoginToken { UserId = login.UserId.Value, UserToken = login.Token };
+        Hub = new HubConnectionBuilder().WithUrl(Environment.GetEnvironmentVariable("HI_CHAT_URL") + $"/ChatTextMessage?userId={login.UserId}&token={login.Token}").Build();
+        Off(async () => { await Hub.StartAsync(); return 0; });
+    }
+
+    public void Send(long toUserId, string text) =>
+        Off(async () => { await Hub.InvokeAsync("SendMessage", "Text", $"{{\"ToUserId\":{toUserId},\"Message\":\"{text}\"}}"); return 0; });
+
+    public void Dispose() => Off(async () => { await Hub.DisposeAsync(); return 0; });
+}
+
+public class ChatTests : IDisposable
+{
+    const long Anna = 1;
+
+    // Each test starts the app as a new process would: no shared state left by another test.
+    public ChatTests() => LorraLia.Hi.MobileApp.App.MainRoot = null;
+    public void Dispose() => LorraLia.Hi.MobileApp.App.MainRoot = null;
+
+    static string Quoted(string text) => "\"" + text + "\"";
+
+    internal static void OpenChats(HiSession session)
+    {
+        session.RunUntil("tap chat_button.png", "Czat");
+        session.RunUntil("tap Czat", "(ChatPage)");
+    }
+
+    [Fact]
+    public void MyChatsKeepTheServerCountsAndShowTheHistory()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        using var kasia = new OtherUser("kasia@hi.test", "Kasia1234!");
+        for (var i = 1; i <= 35; i++)
+            piotr.Send(Anna, "Wiadomość " + i);
+        session.Login("anna@hi.test", "Anna1234!");
+        OpenChats(session);
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("PiotrK | 35 |")), session.Phone.Screen());
+
+        // A chat begun since the list was first loaded appears on the next pull.
+        kasia.Send(Anna, "Hej Anna");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains(Quoted("36"))), session.Phone.Screen());
+        session.RunUntil("refresh ItemsListView", "KasiaW | 1 | Image koperta.png | Hej Anna");
+
+        // The latest 30 messages, then the older ones by pulling.
+        var screen = session.RunUntil("tap PiotrK", Quoted("Wiadomość 35"));
+        Assert.Contains(Quoted("Wiadomość 6"), screen);
+        Assert.DoesNotContain(Quoted("Wiadomość 5"), screen);
+        screen = session.RunUntil("refresh rfeshContent", Quoted("Wiadomość 1"));
+        Assert.True(screen.IndexOf(Quoted("Wiadomość 5")) < screen.IndexOf(Quoted("Wiadomość 6")), screen);
+    }
+}
