@@ -252,6 +252,9 @@ namespace PhoneHost
                     return busy.IsRunning ? "(busy)" : null;
                 case WebView web:
                     return "WebView " + (web.Source is UrlWebViewSource url ? url.Url : "(html)");
+                case View player when player.GetType().GetProperty("Source")?.PropertyType == typeof(string):
+                    // An app's own media view (a video player), which its renderer plays from the file.
+                    return "Player " + player.GetType().GetProperty("Source").GetValue(player);
             }
             return null;
         }

@@ -13,6 +13,7 @@ sealed class OtherUser : IDisposable
     public readonly HiClient Client = new HiClient();
     public UserLoginToken Token;
     public HubConnection Hub;
+    public readonly System.Collections.Generic.List<string> Received = new System.Collections.Generic.List<string>();
 
     // Off the phone's UI thread, which the test thread is.
     public static T Off<T>(Func<Task<T>> work) => Task.Run(work).GetAwaiter().GetResult();
@@ -22,6 +23,7 @@ sealed class OtherUser : IDisposable
         var login = Off(() => Client.LoginByEmailOrPhone(email, PasswordHash.GenerateSHA256String(password), new DeviceStruct()));
         Token = new UserLoginToken { UserId = login.UserId.Value, UserToken = login.Token };
         Hub = new HubConnectionBuilder().WithUrl(Environment.GetEnvironmentVariable("HI_CHAT_URL") + $"/ChatTextMessage?userId={login.UserId}&token={login.Token}").Build();
+        Hub.On<string, string>("ReceiveMessage", (user, json) => { lock (Received) Received.Add(json); });
         Off(async () => { await Hub.StartAsync(); return 0; });
     }
 
@@ -70,5 +72,46 @@ public class ChatTests : IDisposable
         Assert.DoesNotContain(Quoted("Wiadomość 5"), screen);
         screen = session.RunUntil("refresh rfeshContent", Quoted("Wiadomość 1"));
         Assert.True(screen.IndexOf(Quoted("Wiadomość 5")) < screen.IndexOf(Quoted("Wiadomość 6")), screen);
+    }
+
+    [Fact]
+    public void AskingAboutAnOfferOpensTheChatAndSendsTheText()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        piotr.Send(Anna, "Zapraszam na kolację");
+        session.Login("anna@hi.test", "Anna1234!");
+        session.RunUntil("tap Kolacja włoska", "[zapytaj o ofertę]");
+
+        // The conversation shows what was written before, so its messages are stored under a local chat.
+        var screen = session.RunUntil("tap zapytaj o ofertę", Quoted("Zapraszam na kolację"));
+        Assert.Contains("Hej, jestem zainteresowany Twoją ofertą: Kolacja włoska", screen);
+        screen = session.RunUntil("tap SendMessage.png", "Image SendMessageDisable.png");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains(Quoted("Hej, jestem zainteresowany Twoją ofertą: Kolacja włoska. Mam pytanie odnośnie ... "))), session.Phone.Screen());
+        Assert.True(session.Phone.WaitUntil(() => { lock (piotr.Received) return piotr.Received.Any(m => m.Contains("Kolacja włoska")); }));
+    }
+
+    [Fact]
+    public void PicturesAndVideosGoFromTheGalleryAndTheCamera()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        piotr.Send(Anna, "Pokaż zdjęcie");
+        var picture = System.IO.Path.Combine(session.DataFolder, "..", "hi-chat-test.png");
+        var video = System.IO.Path.Combine(session.DataFolder, "..", "hi-chat-test.mp4");
+        System.IO.File.WriteAllBytes(picture, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg=="));
+        System.IO.File.WriteAllBytes(video, new byte[] { 0, 0, 0, 24, 102, 116, 121, 112 });
+        session.Login("anna@hi.test", "Anna1234!");
+        OpenChats(session);
+        session.RunUntil("tap PiotrK", Quoted("Pokaż zdjęcie"));
+
+        session.RunUntil("tap dots.png #2", "Gallery.png");
+        session.Run("tap Gallery.png");
+        var screen = session.RunUntil("file " + picture, "Image (picture)");
+        Assert.Contains("ShowImage", session.RunUntil("tap (picture) #2", "(ShowImage)"));
+        screen = session.Run("back");
+        session.Run("tap NAGRANIE");
+        session.Run("file " + video);
+        Assert.True(session.Phone.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(session.Phone.Screen(), @"Player .*\d+\.mp4")), session.Phone.Screen());
     }
 }

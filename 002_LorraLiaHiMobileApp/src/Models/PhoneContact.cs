@@ -146,7 +146,7 @@ namespace LorraLia.Hi.MobileApp.Models
         }
 
         /// <summary>
-        /// messageText and userId are not used; the chat is opened for this contact's UserId.
+        /// userId is not used; the chat is opened for this contact's UserId.
         /// </summary>
         public async Task WriteMessage(string messageText, long userId)
         {
@@ -158,12 +158,13 @@ namespace LorraLia.Hi.MobileApp.Models
                 // popup.
                 if (response.ErrorInfo == null)
                 {
+                    new HiDataBase.Repositories.ChatRepository(App.MainRoot.HiDatabaseContext).UpdateChat(response.Chat);
                     ChatListElement rt = new ChatListElement();
                     rt.UserId = response.Chat.UserId;
                     rt.UserName = response.Chat.UserName;
                     rt.ChatId = response.Chat.ChatId.Value;
 
-                    await Navigation.PushAsync(new ChatMessagesPage(new ChatMessagesViewModel(rt, Navigation, "")), true);
+                    await Navigation.PushAsync(new ChatMessagesPage(new ChatMessagesViewModel(rt, Navigation, messageText)), true);
                 }
                 else
                 {

@@ -500,9 +500,7 @@ namespace LorraLia.Hi.MobileApp.Root
 				Extension = extension
 			});
 
-			// Continuing off the captured context means callers resume on a pool thread after an
-			// image is sent.
-			await _hubConnection.InvokeAsync("SendMessage", "Image", messagePayload).ConfigureAwait(false);
+			await _hubConnection.InvokeAsync("SendMessage", "Image", messagePayload);
 		}
 
 

@@ -123,8 +123,7 @@ namespace LorraLia.Hi.MobileApp.Models.Tabs
                     updatedOrInsertedChat.UnreadMessages = response.Chat.UnreadMessages.Value;
                     updatedOrInsertedChat.LastMessageStamp = response.Chat.LastMessageStamp;
                     updatedOrInsertedChat.LastChatMessage = response.Chat.LastChatMessage;
-                    // Tests the new object's IsMute rather than the response's before copying.
-                    if (updatedOrInsertedChat.IsMute != null)
+                    if (response.Chat.IsMute != null)
                         updatedOrInsertedChat.IsMute = response.Chat.IsMute.Value;
 
                     updatedOrInsertedChat.LastHertBeat = response.Chat.LastHertBeat;

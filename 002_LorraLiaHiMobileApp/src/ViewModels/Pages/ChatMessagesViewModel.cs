@@ -130,7 +130,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             ChatMessages = new ObservableCollection<ChatMessageListElement>();
             ChatListElement = chatListElement;
             this.Navigation = navigation;
-            _newTextMessage = defaultMessage;
+            NewTextMessage = defaultMessage;
             // Registers this instance with the chat manager as the current conversation, so that
             // incoming messages reach NewMessage here.
             App.MainRoot.ChatManager.ChatMessage = this;
@@ -731,10 +731,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                     if (returnView == null)
                         returnView = messageText;
                     break;
-                // Type 2 always uses ChatMessageImage here. The element then decides whether to
-                // load photo or video content.
+                // Type 2: a video file gets the video view, any other file the image view.
                 case 2:
-                    var messageFile = new ChatMessageImage();
+                    ContentView messageFile = listElement.IsVideo ? (ContentView)new ChatMessageVideo() : new ChatMessageImage();
                     messageFile.BindingContext = listElement;
                     listElement.View = messageFile;
                     ListView.Children.Insert(0, messageFile);
@@ -785,7 +784,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                         returnView = message;
                     break;
                 case 2:
-                    var messageFile = new ChatMessageImage();
+                    ContentView messageFile = listElement.IsVideo ? (ContentView)new ChatMessageVideo() : new ChatMessageImage();
                     messageFile.BindingContext = listElement;
                     listElement.View = messageFile;
                     ListView.Children.Add(messageFile);

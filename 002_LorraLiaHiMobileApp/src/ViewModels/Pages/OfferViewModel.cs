@@ -420,6 +420,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 var response = await App.MainRoot.HiClient.AddChatByUserId(App.MainRoot.CurrentUser, userId);
                 if (response.ErrorInfo == null)
                 {
+                    // The local chat row comes first: the conversation stores its messages under it.
+                    new HiDataBase.Repositories.ChatRepository(App.MainRoot.HiDatabaseContext).UpdateChat(response.Chat);
                     ChatListElement chatListItem = new ChatListElement();
                     chatListItem.UserId = response.Chat.UserId;
                     chatListItem.UserName = response.Chat.UserName;

@@ -179,6 +179,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                     AddChatByUserIdResponse response = await App.MainRoot.HiClient.AddChatByUserId(App.MainRoot.CurrentUser, _userId);
                     if (await App.MainRoot.CheckResponse(response.ErrorInfo, null))
                     {
+                        new HiDataBase.Repositories.ChatRepository(App.MainRoot.HiDatabaseContext).UpdateChat(response.Chat);
                         await Navigation.PushAsync(new Views.Pages.ChatMessagesPage(new Pages.ChatMessagesViewModel(
                         new ChatListElement()
                         {
