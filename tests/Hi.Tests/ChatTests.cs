@@ -114,4 +114,33 @@ public class ChatTests : IDisposable
         session.Run("file " + video);
         Assert.True(session.Phone.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(session.Phone.Screen(), @"Player .*\d+\.mp4")), session.Phone.Screen());
     }
+
+    [Fact]
+    public void MessagesArriveLiveWhereTheyBelong()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        using var kasia = new OtherUser("kasia@hi.test", "Kasia1234!");
+        piotr.Send(Anna, "Cześć");
+        session.Login("anna@hi.test", "Anna1234!");
+        OpenChats(session);
+        session.RunUntil("tap PiotrK", Quoted("Cześć"));
+
+        // In the open conversation only the messages of its chat.
+        kasia.Send(Anna, "Od Kasi");
+        piotr.Send(Anna, "Na żywo");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains(Quoted("Na żywo"))), session.Phone.Screen());
+        Assert.DoesNotContain("Od Kasi", session.Phone.Screen());
+
+        // In the list, the new chat too, each message counted once.
+        session.Run("back");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("KasiaW | 1 | Image koperta.png | Od Kasi")), session.Phone.Screen());
+        Assert.Matches(@"PiotrK \| (\d+ \| Image koperta.png \| )?Na żywo", session.Phone.Screen());
+
+        // In the background, as a notification.
+        session.Run("home");
+        kasia.Send(Anna, "W tle");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Hi - new message: W tle")), session.Phone.Screen());
+        var back = session.Run("home"); Assert.True(back.Contains("KasiaW | 2 |"), back);
+    }
 }
