@@ -161,6 +161,8 @@ namespace PhoneHost
             if (packageTap != null) return packageTap;
             switch (target)
             {
+                case SwipeItem swipeItem:
+                    return swipeItem.OnInvoked;
                 case MenuItem item:
                     if (!((IMenuItemController)item).IsEnabled) throw new CommandException($"\"{item.Text}\" is disabled");
                     return ((IMenuItemController)item).Activate;

@@ -71,6 +71,8 @@ namespace PhoneHost
             try
             {
                 phone.app = createApp();
+                // As a renderer does: a scroll request is done at once, so ScrollToAsync completes.
+                phone.app.DescendantAdded += (s, e) => { if (e.Element is ScrollView scroll) scroll.ScrollToRequested += (o, a) => ((IScrollViewController)scroll).SendScrollFinished(); };
                 Application.Current = phone.app;
                 phone.loop.Execute(phone.app.SendStart);
                 phone.PumpUntilIdle();

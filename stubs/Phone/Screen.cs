@@ -250,6 +250,11 @@ namespace PhoneHost
                     return image.Source == null ? null : "Image " + Source(image.Source);
                 case ActivityIndicator busy:
                     return busy.IsRunning ? "(busy)" : null;
+                case SwipeView swipe:
+                    // The actions a swipe uncovers on the row.
+                    var swipeItems = swipe.LeftItems.Concat(swipe.RightItems).OfType<SwipeItem>().ToList();
+                    foreach (var swipeItem in swipeItems) shot.Reach(swipeItem, swipeItem.Text);
+                    return "swipe: " + string.Join(" ", swipeItems.Select(i => $"[{i.Text}]"));
                 case WebView web:
                     return "WebView " + (web.Source is UrlWebViewSource url ? url.Url : "(html)");
                 case View player when player.GetType().GetProperty("Source")?.PropertyType == typeof(string):

@@ -143,4 +143,44 @@ public class ChatTests : IDisposable
         Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Hi - new message: W tle")), session.Phone.Screen());
         var back = session.Run("home"); Assert.True(back.Contains("KasiaW | 2 |"), back);
     }
+
+    [Fact]
+    public void DeletingAndMuting()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        using var kasia = new OtherUser("kasia@hi.test", "Kasia1234!");
+        piotr.Send(Anna, "Od Piotra");
+        kasia.Send(Anna, "Od Kasi");
+        session.Login("anna@hi.test", "Anna1234!");
+        OpenChats(session);
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("KasiaW")), session.Phone.Screen());
+
+        // A chat deleted from the list.
+        session.RunUntil("tap Usuń", "[Tak]");
+        session.RunUntil("tap Tak", "Usunięto.");
+        Assert.DoesNotContain("KasiaW", session.Run("tap OK"));
+
+        // My message deleted in the conversation.
+        session.RunUntil("tap PiotrK", Quoted("Od Piotra"));
+        session.Run("type InputText Do usunięcia");
+        session.RunUntil("tap SendMessage.png", Quoted("Do usunięcia"));
+        session.RunUntil("tap Do usunięcia", Quoted("Usuń"));
+        session.RunUntil("tap Usuń", "[Tak]");
+        session.RunUntil("tap Tak", "Wiadomość usunięta.");
+        Assert.DoesNotContain("Do usunięcia", session.Run("tap OK"));
+
+        // Muted in the conversation: no notification in the background.
+        session.Run("tap dots.png");
+        Assert.Contains("CheckBox [x]", session.Run("tap Wyłącz powiadomienia systemowe"));
+        session.Run("home");
+        piotr.Send(Anna, "Cisza");
+        session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Cisza"), 3000);
+        Assert.DoesNotContain("Hi - new message", session.Phone.Screen());
+        session.Run("home");
+
+        // Unmuted from the list.
+        Assert.Contains("Image Mute.png", session.Run("back"));
+        Assert.DoesNotContain("Image Mute.png", session.Run("tap Wycisz"));
+    }
 }

@@ -811,6 +811,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
         {
             _isInit = true;
             ChatMessages.Clear();
+            ListView.Children.Clear();
             await SynchronizeWithServer();
 
 

@@ -103,25 +103,12 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 		}
 
 		/// <summary>
-		/// Flips the mute state on the server first and changes the item only after a response
-		/// without error, so a failed call leaves the toggle unchanged.
+		/// The item's own command flips the mute state on the server and stores it, as in a
+		/// conversation.
 		/// </summary>
-		public async void Mute(ChatListElement item)
+		public void Mute(ChatListElement item)
 		{
-			try
-			{
-				bool muteS = !item.IsMute;
-				MuteChatResponse r = await App.MainRoot.HiClient.Mute(App.MainRoot.CurrentUser, item.ChatId, muteS);
-				if (r.ErrorInfo != null)
-				{
-					throw new Exception(r.ErrorInfo.ErrorMessage);
-				}
-				item.IsMute = muteS;
-			}
-			catch (Exception e)
-			{
-				await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(e.Message)), true);
-			}
+			item.MuteClick.Execute(null);
 		}
 
 		public async void Remove(ChatListElement item)
