@@ -183,4 +183,23 @@ public class ChatTests : IDisposable
         Assert.Contains("Image Mute.png", session.Run("back"));
         Assert.DoesNotContain("Image Mute.png", session.Run("tap Wycisz"));
     }
+
+    [Fact]
+    public void LoggingOutClosesTheChat()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("home");
+        piotr.Send(Anna, "Jesteś?");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Hi - new message: Jesteś?")), session.Phone.Screen());
+        session.Run("home");
+
+        session.Run("menu");
+        session.RunUntil("tap Wyloguj", Quoted("Login"));
+        session.Run("home");
+        piotr.Send(Anna, "Halo?");
+        session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Halo?"), 3000);
+        Assert.DoesNotContain("Hi - new message", session.Phone.Screen());
+    }
 }

@@ -79,8 +79,6 @@ namespace LorraLia.Hi.MobileApp.Root
 					// within three minutes.
 					_hubConnection.ServerTimeout = new TimeSpan(0, 3, 0);
 
-					await _hubConnection.StartAsync();
-
 					_hubConnection.On<string,string>("ReceiveMessage", (user, message) =>
 					{
 						ResendMessage(user, message);
@@ -94,6 +92,8 @@ namespace LorraLia.Hi.MobileApp.Root
 					{
 						ReceiveCommand(message);
 					});
+					// Started once the handlers are attached, so no early message is lost.
+					await _hubConnection.StartAsync();
 				}
 
 			}
@@ -105,6 +105,17 @@ namespace LorraLia.Hi.MobileApp.Root
 			isReconect = false;
 		}
 		private bool isReconect = false;
+
+		/// <summary>
+		/// At logout: the connection is closed, and the heartbeat stops with it.
+		/// </summary>
+		public async Task CloseChat()
+		{
+			var connection = _hubConnection;
+			_hubConnection = null;
+			if (connection != null)
+				await connection.DisposeAsync();
+		}
 
 		#endregion
 

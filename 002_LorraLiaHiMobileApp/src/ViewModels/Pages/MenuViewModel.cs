@@ -81,6 +81,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
                     App.MainRoot.CurrentUser = null;
                     App.MainRoot.MyAccount = null;
+                    await App.MainRoot.ChatManager.CloseChat();
                     var chatRepo = new ChatRepository(App.MainRoot.HiDatabaseContext);
                     chatRepo.ClearChats();
                     PermissionHelper.LogoutClean(); //usuwanie preferences danych
