@@ -235,11 +235,13 @@ namespace PhoneHost
                 case ImageButton imageButton:
                     return $"[image {Source(imageButton.Source)}]" + (imageButton.IsEnabled ? "" : " (disabled)");
                 case Switch toggle:
+                    shot.Reach(toggle, "Switch"); // an unlabelled switch: "check Switch #N"
                     return "Switch " + (toggle.IsToggled ? "on" : "off");
                 case CheckBox check:
                     return "CheckBox " + (check.IsChecked ? "[x]" : "[ ]");
                 case Picker picker:
                     shot.Reach(picker, picker.Title);
+                    shot.Reach(picker, "Picker");
                     return $"Picker {Quote(picker.Title)}: " + string.Join(" | ", picker.Items.Select((item, i) => i == picker.SelectedIndex ? $"{i}:[{item}]" : $"{i}:{item}"));
                 case DatePicker date:
                     return $"DatePicker {date.Date:yyyy-MM-dd}";

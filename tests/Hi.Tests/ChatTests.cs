@@ -202,4 +202,22 @@ public class ChatTests : IDisposable
         session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Halo?"), 3000);
         Assert.DoesNotContain("Hi - new message", session.Phone.Screen());
     }
+
+    [Fact]
+    public void ChatSettingsAreReadAndSaved()
+    {
+        using var session = new HiSession();
+        using var annaElsewhere = new OtherUser("anna@hi.test", "Anna1234!");
+        OtherUser.Off(() => annaElsewhere.Client.SetChatSettings(annaElsewhere.Token, true, false, true, 7, new DeviceStruct()));
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        session.Run("tap Ustawienia");
+        var screen = session.RunUntil("tap Komunikacja", "po 7 dniach]");
+        Assert.Matches("Switch on(.|\n)*Switch off(.|\n)*Switch on", screen);
+
+        session.Run("check Switch #1");
+        Assert.Contains("9:[po 3 dniach]", session.Run("pick Picker 9"));
+        var saved = OtherUser.Off(() => annaElsewhere.Client.GetChatSettings(annaElsewhere.Token, new DeviceStruct()));
+        Assert.Equal((false, false, true, 3), (saved.NotificationPushIsEnabled, saved.SoundOnNotificationPushIsEnabled, saved.ShowNotificationInAppIsEnabled, saved.DeleteMessagesAfterDays));
+    }
 }

@@ -18,7 +18,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     public class ChatSettingsViewModel : BaseViewModel
     {
         /// <summary>
-        /// Stays false until GetChatSettings has applied the server values, so the setter calls
+        /// False while GetChatSettings applies the server values, so the setter calls
         /// made while loading do not save anything back. It is set only after a successful load. If
         /// the network check or CheckResponse fails, every later change is silently not saved.
         /// </summary>
@@ -30,10 +30,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             get => _notificationPushIsEnabled;
             set
             {
-                SetProperty(ref _notificationPushIsEnabled, value);
-                // Each setter saves immediately. SetProperty's result is ignored, so assigning an
-                // unchanged value still triggers a save.
-                SetChatSettings();
+                // Each change is saved at once; an unchanged value is not sent again.
+                if (SetProperty(ref _notificationPushIsEnabled, value))
+                    SetChatSettings();
             }
         }
 
@@ -43,8 +42,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             get => _soundOnNotificationPushIsEnabled;
             set
             {
-                SetProperty(ref _soundOnNotificationPushIsEnabled, value);
-                SetChatSettings();
+                if (SetProperty(ref _soundOnNotificationPushIsEnabled, value))
+                    SetChatSettings();
             }
         }
 
@@ -54,8 +53,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             get => _showNotificationInAppIsEnabled;
             set
             {
-                SetProperty(ref _showNotificationInAppIsEnabled, value);
-                SetChatSettings();
+                if (SetProperty(ref _showNotificationInAppIsEnabled, value))
+                    SetChatSettings();
             }
         }
 
@@ -65,8 +64,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             get => _selectedDays;
             set
             {
-                SetProperty(ref _selectedDays, value);
-                SetChatSettings();
+                if (SetProperty(ref _selectedDays, value))
+                    SetChatSettings();
             }
         }
 
@@ -100,6 +99,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
         public async void GetChatSettings()
         {
+            // Loading again on a later appearance saves nothing either.
+            ReadyToSetData = false;
             if (Connectivity.NetworkAccess != NetworkAccess.Internet)
             {
                 await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Brak dostępu do internetu - aby w pełni móc korzystać z aplikacji, należy mieć dostęp do internetu.", "")));
