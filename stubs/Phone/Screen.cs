@@ -118,6 +118,9 @@ namespace PhoneHost
                 var name = element.StyleId ?? element.AutomationId;
                 shot.Reach(element, element.StyleId, true);
                 shot.Reach(element, element.AutomationId, true);
+                // Unnamed lists and fields are still reached by their kind ("scroll", "type Entry #2 TEXT").
+                if (element is ListView || element is ItemsView) shot.Reach(element, element.GetType().Name);
+                if (element is Entry) shot.Reach(element, "Entry");
                 var text = Describe(element, shot);
                 if (compact && element is Label && text != null) text = text.Substring(1, text.Length - 2);
                 if (text == null && name != null && !compact) text = element.GetType().Name;

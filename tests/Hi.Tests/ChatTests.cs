@@ -39,7 +39,11 @@ public class ChatTests : IDisposable
 
     // Each test starts the app as a new process would: no shared state left by another test.
     public ChatTests() => LorraLia.Hi.MobileApp.App.MainRoot = null;
-    public void Dispose() => LorraLia.Hi.MobileApp.App.MainRoot = null;
+    public void Dispose()
+    {
+        LorraLia.Hi.MobileApp.App.MainRoot = null;
+        PhoneDevice.DeviceIO.Position = Environment.GetEnvironmentVariable("PHONE_POSITION");
+    }
 
     static string Quoted(string text) => "\"" + text + "\"";
 
@@ -219,5 +223,41 @@ public class ChatTests : IDisposable
         Assert.Contains("9:[po 3 dniach]", session.Run("pick Picker 9"));
         var saved = OtherUser.Off(() => annaElsewhere.Client.GetChatSettings(annaElsewhere.Token, new DeviceStruct()));
         Assert.Equal((false, false, true, 3), (saved.NotificationPushIsEnabled, saved.SoundOnNotificationPushIsEnabled, saved.ShowNotificationInAppIsEnabled, saved.DeleteMessagesAfterDays));
+    }
+
+    [Fact]
+    public void NewChatsFromContactsAndTheCommunity()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        var contacts = System.IO.Path.Combine(session.DataFolder, "..", "hi-chat-contacts.txt");
+        System.IO.File.WriteAllText(contacts, "Piotr Kowalski;+48 600 200 300\nZosia Lis;+48 700 800 900\n");
+        PhoneDevice.DeviceIO.Position = "52.2297,21.0122";
+        session.Login("anna@hi.test", "Anna1234!");
+        OpenChats(session);
+
+        // Phone contacts: a Hi user to write to, another to invite, found by name.
+        session.Run("tap chat_plus.png");
+        var screen = session.RunUntil("file " + contacts, "Piotr Kowalski | +48 600 200 300 | Napisz");
+        Assert.Contains("Zosia Lis | +48 700 800 900 | Zaproś", screen);
+        screen = session.Run("type Entry zos");
+        Assert.DoesNotContain("Piotr Kowalski", screen);
+        Assert.Contains("device: sms to 700 800 900: Cześć", session.Run("tap Zaproś"));
+        session.Run("type Entry ");
+        session.RunUntil("tap Napisz", "InputText: EditorXF \"Cześć\"");
+        session.Run("tap SendMessage.png");
+        Assert.True(session.Phone.WaitUntil(() => { lock (piotr.Received) return piotr.Received.Any(m => m.Contains("Cześć")); }));
+
+        // Hi users near me, by name.
+        session.Run("back");
+        session.Run("back");
+        session.Run("tap chat_plus.png");
+        session.Run("file " + contacts);
+        session.Run("tap Społeczność HI");
+        screen = session.RunUntil("type Entry Kasia", "KasiaW");
+        Assert.DoesNotContain("PiotrK", screen);
+        session.RunUntil("tap Napisz", "(ChatMessagesPage)");
+        session.Run("type InputText Hej Kasia");
+        session.RunUntil("tap SendMessage.png", Quoted("Hej Kasia"));
     }
 }
