@@ -161,6 +161,12 @@ namespace PhoneHost
             if (packageTap != null) return packageTap;
             switch (target)
             {
+                case Span span:
+                    return () =>
+                    {
+                        foreach (var gesture in span.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                            gesture.SendTapped(span.Parent?.Parent as View);
+                    };
                 case SwipeItem swipeItem:
                     return swipeItem.OnInvoked;
                 case MenuItem item:

@@ -225,6 +225,8 @@ namespace PhoneHost
                 case Label label:
                     var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
                     shot.Reach(label, text);
+                    // Tappable parts of a formatted text, by their own text.
+                    foreach (var span in label.FormattedText?.Spans.Where(s => s.GestureRecognizers.Count > 0) ?? Enumerable.Empty<Span>()) shot.Reach(span, span.Text);
                     return string.IsNullOrEmpty(text) ? null : Quote(text);
                 case Entry entry:
                     shot.Reach(entry, entry.Placeholder);

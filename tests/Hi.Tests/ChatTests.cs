@@ -30,6 +30,13 @@ sealed class OtherUser : IDisposable
     public void Send(long toUserId, string text) =>
         Off(async () => { await Hub.InvokeAsync("SendMessage", "Text", $"{{\"ToUserId\":{toUserId},\"Message\":\"{text}\"}}"); return 0; });
 
+    // The offer back to drafts and published again: its author's followers get a notification.
+    public void Republish(long offerId) => Off(async () =>
+    {
+        await Client.BackToWipMyOffer(Token, offerId, new DeviceStruct());
+        return await Client.PublishMyOffer(Token, offerId, new DeviceStruct());
+    });
+
     public void Dispose() => Off(async () => { await Hub.DisposeAsync(); return 0; });
 }
 
@@ -259,5 +266,28 @@ public class ChatTests : IDisposable
         session.RunUntil("tap Napisz", "(ChatMessagesPage)");
         session.Run("type InputText Hej Kasia");
         session.RunUntil("tap SendMessage.png", Quoted("Hej Kasia"));
+    }
+
+    [Fact]
+    public void NotificationsPageAndOpenTheirUserOrOffer()
+    {
+        using var session = new HiSession();
+        using var anna = new OtherUser("anna@hi.test", "Anna1234!");
+        for (var i = 0; i < 11; i++)
+            anna.Republish(101);
+        session.Login("piotr@hi.test", "Piotr1234!");
+        session.RunUntil("tap chat_button.png", "Alerty");
+        var screen = session.RunUntil("tap Alerty", "(NotificationsListPage)");
+        var rows = "- AnnaN 31 opublikował(a) nowe wydarzenie: Wieczór gier planszowych";
+        Assert.Equal(10, screen.Split('\n').Count(l => l.Contains(rows)));
+        screen = session.Run("scroll");
+        Assert.Equal(11, screen.Split('\n').Count(l => l.Contains(rows)));
+
+        // The offer opens with its author, whom one can ask about it.
+        session.RunUntil("tap Wieczór gier planszowych #11", "(OfferPage)");
+        session.RunUntil("tap zapytaj o ofertę", Quoted("AnnaN"));
+        session.Run("back");
+        session.Run("back");
+        session.RunUntil("tap AnnaN 31", "(UserProfilePage)");
     }
 }

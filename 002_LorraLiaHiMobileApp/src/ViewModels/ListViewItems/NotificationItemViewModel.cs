@@ -96,7 +96,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
                 switch (_notificationType)
                 {
                     case NotificationTypes.NewOffer:
-                        var offerPage = new OfferPage((long)Notification.OfferId, App.MainRoot.CurrentUser.UserId);
+                        var offerPage = new OfferPage((long)Notification.OfferId, Notification.SenderUserId);
                         await Navigation.PushAsync(offerPage);
                         break;
                     case NotificationTypes.NewComment:
