@@ -290,4 +290,19 @@ public class ChatTests : IDisposable
         session.Run("back");
         session.RunUntil("tap AnnaN 31", "(UserProfilePage)");
     }
+
+    [Fact]
+    public void FavoritesShowWhomIFollowAndWhoFollowsMe()
+    {
+        using var session = new HiSession();
+        using (var annaElsewhere = new OtherUser("anna@hi.test", "Anna1234!"))
+            OtherUser.Off(() => annaElsewhere.Client.SetUserLookingAsync(annaElsewhere.Token, 3, true, new DeviceStruct()));
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        var screen = session.RunUntil("tap Ulubione", "KasiaW");
+        Assert.DoesNotContain("PiotrK", screen);
+        screen = session.RunUntil("tap Obserwujący ciebie", "PiotrK");
+        Assert.Contains("KasiaW", screen);
+        Assert.Contains(Quoted("Piotr Kowalski"), session.RunUntil("tap PiotrK", "(UserProfilePage)"));
+    }
 }
