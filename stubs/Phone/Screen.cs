@@ -252,6 +252,9 @@ namespace PhoneHost
                     return $"DatePicker {date.Date:yyyy-MM-dd}";
                 case TimePicker time:
                     return $"TimePicker {time.Time:hh\\:mm}";
+                case Image code when code.GetType().GetProperty("BarcodeValue") != null:
+                    // A barcode view (ZXing): what a camera pointed at it reads.
+                    return "QR " + Quote(code.GetType().GetProperty("BarcodeValue").GetValue(code) as string);
                 case Image image:
                     if (image.Source != null) shot.Reach(image, Source(image.Source)); // a tappable icon, by its file
                     return image.Source == null ? null : "Image " + Source(image.Source);

@@ -305,4 +305,23 @@ public class ChatTests : IDisposable
         Assert.Contains("KasiaW", screen);
         Assert.Contains(Quoted("Piotr Kowalski"), session.RunUntil("tap PiotrK", "(UserProfilePage)"));
     }
+
+    [Fact]
+    public void RecommendingTheApp()
+    {
+        using var session = new HiSession();
+        session.Login("anna@hi.test", "Anna1234!");
+        session.RunUntil("tap qr_button.png", "Poleć");
+        var code = System.Text.RegularExpressions.Regex.Match(session.Run("tap Poleć"), "QR \"(.*)\"").Groups[1].Value;
+        session.Run("menu");
+        if (session.Run("tap Wyloguj").Contains("menu: open"))
+            session.Run("back");
+
+        // Kasia names Anna by scanning her code.
+        session.Login("kasia@hi.test", "Kasia1234!");
+        session.RunUntil("tap qr_button.png", "Wskaż");
+        session.RunUntil("tap Wskaż", "device waits: scan");
+        var screen = session.RunUntil("scan " + code, "(RecommendedPage)");
+        Assert.Contains("\"Osoba, która poleciła tobie:\"\nImage (picture)\n\"AnnaN, 31\"", screen);
+    }
 }

@@ -16,10 +16,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     public class RecommendationViewModel : BaseViewModel
     {
         /// <summary>
-        /// Encodes the current user's id into the scanned link, so App.MainRoot.CurrentUser must be
-        /// set before this is read.
+        /// Encodes the current user's id into the scanned link, with the prefix the recommender
+        /// scanner accepts, so App.MainRoot.CurrentUser must be set before this is read.
         /// </summary>
-        public string QrValue => $"app.example/Apps/{App.MainRoot.CurrentUser.UserId}";
+        public string QrValue => $"offers.example/Apps/{App.MainRoot.CurrentUser.UserId}";
 
         public string BigText => "Poleć aplikację swoim znajomym i zyskaj $$$";
 
