@@ -324,4 +324,20 @@ public class ChatTests : IDisposable
         var screen = session.RunUntil("scan " + code, "(RecommendedPage)");
         Assert.Contains("\"Osoba, która poleciła tobie:\"\nImage (picture)\n\"AnnaN, 31\"", screen);
     }
+
+    [Fact]
+    public void TheFloatingMenuCountsAndPreviewsNewMessages()
+    {
+        using var session = new HiSession();
+        using var piotr = new OtherUser("piotr@hi.test", "Piotr1234!");
+        piotr.Send(Anna, "Pierwsza");
+        session.Login("anna@hi.test", "Anna1234!");
+        Assert.Matches("chat_button.png\n *\"1\"", session.Phone.Screen());
+
+        piotr.Send(Anna, "Podgląd");
+        Assert.True(session.Phone.WaitUntil(() => System.Text.RegularExpressions.Regex.IsMatch(session.Phone.Screen(), "chat_button.png\n *\"2\"")), session.Phone.Screen());
+        // The preview: who wrote and what.
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("Podgląd")), session.Phone.Screen());
+        Assert.Contains("ChatLastMessage: CustomFrame\n  Image (picture)\n  \"PiotrK\"\n  \"Podgląd\"", session.Phone.Screen());
+    }
 }

@@ -209,9 +209,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Controls
             long userId = chat.UserId.Value;
             ChatImage = await App.MainRoot.GetUserIcon(userId);
             LastMessage = messageImage.MessageContant;
-            // The stamp uses 24-hour time of day only, for example "14:05:09". Messages from
-            // different days look alike.
-            LastMessageStamp = messageImage.SendStamp.Value.ToString("HH:mm:ss");
+            // The stamp uses 24-hour local time of day only, for example "14:05:09".
+            LastMessageStamp = messageImage.SendStamp.Value.ToLocalTime().ToString("HH:mm:ss");
             LastMessageUserName = chat.UserName;
             OnPropertyChanged(nameof(LastMessage));
             OnPropertyChanged(nameof(LastMessageStamp));
