@@ -306,16 +306,32 @@ public class ChatTests : IDisposable
         Assert.Contains(Quoted("Piotr Kowalski"), session.RunUntil("tap PiotrK", "(UserProfilePage)"));
     }
 
+    static void Logout(HiSession session)
+    {
+        // The menu toggles: a second press when the first one only closed a menu left open behind the page.
+        if (!session.Run("menu").Contains("Wyloguj"))
+            session.Run("menu");
+        if (session.Run("tap Wyloguj").Contains("menu: open"))
+            session.Run("back");
+    }
+
     [Fact]
     public void RecommendingTheApp()
     {
         using var session = new HiSession();
+        // Piotr names nobody: he is not asked again.
+        session.Login("piotr@hi.test", "Piotr1234!");
+        session.RunUntil("tap qr_button.png", "Wskaż");
+        session.RunUntil("tap Wskaż", "device waits: scan");
+        session.Run("tap nie wskazuje polecającego");
+        Assert.DoesNotContain("Wskaż", session.Run("tap qr_button.png"));
+        Logout(session);
+
         session.Login("anna@hi.test", "Anna1234!");
         session.RunUntil("tap qr_button.png", "Poleć");
         var code = System.Text.RegularExpressions.Regex.Match(session.Run("tap Poleć"), "QR \"(.*)\"").Groups[1].Value;
-        session.Run("menu");
-        if (session.Run("tap Wyloguj").Contains("menu: open"))
-            session.Run("back");
+        session.Run("tap left_arrow.png");
+        Logout(session);
 
         // Kasia names Anna by scanning her code.
         session.Login("kasia@hi.test", "Kasia1234!");
@@ -323,6 +339,16 @@ public class ChatTests : IDisposable
         session.RunUntil("tap Wskaż", "device waits: scan");
         var screen = session.RunUntil("scan " + code, "(RecommendedPage)");
         Assert.Contains("\"Osoba, która poleciła tobie:\"\nImage (picture)\n\"AnnaN, 31\"", screen);
+        session.Run("tap left_arrow.png");
+        Logout(session);
+
+        // Anna sees whom she recommended.
+        session.Login("anna@hi.test", "Anna1234!");
+        session.Run("menu");
+        session.Run("tap AnnaN");
+        session.Run("tap Inne");
+        screen = session.RunUntil("tap Polecenia", "KasiaW, 28");
+        Assert.Contains("\"Ty poleciłeś:\"\nRecommendedToStackLayout: StackLayout\n  Image (picture)\n  \"KasiaW, 28\"", screen);
     }
 
     [Fact]
