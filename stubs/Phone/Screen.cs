@@ -224,6 +224,8 @@ namespace PhoneHost
                 case Label label:
                     var text = label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
                     shot.Reach(label, text);
+                    // Tappable parts of a formatted text, by their own text.
+                    foreach (var span in label.FormattedText?.Spans.Where(s => s.GestureRecognizers.Count > 0) ?? Enumerable.Empty<Span>()) shot.Reach(span, span.Text);
                     return string.IsNullOrEmpty(text) ? null : Quote(text);
                 case Entry entry:
                     shot.Reach(entry, entry.Placeholder);
@@ -235,7 +237,7 @@ namespace PhoneHost
                     shot.Reach(button, button.Text);
                     return $"[{button.Text}]" + (button.IsEnabled ? "" : " (disabled)");
                 case ImageButton imageButton:
-                    if (imageButton.Source is FileImageSource buttonFile) shot.Reach(imageButton, buttonFile.File);
+                    if (imageButton.Source != null) shot.Reach(imageButton, Source(imageButton.Source));
                     return $"[image {Source(imageButton.Source)}]" + (imageButton.IsEnabled ? "" : " (disabled)");
                 case Switch toggle:
                     return "Switch " + (toggle.IsToggled ? "on" : "off");
@@ -254,12 +256,20 @@ namespace PhoneHost
                 case Image image when image.GetType().GetProperty("BarcodeValue")?.GetValue(image) is string code:
                     return "QR " + Quote(code); // a barcode view: what its picture encodes, as a scanner reads it
                 case Image image:
-                    if (image.Source is FileImageSource file) shot.Reach(image, file.File);
+                    if (image.Source != null) shot.Reach(image, Source(image.Source)); // a tappable picture, by its file or "(picture)"
                     return image.Source == null ? null : "Image " + Source(image.Source);
                 case ActivityIndicator busy:
                     return busy.IsRunning ? "(busy)" : null;
+                case SwipeView swipe:
+                    // The actions a swipe uncovers on the row.
+                    var swipeItems = swipe.LeftItems.Concat(swipe.RightItems).OfType<SwipeItem>().ToList();
+                    foreach (var swipeItem in swipeItems) shot.Reach(swipeItem, swipeItem.Text);
+                    return "swipe: " + string.Join(" ", swipeItems.Select(i => $"[{i.Text}]"));
                 case WebView web:
                     return "WebView " + (web.Source is UrlWebViewSource url ? url.Url : "(html)");
+                case View player when player.GetType().GetProperty("Source")?.PropertyType == typeof(string):
+                    // An app's own media view (a video player), which its renderer plays from the file.
+                    return "Player " + player.GetType().GetProperty("Source").GetValue(player);
             }
             return null;
         }

@@ -79,8 +79,6 @@ namespace LorraLia.Hi.MobileApp.Root
 					// within three minutes.
 					_hubConnection.ServerTimeout = new TimeSpan(0, 3, 0);
 
-					await _hubConnection.StartAsync();
-
 					_hubConnection.On<string,string>("ReceiveMessage", (user, message) =>
 					{
 						ResendMessage(user, message);
@@ -94,6 +92,8 @@ namespace LorraLia.Hi.MobileApp.Root
 					{
 						ReceiveCommand(message);
 					});
+					// Started once the handlers are attached, so no early message is lost.
+					await _hubConnection.StartAsync();
 				}
 
 			}
@@ -105,6 +105,17 @@ namespace LorraLia.Hi.MobileApp.Root
 			isReconect = false;
 		}
 		private bool isReconect = false;
+
+		/// <summary>
+		/// At logout: the connection is closed, and the heartbeat stops with it.
+		/// </summary>
+		public async Task CloseChat()
+		{
+			var connection = _hubConnection;
+			_hubConnection = null;
+			if (connection != null)
+				await connection.DisposeAsync();
+		}
 
 		#endregion
 
@@ -127,17 +138,6 @@ namespace LorraLia.Hi.MobileApp.Root
 			{
 
 			}
-		}
-
-		/// <summary>
-		/// Closes the signed-in user's connection at logout; the heartbeat does nothing without one.
-		/// </summary>
-		public async Task StopChat()
-		{
-			var connection = _hubConnection;
-			_hubConnection = null;
-			if (connection != null)
-				await connection.DisposeAsync();
 		}
 
 		private async void ReceiveCommand(string message)
@@ -413,21 +413,27 @@ namespace LorraLia.Hi.MobileApp.Root
 			// the main-thread callback.
 			ChatRepository chatRepository = new ChatRepository(App.MainRoot.HiDatabaseContext);
 
-			Device.BeginInvokeOnMainThread(() => {
+			Device.BeginInvokeOnMainThread(async () => {
 				try
 				{
 					if (message != null)
 					{
 						var message2 = JsonConvert.DeserializeObject<ChatMessageInfo>(message);
+						// The first message of a chat begun by the other user: its row, with the user, is stored first.
+						if (chatRepository.GetById(message2.ChatId.Value) == null)
+						{
+							var chat = (await App.MainRoot.HiClient.GetMyChats(App.MainRoot.CurrentUser)).Chats?.FirstOrDefault(c => c.ChatId == message2.ChatId);
+							if (chat != null)
+								chatRepository.UpdateChat(chat);
+						}
 
 						// A local notification is raised only for incoming messages, in chats that
-						// are not muted, while the app is in the background. SendByMe or ChatId
-						// being null throws here, and the message is then dropped for every view.
+						// are not muted, while the app is in the background.
 						if(!message2.SendByMe.Value)
 						{
-							if(!chatRepository.GetById(message2.ChatId.Value).IsMute && App.MainRoot.IsBackground)
+							if(chatRepository.GetById(message2.ChatId.Value)?.IsMute != true && App.MainRoot.IsBackground)
 							{
-								DependencyService.Get<ILocalNotificationService>().LocalNotification("Hi - new message", message2.MessageContant, 0, DateTime.Now);
+								DependencyService.Get<ILocalNotificationService>().LocalNotification("Hi - new message", message2.MessageContant, (int)message2.Id.Value, DateTime.Now);
 							}
 						}
 
@@ -505,9 +511,7 @@ namespace LorraLia.Hi.MobileApp.Root
 				Extension = extension
 			});
 
-			// Continuing off the captured context means callers resume on a pool thread after an
-			// image is sent.
-			await _hubConnection.InvokeAsync("SendMessage", "Image", messagePayload).ConfigureAwait(false);
+			await _hubConnection.InvokeAsync("SendMessage", "Image", messagePayload);
 		}
 
 

@@ -103,25 +103,12 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 		}
 
 		/// <summary>
-		/// Flips the mute state on the server first and changes the item only after a response
-		/// without error, so a failed call leaves the toggle unchanged.
+		/// The item's own command flips the mute state on the server and stores it, as in a
+		/// conversation.
 		/// </summary>
-		public async void Mute(ChatListElement item)
+		public void Mute(ChatListElement item)
 		{
-			try
-			{
-				bool muteS = !item.IsMute;
-				MuteChatResponse r = await App.MainRoot.HiClient.Mute(App.MainRoot.CurrentUser, item.ChatId, muteS);
-				if (r.ErrorInfo != null)
-				{
-					throw new Exception(r.ErrorInfo.ErrorMessage);
-				}
-				item.IsMute = muteS;
-			}
-			catch (Exception e)
-			{
-				await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(e.Message)), true);
-			}
+			item.MuteClick.Execute(null);
 		}
 
 		public async void Remove(ChatListElement item)
@@ -277,9 +264,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 				// give 5.
 				TotalUnread = ItemsChats.Sum(p => p.UnreadMessages);
 
-				// This assigns a new collection with no property change raised here, so a view
-				// bound to the old instance may keep showing the unsorted list.
 				ItemsChats = new ObservableCollection<ChatListElement>(ItemsChats.OrderByDescending(x => x.LastMessageStamp).ToList());
+				OnPropertyChanged(nameof(ItemsChats));
 
 
 			}
@@ -339,8 +325,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 		}
 
 		/// <summary>
-		/// Counts one new message at a time; the total rises even when the chat is not in the list,
-		/// while that chat's own count does not.
+		/// Counts one new message at a time; a chat not in the list yet comes with the next sync.
+		/// The stored chat is updated by the menu button, which gets every message.
 		/// </summary>
 		public void NewMessage(ChatMessageInfo messageImage)
 		{
@@ -352,7 +338,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 				existingChat.LastMessageStamp = messageImage.SendStamp;
 				existingChat.UnreadMessages++;
 			}
-			_chatRepository.UpdateChat(messageImage);
+			else
+				SynchWithServer();
 		}
 	}
 }
