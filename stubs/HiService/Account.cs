@@ -92,6 +92,9 @@ namespace HiService
             Op<SaveUserProfileRequest, SaveUserProfileResponse>(app, s, Logged("UserLoginSaveUserProfile"), (r, me) =>
             {
                 var p = Found(r.MyProfileData, "dane profilu");
+                Check(!string.IsNullOrWhiteSpace(p.Nick), "Pseudonim nie może być pusty.", "NickRequired");
+                Check(!string.IsNullOrWhiteSpace(p.FirstName), "Imię nie może być puste.", "FirstNameRequired");
+                Check(!string.IsNullOrWhiteSpace(p.LastName), "Nazwisko nie może być puste.", "LastNameRequired");
                 Check(p.Sex == null || p.Sex is "M" or "K" or "O", "Nieznana płeć.");
                 Check(p.BirthDate == null || p.BirthDate < DateTime.UtcNow, "Data urodzenia jest z przyszłości.");
                 (me.FirstName, me.LastName, me.Nick, me.City, me.PostCode, me.Street, me.Sex, me.BirthDate)

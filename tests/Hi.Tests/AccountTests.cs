@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Linq;
+using HiService;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+public class AccountTests : FreshApp
+{
+    static User UserOf(HiSession s, string email) => s.Service.Services.GetRequiredService<State>().Users.Single(u => u.Email == email);
+
+    [Fact]
+    public void MyDataPhotoAndNewPhoneNumber()
+    {
+        using var s = new HiSession();
+        var kasia = UserOf(s, "kasia@hi.test");
+        var photo = kasia.Photo;
+        s.Login("kasia@hi.test", "Kasia1234!");
+        s.Run("menu");
+        s.RunUntil("tap KasiaW", "EntryNoLine \"Wiśniewska\" (Nazwisko)");
+
+        // A blank name is refused with its message; the stored data come back.
+        s.Run("type Imię");
+        s.RunUntil("tap ZAPISZ", "Imię nie może być puste.");
+        s.Run("tap OK");
+        s.RunUntil("show", "EntryNoLine \"Kasia\" (Imię)");
+
+        // A new city and a picked photo are saved.
+        var image = Path.Combine(s.DataFolder, "me.png");
+        File.WriteAllBytes(image, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGP4z8AAAAMBAQDJ/pLvAAAAAElFTkSuQmCC"));
+        s.Run("type Miasto Gdańsk");
+        Assert.Contains("device waits: file", s.Run("tap Image #2"));
+        s.Run("file " + image);
+        s.RunUntil("tap ZAPISZ", "Dane konta zostały zapisane");
+        s.Run("tap OK");
+        Assert.Equal("Gdańsk", kasia.City);
+        Assert.NotEqual(photo, kasia.Photo);
+
+        // A new number, confirmed with the code the service sent by SMS.
+        s.Run("type Numer telefonu +48 600 999 777");
+        s.RunUntil("tap Wyślij kod SMS", "Wprowadź kod z wiadomości SMS");
+        for (var i = 0; i < 4; i++)
+            s.Run($"type Code{i + 1} {kasia.SmsCode[i]}");
+        s.RunUntil("tap Zweryfikuj", "Numer telefonu potwierdzony");
+        Assert.Equal(("+48 600 999 777", true), (kasia.Phone, kasia.PhoneConfirmed));
+        s.Run("tap OK");
+        Assert.True(s.Phone.WaitUntil(() => !s.Phone.Screen().Contains("Numer nie potwierdzony")), s.Phone.Screen());
+    }
+}
