@@ -47,3 +47,26 @@ public class AccountTests : FreshApp
         Assert.True(s.Phone.WaitUntil(() => !s.Phone.Screen().Contains("Numer nie potwierdzony")), s.Phone.Screen());
     }
 }
+
+public class SocialTests : FreshApp
+{
+    [Fact]
+    public void SocialLinksAndDescription()
+    {
+        using var s = new HiSession();
+        s.Login("anna@hi.test", "Anna1234!");
+        s.Run("menu");
+        s.Run("tap AnnaN");
+        var screen = s.RunUntil("tap Inne", "EntryNoLine \"annan\" (Nazwa konta)");
+        Assert.Contains("\"Organizuję wieczory gier i imprezy na dachu.\" (opis)", screen);
+
+        s.Run("type Nazwa konta #1 annan.gra");
+        s.Run("type opis Gry i dachy.");
+        s.RunUntil("tap Zapisz", "Zapisano zmiany");
+        s.Run("tap OK");
+        var anna = s.Service.Services.GetRequiredService<State>().Users.Single(u => u.Email == "anna@hi.test");
+        Assert.Equal(("annan.gra", "annan", "Gry i dachy."), (anna.UrlToTikTok, anna.UrlToInstagram, anna.Description));
+        Assert.Contains("device: opened: http://www.tiktok.com/@annan.gra", s.Run("tap TikTok"));
+        Assert.Contains("device: opened: http://www.instagram.com/annan", s.Run("tap Instagram"));
+    }
+}
