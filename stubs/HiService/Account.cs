@@ -138,7 +138,7 @@ namespace HiService
                 var u = Found(s.User(r.UserId ?? 0), "użytkownik");
                 return new GetFullUserProfileResponse
                 {
-                    Nick = u.Nick, FirstName = u.FirstName, LastName = u.LastName,
+                    Nick = u.Nick, FirstName = u.FirstName, LastName = u.LastName, BirthDate = u.BirthDate,
                     PositiveRate = s.PositiveRates(u.Id), NegativeRate = s.NegativeRates(u.Id),
                     AsGuest = s.Tickets.Count(t => t.UserId == u.Id && t.StateId == TicketStates.Accepted),
                     AsHost = s.Offers.Count(o => o.UserId == u.Id && o.Published),

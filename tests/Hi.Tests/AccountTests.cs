@@ -70,3 +70,42 @@ public class SocialTests : FreshApp
         Assert.Contains("device: opened: http://www.instagram.com/annan", s.Run("tap Instagram"));
     }
 }
+
+public class ProfileTests : FreshApp
+{
+    [Fact]
+    public void MyProfilePreviewAnotherUsersProfileFollowAndWrite()
+    {
+        using var s = new HiSession();
+        // Anna was a guest at Piotr's dinner, and Kasia rated her as the host of the board games.
+        var state = s.Service.Services.GetRequiredService<State>();
+        state.Tickets.Add(new Ticket { Id = state.NewId(), OfferId = 103, UserId = 1, BuyUserId = 1, StateId = TicketStates.Accepted, BuyStamp = DateTime.UtcNow });
+        state.Rates.Add(new LorraLia.Hi.WebService.Models.RateDto { RateId = state.NewId(), OfferId = 101, RatedUserId = 1, RatingUserId = 3, PositiveRate = true,
+            NegativeRate = false, IsDeleted = false, Description = "Świetna gospodyni", RateAsHost = false, CreateStamp = DateTime.UtcNow });
+        var kasia = state.Users.Single(u => u.Email == "kasia@hi.test");
+
+        s.Login("kasia@hi.test", "Kasia1234!");
+        s.RunUntil("show", "AnnaN");
+        var screen = s.RunUntil("tap Image #1", "Kolacja włoska");
+        Assert.Contains("\"AnnaN, " + LorraLia.Hi.MobileApp.Utils.Tools.GetAge(new DateTime(1995, 4, 12)) + " l.\"", screen);
+        Assert.Contains("\"Warszawa, Marszałkowska 10\"", screen);
+        Assert.Contains("- Impreza na dachu", screen);
+        // Kasia follows Anna: opening the profile keeps it; each tap sends the new flag.
+        Assert.Contains(1L, kasia.Following);
+        s.Run("tap Obserwuj");
+        Assert.True(s.Phone.WaitUntil(() => !kasia.Following.Contains(1)));
+        s.Run("tap Obserwuj");
+        Assert.True(s.Phone.WaitUntil(() => kasia.Following.Contains(1)));
+
+        s.RunUntil("tap Oceny", "Świetna gospodyni");
+        s.Run("tap Informacje");
+        s.RunUntil("tap Napisz", "(ChatMessagesPage)");
+
+        // My own profile as others see it, without the follow button.
+        s.Run("menu");
+        s.RunUntil("tap KasiaW", "Wiśniewska");
+        screen = s.RunUntil("tap PODGLĄD", "\"Kasia Wiśniewska\"");
+        Assert.Contains("(UserProfilePage)", screen);
+        Assert.DoesNotContain("\"Obserwuj\"", screen);
+    }
+}

@@ -212,8 +212,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             StateText = stateText;
 
             // The *IsVisible properties are computed, so the setters above do not notify them;
-            // each is raised explicitly. LocalizationIsVisible is not raised here.
+            // each is raised explicitly.
             OnPropertyChanged(nameof(TikTokIsVisible));
+            OnPropertyChanged(nameof(LocalizationIsVisible));
             OnPropertyChanged(nameof(InstagramIsVisible));
             OnPropertyChanged(nameof(FacebookIsVisible));
             OnPropertyChanged(nameof(StateIsVisible));
@@ -222,13 +223,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             // _userId must be set before these calls, because both loads send it to the server.
             ExecuteLoadItemsAsHostCommand();
             ExecuteLoadItemsAsGuestCommand();
-            // ChangeLooking toggles, sending the current _isLooking and flipping it only on
-            // success, so calling it when isLooking is true moves the flag from its default false
-            // to true.
-            if (isLooking)
-            {
-                ChangeLooking();
-            }
+            // The server's flag is only shown here; ChangeLooking is for the user's tap.
+            IsLooking = isLooking;
         }
 
         /// <summary>
@@ -244,9 +240,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                     await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Brak dostępu do internetu - aby w pełni móc korzystać z aplikacji, należy mieć dostęp do internetu.")), true);
                     return;
                 }
-                // The server receives the state before the flip, and the local flag flips only
-                // after the server accepts it.
-                var response = await App.MainRoot.HiClient.SetUserLookingAsync(App.MainRoot.CurrentUser, _userId, _isLooking, App.MainRoot.DeviceStruct);
+                // The server receives the new state, and the local flag flips only after the
+                // server accepts it.
+                var response = await App.MainRoot.HiClient.SetUserLookingAsync(App.MainRoot.CurrentUser, _userId, !_isLooking, App.MainRoot.DeviceStruct);
                 if (!await App.MainRoot.CheckResponse(response.ErrorInfo, null))
                 {
                     IsBusyH = false;
