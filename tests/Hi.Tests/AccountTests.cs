@@ -109,3 +109,27 @@ public class ProfileTests : FreshApp
         Assert.DoesNotContain("\"Obserwuj\"", screen);
     }
 }
+
+public class SettingsTests : FreshApp
+{
+    [Fact]
+    public void EachSettingOpensItsPageAndChangePasswordReachesItsCommand()
+    {
+        using var s = new HiSession();
+        s.Login("anna@hi.test", "Anna1234!");
+        s.Run("menu");
+        s.Run("tap Ustawienia");
+        foreach (var (entry, shows) in new[] { ("Metody płatności", "**** **** **** 1111"), ("Moje dane", "\"Marszałkowska 10\" (Adres)"), ("Media społecznościowe", "\"annan\" (Nazwa konta)"),
+            ("Komunikacja", "(ChatSettingsPage)"), ("Powiadomienia", "(NotificationsListPage)"), ("Sprzedawca", "(SellerPage)") })
+        {
+            s.RunUntil("tap " + entry, shows);
+            s.RunUntil("back", "(SettingsPage)");
+        }
+
+        s.RunUntil("tap Zmiana hasła", "(ChangePasswordPage)");
+        Assert.Contains("Hasło nie może być puste", s.Run("tap Zarejestruj"));
+        s.Run("type Hasło Nowe1234!");
+        s.Run("type Potwierdź hasło Nowe1234?");
+        Assert.Contains("Hasła muszą być takie same", s.Run("tap Zarejestruj"));
+    }
+}
