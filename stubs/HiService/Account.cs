@@ -92,6 +92,9 @@ namespace HiService
             Op<SaveUserProfileRequest, SaveUserProfileResponse>(app, s, Logged("UserLoginSaveUserProfile"), (r, me) =>
             {
                 var p = Found(r.MyProfileData, "dane profilu");
+                Check(!string.IsNullOrWhiteSpace(p.Nick), "Pseudonim nie może być pusty.", "NickRequired");
+                Check(!string.IsNullOrWhiteSpace(p.FirstName), "Imię nie może być puste.", "FirstNameRequired");
+                Check(!string.IsNullOrWhiteSpace(p.LastName), "Nazwisko nie może być puste.", "LastNameRequired");
                 Check(p.Sex == null || p.Sex is "M" or "K" or "O", "Nieznana płeć.");
                 Check(p.BirthDate == null || p.BirthDate < DateTime.UtcNow, "Data urodzenia jest z przyszłości.");
                 (me.FirstName, me.LastName, me.Nick, me.City, me.PostCode, me.Street, me.Sex, me.BirthDate)
@@ -135,7 +138,7 @@ namespace HiService
                 var u = Found(s.User(r.UserId ?? 0), "użytkownik");
                 return new GetFullUserProfileResponse
                 {
-                    Nick = u.Nick, FirstName = u.FirstName, LastName = u.LastName,
+                    Nick = u.Nick, FirstName = u.FirstName, LastName = u.LastName, BirthDate = u.BirthDate,
                     PositiveRate = s.PositiveRates(u.Id), NegativeRate = s.NegativeRates(u.Id),
                     AsGuest = s.Tickets.Count(t => t.UserId == u.Id && t.StateId == TicketStates.Accepted),
                     AsHost = s.Offers.Count(o => o.UserId == u.Id && o.Published),
