@@ -5,7 +5,7 @@ using HiService;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
-public class AccountTests : FreshApp
+public class AccountTests
 {
     static User UserOf(HiSession s, string email) => s.Service.Services.GetRequiredService<State>().Users.Single(u => u.Email == email);
 
@@ -48,7 +48,7 @@ public class AccountTests : FreshApp
     }
 }
 
-public class SocialTests : FreshApp
+public class SocialTests
 {
     [Fact]
     public void SocialLinksAndDescription()
@@ -71,7 +71,7 @@ public class SocialTests : FreshApp
     }
 }
 
-public class ProfileTests : FreshApp
+public class ProfileTests
 {
     [Fact]
     public void MyProfilePreviewAnotherUsersProfileFollowAndWrite()
@@ -110,7 +110,7 @@ public class ProfileTests : FreshApp
     }
 }
 
-public class SettingsTests : FreshApp
+public class SettingsTests
 {
     [Fact]
     public void EachSettingOpensItsPageAndChangePasswordReachesItsCommand()

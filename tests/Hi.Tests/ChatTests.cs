@@ -40,17 +40,9 @@ sealed class OtherUser : IDisposable
     public void Dispose() => Off(async () => { await Hub.DisposeAsync(); return 0; });
 }
 
-public class ChatTests : IDisposable
+public class ChatTests
 {
     const long Anna = 1;
-
-    // Each test starts the app as a new process would: no shared state left by another test.
-    public ChatTests() => LorraLia.Hi.MobileApp.App.MainRoot = null;
-    public void Dispose()
-    {
-        LorraLia.Hi.MobileApp.App.MainRoot = null;
-        PhoneDevice.DeviceIO.Position = Environment.GetEnvironmentVariable("PHONE_POSITION");
-    }
 
     static string Quoted(string text) => "\"" + text + "\"";
 

@@ -8,12 +8,8 @@ using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 /// <summary>Jobs 7-14 of 002: the offers list, its filter and map, offer details, my offers.</summary>
-public class OffersTests : IDisposable
+public class OffersTests
 {
-    // App.MainRoot is static: a new process has none, so each test starts (and leaves) without it.
-    public OffersTests() => App.MainRoot = null;
-    public void Dispose() => App.MainRoot = null;
-
     static State StateOf(HiSession session) => session.Service.Services.GetRequiredService<State>();
 
     // 12 more published offers (type "Inne", price 5), after the seed's in time.

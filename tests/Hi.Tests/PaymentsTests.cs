@@ -2,7 +2,7 @@ using System.Linq;
 using LorraLia.Hi.WebService.Models;
 using Xunit;
 
-public class PaymentsTests : FreshApp
+public class PaymentsTests
 {
     [Fact]
     public void BalanceAndItsHistory()
@@ -65,7 +65,7 @@ public class PaymentsTests : FreshApp
     }
 }
 
-public class SellerTests : FreshApp
+public class SellerTests
 {
     [Fact]
     public void DepositCardAndPayOut()

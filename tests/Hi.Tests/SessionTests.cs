@@ -8,19 +8,14 @@ using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 /// <summary>Jobs 1-6 of 002: start and menu, stored session, login, registration, forgot password, logout.</summary>
-public class SessionTests : IDisposable
+public class SessionTests
 {
-    // App.MainRoot is static: a new process has none, so each test starts (and leaves) without it.
-    public SessionTests() => App.MainRoot = null;
-    public void Dispose() => App.MainRoot = null;
-
     static User UserOf(HiSession session, string email) =>
         session.Service.Services.GetRequiredService<State>().Users.First(u => u.Email == email);
 
     static void Restart(HiSession session)
     {
         session.Stop();
-        App.MainRoot = null;
         session.Start();
     }
 

@@ -11,21 +11,6 @@ using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using Xunit;
 
-/// <summary>App.MainRoot is static and outlives a session: each test of a derived class starts and leaves it unset (logged out).</summary>
-public abstract class FreshApp : System.IDisposable
-{
-    // A new start is a new process: MessagingCenter holds none of the subscribers another test's app
-    // left (e.g. a ManageOfferViewModel that reloads its offer's tickets on "RefreshTickets").
-    protected FreshApp() => Dispose();
-
-    public void Dispose()
-    {
-        LorraLia.Hi.MobileApp.App.MainRoot = null;
-        var center = Xamarin.Forms.MessagingCenter.Instance;
-        ((System.Collections.IDictionary)center.GetType().GetField("_subscriptions", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(center)).Clear();
-    }
-}
-
 /// <summary>The other user of a ticket job, on another phone: the service through 003's HiClient, and the chat hub's commands.</summary>
 sealed class TicketPeer : IDisposable
 {
@@ -55,7 +40,7 @@ sealed class TicketPeer : IDisposable
     public void Dispose() => Task.Run(() => hub.DisposeAsync().AsTask()).GetAwaiter().GetResult();
 }
 
-public class TicketsTests : FreshApp
+public class TicketsTests
 {
     static int Rows(HiSession s, string text) => s.Phone.Screen().Split('\n').Count(l => l.TrimStart().StartsWith("- " + text));
 
