@@ -17,26 +17,15 @@ namespace Carsharing.Tests
         const string Email = "jan.kowalski@example.com";
         readonly CultureInfo culture = CultureInfo.CurrentCulture;
 
-        // The sign-in lives in App's statics: each test (and each restart) begins signed out, as a new process would.
-        public AccountTests() => SignOutStatics();
-
         public void Dispose()
         {
-            SignOutStatics();
             CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = culture;
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = null;
-        }
-
-        static void SignOutStatics()
-        {
-            App.MyAccount = null;
-            App.IdentityToken = null;
         }
 
         static void Restart(ScooterSession session)
         {
             session.Stop();
-            SignOutStatics();
             session.Start();
         }
 

@@ -15,9 +15,6 @@ namespace Carsharing.Tests
         // A new start of the app's process: its statics are empty again.
         public static ScooterSession Fresh(string position = "54.3562,18.6393")
         {
-            App.IdentityToken = null;
-            App.MyAccount = null;
-            Consts.LastKnowPosition = null;
             DeviceIO.Position = position;
             return new ScooterSession();
         }

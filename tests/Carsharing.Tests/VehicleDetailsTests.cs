@@ -10,9 +10,6 @@ namespace Carsharing.Tests
         // Signs in as the seeded user through the scanner's sign-in, then scans the vehicle's code.
         static string Open(ScooterSession session, string number)
         {
-            // As in a new app process, nobody is signed in (an earlier test's sign-in stays in App's statics).
-            App.IdentityToken = null;
-            App.MyAccount = null;
             Assert.Contains("== (PermisionsPage) ==", session.Run("tap SKANER"));
             session.Run("type LoginInput jan.kowalski@example.com");
             session.Run("type PasswordInput Scooter1");
