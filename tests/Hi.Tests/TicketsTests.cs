@@ -172,6 +172,34 @@ public class TicketsTests
     }
 
     [Fact]
+    public void TheGuestIsToldAndConfirmsTheUseOfATicket()
+    {
+        using var s = new HiSession();
+        using var kasia = new TicketPeer("kasia@hi.test", "Kasia1234!");
+        kasia.Call(c => c.SaveMyOfferMap(kasia.Token, new SaveMyOfferMapRequestOffer { OfferId = 104, CityId = 1, Street = "Bulwary", Lat = 52.24, Lon = 21.03 }));
+        Assert.Null(kasia.Call(c => c.PublishMyOffer(kasia.Token, 104, new DeviceStruct())).ErrorInfo?.ErrorMessage);
+        using (var piotr = new TicketPeer("piotr@hi.test", "Piotr1234!"))
+            Assert.Null(piotr.Call(c => c.BuyTicket(piotr.Token, 104, 1, new DeviceStruct())).ErrorInfo?.ErrorMessage);
+        var ticketId = kasia.Call(c => c.GetTicketsByOffer(kasia.Token, 104, new(), new DeviceStruct())).Tickets.Single().Id.Value;
+        s.Login("piotr@hi.test", "Piotr1234!");
+
+        // Kasia scans the code at the door and accepts; Piotr's phone is told.
+        Assert.Equal(1, kasia.Call(c => c.VerifyTicket(kasia.Token, ticketId, 2, new DeviceStruct())).TicketState);
+        Assert.Null(kasia.Call(c => c.SetTicketForCurrentUser(kasia.Token, ticketId, new DeviceStruct())).ErrorInfo);
+        Assert.True(kasia.Call(c => c.AuthorizeTicket(kasia.Token, ticketId, true, null, new DeviceStruct())).IsCorrect);
+        kasia.Send(2, "TicketIsAccepted", "Bieg nad Wisłą");
+        s.RunUntil("show", "Twój bilet na Bieg nad Wisłą został zaakceptowany :)");
+        s.Run("tap OK");
+
+        // The second scan asks Piotr to confirm the use.
+        kasia.Send(2, "UseTicket", $"{ticketId}-3");
+        s.RunUntil("show", "Czy potwierdzasz wykorzystanie biletu?");
+        s.RunUntil("tap TAK", "(MyTicketsPage)");
+        Assert.Equal(("TicketUsed", "true"), Command(kasia.Next()));
+        Assert.Equal("Bilet został już wykorzystany.", kasia.Call(c => c.VerifyTicket(kasia.Token, ticketId, 2, new DeviceStruct())).Result);
+    }
+
+    [Fact]
     public void RatingTheHostAndAnsweringTheHostsRating()
     {
         using var s = new HiSession();
