@@ -182,7 +182,7 @@ namespace HiService
                     RateId = s.NewId(), OfferTicketId = t.Id, OfferId = o.Id, RatedUserId = rated, RatingUserId = me.Id, PositiveRate = d.PositiveRate == true,
                     NegativeRate = d.NegativeRate == true, IsDeleted = false, Description = d.Description, RateAsHost = asHost, CreateStamp = DateTime.UtcNow,
                 });
-                s.Notify(rated, me.Id, 3, "Masz nową ocenę za wydarzenie %x%" + o.Basic.Name, o.Id, t.Id);
+                s.Notify(rated, me.Id, 3, o.Basic.Name + " - masz nowy %x%", o.Id, t.Id);
                 return new DefaultResponse();
             });
 

@@ -261,19 +261,30 @@ public class ChatTests
     }
 
     [Fact]
-    public void NotificationsPageAndOpenTheirUserOrOffer()
+    public void NotificationsPageAndOpenTheirUserOfferOrTicket()
     {
         using var session = new HiSession();
         using var anna = new OtherUser("anna@hi.test", "Anna1234!");
         for (var i = 0; i < 11; i++)
             anna.Republish(101);
+        // Anna, the host, then rates the guest of Piotr's ticket: the newest row.
+        using (var piotr = new OtherUser("piotr@hi.test", "Piotr1234!"))
+            OtherUser.Off(() => piotr.Client.BuyTicket(piotr.Token, 101, 1, new DeviceStruct()));
+        var ticketId = OtherUser.Off(() => anna.Client.GetTicketsByOffer(anna.Token, 101, new(), new DeviceStruct())).Tickets.Single().Id.Value;
+        Assert.Null(OtherUser.Off(() => anna.Client.SendFeedback(anna.Token, new RateDto { OfferTicketId = ticketId, OfferId = 101, RatedUserId = 2, RatingUserId = 1,
+            PositiveRate = true, NegativeRate = false, Description = "Super gość", RateAsHost = true }, new DeviceStruct())).ErrorInfo);
         session.Login("piotr@hi.test", "Piotr1234!");
         session.RunUntil("tap chat_button.png", "Alerty");
         var screen = session.RunUntil("tap Alerty", "(NotificationsListPage)");
         var rows = "- AnnaN 31 opublikował(a) nowe wydarzenie: Wieczór gier planszowych";
-        Assert.Equal(10, screen.Split('\n').Count(l => l.Contains(rows)));
+        Assert.Equal(9, screen.Split('\n').Count(l => l.Contains(rows)));
         screen = session.Run("scroll");
         Assert.Equal(11, screen.Split('\n').Count(l => l.Contains(rows)));
+
+        // The rating opens the ticket as its guest sees it.
+        screen = session.RunUntil("tap komentarz", "Super gość");
+        Assert.Contains("\"Opinia o tobie\"\nImage like_icon.png\n\"Super gość\"", screen);
+        session.Run("back");
 
         // The offer opens with its author, whom one can ask about it.
         session.RunUntil("tap Wieczór gier planszowych #11", "(OfferPage)");

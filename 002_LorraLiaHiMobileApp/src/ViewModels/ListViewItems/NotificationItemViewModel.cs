@@ -58,6 +58,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
                         {
                             return Notification.OfferName;
                         }
+                    case NotificationTypes.NewComment:
                     case NotificationTypes.AnswerToComment:
                         {
                             return "komentarz";
@@ -146,7 +147,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
                             Description = getTicketResponse.Ticket.Description
                         }, Navigation);
 
-                        await Navigation.PushAsync(new TicketPage(ticketViewModel, true));
+                        await Navigation.PushAsync(new TicketPage(ticketViewModel, getTicketResponse.Ticket.OfferOwnerId == App.MainRoot.CurrentUser.UserId));
                         break;
                     default:
                         break;
