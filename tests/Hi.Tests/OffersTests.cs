@@ -29,6 +29,9 @@ public class OffersTests
 
     static int Rows(string screen) => screen.Split('\n').Count(l => l.StartsWith("- "));
 
+    static int Items(string screen, string carousel) =>
+        screen.Split('\n').SkipWhile(l => l != carousel + ": CarouselView").Skip(1).TakeWhile(l => l.StartsWith("  - ")).Count();
+
     [Fact]
     public void ListPagesRefreshesScrollsAndOpensAnOffer()
     {
@@ -109,7 +112,9 @@ public class OffersTests
         var state = StateOf(session);
         lock (state)
         {
-            state.Offers.First(o => o.Id == 102).Basic.VisibilityGuestListForOthers = true;
+            var roof = state.Offers.First(o => o.Id == 102);
+            roof.Basic.VisibilityGuestListForOthers = true;
+            roof.Images[1] = roof.Images[0];
             state.Tickets.Add(new Ticket { Id = 700, OfferId = 102, UserId = 3, BuyUserId = 3, StateId = TicketStates.Accepted, BuyStamp = DateTime.UtcNow });
         }
         session.Login("piotr@hi.test", "Piotr1234!");
@@ -123,6 +128,10 @@ public class OffersTests
         Assert.Contains("device: opened: geo:52.1935,21.0215", session.Run("tap NAWIGUJ"));
         screen = session.RunUntil("tap zapytaj o ofertę", "(ChatMessagesPage)");
         Assert.Contains("Impreza na dachu", screen);
+        // Back on the offer, its one gallery image and its one guest are shown once.
+        screen = session.RunUntil("back", "(OfferPage)");
+        Assert.Equal(1, Items(screen, "ImageCarousel"));
+        Assert.Equal(1, Items(screen, "UserCarousel"));
     }
 
     [Fact]

@@ -499,6 +499,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             GetUserImage();
             // Index 0 is the main image and 1..9 are gallery candidates. Indexes the server
             // returns nothing for are skipped.
+            // Clearing first keeps each image once if this runs again.
+            _model.OfferImages.Clear();
+            _currentGalleryImage = null;
             for (int i = 0; i < 10; i++)
             {
                 GetOfferImages(i);
@@ -670,6 +673,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
                 // Guests are appended to the existing collection, so bound carousels see the adds.
                 // The first guest becomes current so the guest details are filled straight away.
+                _model.UsersList.Clear();
                 foreach (var user in response.Offer.UsersList.Select(o => new UserBasicViewModel()
                 {
                     Id = o.Id.GetValueOrDefault(),
