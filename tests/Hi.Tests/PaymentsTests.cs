@@ -41,7 +41,7 @@ public class PaymentsTests
         s.Run("tap Użyj innej karty");
         s.Run("check CheckBox");
         var screen = s.Run("tap DODAJ");
-        foreach (var error in new[] { "Numer nie może być pusty", "Imię nie może być puste", "Nazwisko nie może być puste", "Podaj miesiąc ważności karty", "Podaj rok ważności karty", "Podaj kod CVV" })
+        foreach (var error in new[] { "Numer nie może być pusty", "Imie nie może być puste", "Nazwisko nie może być puste", "Podaj miesiąc ważności karty", "Podaj rok ważności karty", "Podaj kod CVV" })
             Assert.Contains(error, screen);
         var i = 1;
         foreach (var value in new[] { "Zapas", "4111 1111 1111 1111", "Anna", "Nowak", "11", "29", "123" })

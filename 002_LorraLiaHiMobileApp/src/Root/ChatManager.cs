@@ -262,7 +262,7 @@ namespace LorraLia.Hi.MobileApp.Root
 							}
 							else
 							{
-								PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Wystąpił problem przy potwierdzeniu kasowania biletu. Spróbuj ponownie a jeżeli problem będzie się powtarzał, skontaktuj się z infolinią", "", false)), true);
+								PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Wystąpił problem przy potwierdzeniu kasowania biletu. Spróbuj ponownie a jezeli problem będzie się powtarzał, skontaktuj sie z infolinią", "", false)), true);
 							}
 						}
 						else if (commandMessage.Command == "TicketIsAccepted")
@@ -428,7 +428,8 @@ namespace LorraLia.Hi.MobileApp.Root
 						}
 
 						// A local notification is raised only for incoming messages, in chats that
-						// are not muted, while the app is in the background.
+						// are not muted, while the app is in the background. SendByMe or ChatId
+						// being null throws here, and the message is then dropped for every view.
 						if(!message2.SendByMe.Value)
 						{
 							if(chatRepository.GetById(message2.ChatId.Value)?.IsMute != true && App.MainRoot.IsBackground)

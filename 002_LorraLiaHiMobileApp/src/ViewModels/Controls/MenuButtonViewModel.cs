@@ -209,7 +209,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Controls
             long userId = chat.UserId.Value;
             ChatImage = await App.MainRoot.GetUserIcon(userId);
             LastMessage = messageImage.MessageContant;
-            // The stamp uses 24-hour local time of day only, for example "14:05:09".
+            // The stamp uses 24-hour time of day only, for example "14:05:09". Messages from
+            // different days look alike.
             LastMessageStamp = messageImage.SendStamp.Value.ToLocalTime().ToString("HH:mm:ss");
             LastMessageUserName = chat.UserName;
             OnPropertyChanged(nameof(LastMessage));

@@ -103,12 +103,25 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 		}
 
 		/// <summary>
-		/// The item's own command flips the mute state on the server and stores it, as in a
-		/// conversation.
+		/// Flips the mute state on the server first and changes the item only after a response
+		/// without error, so a failed call leaves the toggle unchanged.
 		/// </summary>
-		public void Mute(ChatListElement item)
+		public async void Mute(ChatListElement item)
 		{
-			item.MuteClick.Execute(null);
+			try
+			{
+				bool muteS = !item.IsMute;
+				MuteChatResponse r = await App.MainRoot.HiClient.Mute(App.MainRoot.CurrentUser, item.ChatId, muteS);
+				if (r.ErrorInfo != null)
+				{
+					throw new Exception(r.ErrorInfo.ErrorMessage);
+				}
+				item.IsMute = muteS;
+			}
+			catch (Exception e)
+			{
+				await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(e.Message)), true);
+			}
 		}
 
 		public async void Remove(ChatListElement item)

@@ -25,7 +25,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
 
         public String FirstNamePlaceholder => "Imię";
         public bool FirstNameIsError { get; set; } = false;
-        public string FirstNameErrortext => "Imię nie może być puste";
+        public string FirstNameErrortext => "Imie nie może być puste";
 
         public String LastNamePlaceholder => "Nazwisko";
         public Boolean LastNameIsError { get; set; }

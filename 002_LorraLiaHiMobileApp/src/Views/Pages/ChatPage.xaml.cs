@@ -72,7 +72,7 @@ namespace LorraLia.Hi.MobileApp.Views.Pages
             {
                 var item = (menuItem as MenuItem).CommandParameter as Models.ChatListElement;
                 if (item != null)
-                    _viewModel.Mute(item);
+                    item.MuteClick.Execute(null);
             }
         }
         void Item_Invoked(object sender, EventArgs e)
