@@ -10,12 +10,12 @@ namespace LorraLia.Hi.MobileApp.Views
 {
     public partial class OffersListPage : ContentPage
     {
-        // Members of an older copy of this page, out of the build: OffersListPage.xaml.cs holds the ones built.
+        // Out of the build: OffersListPage.xaml.cs holds this field again.
 #if false
         private OffersListViewModel _viewModel;
+#endif
         private bool _regenerate;
         public bool IsAccept { get; set; }
-#endif
 
         private AbsoluteLayout ListViewLayout;
         private ListView ItemsListView;
@@ -27,6 +27,8 @@ namespace LorraLia.Hi.MobileApp.Views
         private CheckBoxView OwnAlcohol;
         private CheckBoxView Adult;
 
+        // Out of the build: it calls an OffersListViewModel(bool) constructor that this project
+        // does not have; OffersListPage.xaml.cs builds the page with the view model it has.
 #if false
         public OffersListPage(bool isAccept = false)
         {
@@ -329,6 +331,8 @@ namespace LorraLia.Hi.MobileApp.Views
             return (T)Application.Current.Resources[key];
         }
 
+        // Out of the build: OffersListPage.xaml.cs holds OnAppearing again, and this one sets an
+        // IsAccept that the view model does not have.
 #if false
         protected override async void OnAppearing()
         {
@@ -378,12 +382,17 @@ namespace LorraLia.Hi.MobileApp.Views
             }
         }
 
+        // Out of the build: ItemDetailPage's only constructor takes the offer's view model.
 #if false
         async void AddItem_Clicked(object sender, EventArgs e)
         {
             await Navigation.PushAsync(new ItemDetailPage());
         }
+#endif
 
+        // Out of the build: OffersListPage.xaml.cs holds OnItemSelected again, and this one opens
+        // an OfferDetailPage of an Offer, which this project does not have.
+#if false
         void OnItemSelected(object sender, SelectedItemChangedEventArgs args)
         {
             if (!(args.SelectedItem is Offer item))
@@ -400,6 +409,7 @@ namespace LorraLia.Hi.MobileApp.Views
             // raises carries null and is ignored above.
             ItemsListView.SelectedItem = null;
         }
+#endif
 
         private async Task Select()
         {
@@ -410,6 +420,5 @@ namespace LorraLia.Hi.MobileApp.Views
         {
             await Menu.TranslateTo(0, 60);
         }
-#endif
     }
 }
