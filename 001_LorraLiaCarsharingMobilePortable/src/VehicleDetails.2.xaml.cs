@@ -82,7 +82,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 VehicleDetailsLayout.Children.Remove(PowerIcon4g);
             }
 
-            var priceJson = App.CarSharingService.GetVehicleDetailsPriceLabel(this.VehicleIcon.Source.GetType().GetHashCode());
+            var priceJson = App.CarSharingService.GetVehicleDetailsPriceLabel(vehicle.Type);
 
             VehicleIcon.Source = Helpers.GetImageForVehicleType(vehicle.Type, vehicle.Status == (int)VehicleStatus.Reserved);
             VehicleDetailsLayoutSize.Height = priceJson.ImageHeight;
@@ -651,11 +651,14 @@ namespace LorraLia.Carsharing.Mobile.Portable
             {
                 var vehicle = await App.CarSharingService.GetVehicleAsync(App.SelectedMapVehicle.IdVehicle, App.SelectedMapVehicle.Type);
 
-                LoadingScreen.IsVisible = false;
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    LoadingScreen.IsVisible = false;
 
-                // The refreshed page is pushed on top of this one, so each refresh adds another
-                // page to the stack.
-                await Navigation.PushAsync(new VehicleDetails(vehicle));
+                    // The refreshed page is pushed on top of this one, so each refresh adds another
+                    // page to the stack.
+                    await Navigation.PushAsync(new VehicleDetails(vehicle));
+                });
             });
             
         }
@@ -679,27 +682,30 @@ namespace LorraLia.Carsharing.Mobile.Portable
             Task.Run(async () =>
             {
                 var res = await App.CarSharingService.BookVehicle(App.SelectedMapVehicle.IdVehicle, App.SelectedMapVehicle.Type);
-                if (res.ResultState)
+                Device.BeginInvokeOnMainThread(async () =>
                 {
-                    // Format arguments: {0} is a newline plus the vehicle id, {1} is the platform
-                    // newline, {2} is the server message.
-                    await DisplayAlert(ServiceResource.ConfirmDialogTitle, 
-                        String.Format(ServiceResource.BookNowLightOnMessage, 
-                        "\n" + App.SelectedMapVehicle.IdVehicle.ToString(), Environment.NewLine, 
-                        res.Message), 
-                    ServiceResource.DialogCatpionOk);
+                    if (res.ResultState)
+                    {
+                        // Format arguments: {0} is a newline plus the vehicle id, {1} is the platform
+                        // newline, {2} is the server message.
+                        await DisplayAlert(ServiceResource.ConfirmDialogTitle, 
+                            String.Format(ServiceResource.BookNowLightOnMessage, 
+                            "\n" + App.SelectedMapVehicle.IdVehicle.ToString(), Environment.NewLine, 
+                            res.Message), 
+                        ServiceResource.DialogCatpionOk);
 
-                    // Popping before pushing means back from VehicleBooked does not return to this
-                    // page.
-                    await Navigation.PopAsync();
-                    await Navigation.PushAsync(new VehicleBooked());
-                }
-                else
-                {
-                    await DisplayAlert(ServiceResource.ErrorTitle, res.Message, ServiceResource.ErrorConfirmation);
+                        // Popping before pushing means back from VehicleBooked does not return to this
+                        // page.
+                        await Navigation.PopAsync();
+                        await Navigation.PushAsync(new VehicleBooked());
+                    }
+                    else
+                    {
+                        await DisplayAlert(ServiceResource.ErrorTitle, res.Message, ServiceResource.ErrorConfirmation);
 
-                    ButtonReserve.IsEnabled = true;
-                }
+                        ButtonReserve.IsEnabled = true;
+                    }
+                });
             });
         }
 
@@ -716,12 +722,12 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 // The Vehicle passed to VehicleExt carries only the id and the type.
                 if (App.CarSharingService.IsSendingSecurityPinEnabled && App.SelectedMapVehicle.Type == (int)VehicleType.Scooter)
                 {
-                    await Navigation.PushAsync(new RentalCheck());
+                    Device.BeginInvokeOnMainThread(async () => await Navigation.PushAsync(new RentalCheck()));
                 }
                 else
                 {
                     await App.CarSharingService.RentalPreRun(App.SelectedMapVehicle.IdVehicle, App.SelectedMapVehicle.Type);
-                    await Navigation.PushAsync(new VehicleExt(item));    
+                    Device.BeginInvokeOnMainThread(async () => await Navigation.PushAsync(new VehicleExt(item)));
                 }
             });
 
@@ -733,12 +739,15 @@ namespace LorraLia.Carsharing.Mobile.Portable
             {
                 var res = await App.CarSharingService.ParkVehicle(App.SelectedMapVehicle.IdVehicle, App.SelectedMapVehicle.Type);
 
-                // The server message is shown as a confirmation whatever the outcome of the call,
-                // and the page is then left for UserPanel.
-                await DisplayAlert(ServiceResource.ConfirmDialogTitle, res.Message, ServiceResource.DialogCatpionOk);
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    // The server message is shown as a confirmation whatever the outcome of the call,
+                    // and the page is then left for UserPanel.
+                    await DisplayAlert(ServiceResource.ConfirmDialogTitle, res.Message, ServiceResource.DialogCatpionOk);
 
-                await Navigation.PopAsync();
-                await Navigation.PushAsync(new UserPanel());
+                    await Navigation.PopAsync();
+                    await Navigation.PushAsync(new UserPanel());
+                });
             });
         }
 
@@ -780,15 +789,18 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 // the current culture, e.g. 1234.5 becomes "1,234.50" under en-US.
                 var res = await App.CarSharingService.StopRental();
 
-                await Navigation.PopAsync();
-                await Navigation.PushAsync(new RentalEndInfo(
-                    new List<KeyValuePair<string, string>>
-                    {
-                        new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentPaymentBlock, res.PaymentBlock.ToString("N2")),
-                        new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentPaymentPerDurationPart, res.PaymentPerDurationPart.ToString("N2")),
-                        new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentPaymentPerMilesPart, res.PaymentPerMilesPart.ToString("N2")),
-                        new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentTotalValue, res.TotalPrice.ToString("N2"))
-                    }));
+                Device.BeginInvokeOnMainThread(async () =>
+                {
+                    await Navigation.PopAsync();
+                    await Navigation.PushAsync(new RentalEndInfo(
+                        new List<KeyValuePair<string, string>>
+                        {
+                            new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentPaymentBlock, res.PaymentBlock.ToString("N2")),
+                            new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentPaymentPerDurationPart, res.PaymentPerDurationPart.ToString("N2")),
+                            new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentPaymentPerMilesPart, res.PaymentPerMilesPart.ToString("N2")),
+                            new KeyValuePair<string, string>(ServiceResource.PriceSummaryRentTotalValue, res.TotalPrice.ToString("N2"))
+                        }));
+                });
             });
 
         }
