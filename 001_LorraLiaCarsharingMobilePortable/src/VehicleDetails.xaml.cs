@@ -211,6 +211,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 					// Loading the history is not awaited, so the history list may fill in after
 					// the vehicle fields.
 					RefreshUserHistory();
+					SetLoading(false);
 				}
 			}
 			catch (Exception ex)
