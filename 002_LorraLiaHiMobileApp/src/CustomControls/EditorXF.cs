@@ -7,7 +7,7 @@ namespace LorraLia.Hi.MobileApp.CustomControls
     /// </summary>
     public class EditorXF : Editor
     {
-        double? baseWidth = 200;               // the Width that the Editor was initially requestedwith
+        double? baseWidth = null;              // the Width that the Editor was initially requestedwith
 
         public EditorXF()
         {
