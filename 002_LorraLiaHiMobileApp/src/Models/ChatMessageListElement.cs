@@ -157,9 +157,9 @@ namespace LorraLia.Hi.MobileApp.Models
         {
             get
             {
-                // True only while MessageImage still converts to the placeholder name
+                // True only while MessageImage is still the placeholder file
                 // "loading.gif".
-                return MessageImage.ToString() == "loading.gif";
+                return (MessageImage as FileImageSource)?.File == "loading.gif";
 
             }
         }
