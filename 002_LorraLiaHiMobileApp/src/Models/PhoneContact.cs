@@ -51,7 +51,7 @@ namespace LorraLia.Hi.MobileApp.Models
                         {
                             // The invite link carries the contact's number as a query value;
                             // PhoneNumber must be set before this tab is selected.
-                            SendSms("Cześć, od jakiegoś czasu używam aplikacji HI, świetne tam mają imprezy. Zarejestruj się uzywając tego linku https://invite.example/register/12345677?Phone=" + this.PhoneNumber.Number + " a obydwoje uzyskamy dodatkowe profity", PhoneNumber.Number);
+                            SendSms("Cześć, od jakiegoś czasu używam aplikacji HI, świetne tam mają imprezy. Zarejestruj się uzywając tego linku https://invite.example/register/12345677?Phone=" + Uri.EscapeDataString(this.PhoneNumber.Number) + " a obydwoje uzyskamy dodatkowe profity", PhoneNumber.Number);
                             break;
                         }
                     case "WriteMessage":
