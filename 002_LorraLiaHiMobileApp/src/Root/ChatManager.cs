@@ -288,6 +288,7 @@ namespace LorraLia.Hi.MobileApp.Root
 							// This popup is pushed even when others are open, and its
 							// "PopupResponse" subscription replaces any pending one for this
 							// instance.
+							MessagingCenter.Unsubscribe<PopupViewModel, bool>(this, "PopupResponse");
 							MessagingCenter.Subscribe<PopupViewModel, bool>(this, "PopupResponse", async (sender, popupResponse) => {
 
 								try
