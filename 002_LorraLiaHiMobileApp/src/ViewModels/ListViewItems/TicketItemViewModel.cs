@@ -22,6 +22,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
     public class TicketItemViewModel : BaseViewModel
     {
         TicketItemModel _model;
+        private static TicketItemViewModel _rejectSubscriber;
 
         public UserBasicViewModel UserViewModel { get; set; }
         public UserBasicViewModel OfferOwnerViewModel { get; set; }
@@ -251,6 +252,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
                     {
                         // Rejection happens only after the reason popup reports back; the handler
                         // unsubscribes itself in finally, so one send marks only this ticket once.
+                        if (_rejectSubscriber != null)
+                            MessagingCenter.Unsubscribe<ReasonRejectTicketViewModel>(_rejectSubscriber, "PopupReasonRejectTicket");
+                        _rejectSubscriber = this;
                         MessagingCenter.Subscribe<ReasonRejectTicketViewModel>(this, "PopupReasonRejectTicket", async (sender) =>
                         {
                             try
