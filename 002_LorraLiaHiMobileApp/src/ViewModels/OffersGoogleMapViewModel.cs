@@ -185,7 +185,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
 
             ShowOffer = new Command(async () =>
             {
-                if (OfferListItemDto == null)
+                if (OfferListItemDto?.OfferListItemDto == null)
                 {
                     return;
                 }
@@ -253,7 +253,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
         }
         private Pin GetNextPin()
         {
-            if (_lastSelectPin != null)
+            if (_lastSelectPin != null && _map.Pins.Count > 0)
             {
                 // Wraps from the last pin to the first. Only pins whose BindingContext is an
                 // OfferListItemDto count, so the own-location pin added by SetMyPosition is
@@ -280,7 +280,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
         }
         private Pin GetPrevPin()
         {
-            if (_lastSelectPin != null)
+            if (_lastSelectPin != null && _map.Pins.Count > 0)
             {
                 // Mirror of GetNextPin: wraps from the first pin to the last, skips pins that are
                 // not offers, and gives up with null after 10 steps.
