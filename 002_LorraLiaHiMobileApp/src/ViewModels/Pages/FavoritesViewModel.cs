@@ -168,6 +168,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 return;
             }
             IsBusy = true;
+            bool yourFollowersSelected = YourFollowersIsSelected;
 
             // Ids already shown are sent to the server, which returns the next page without them;
             // an empty list means the first page.
@@ -190,7 +191,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
                 foreach (var item in response.Users)
                 {
-                    if(YourFollowersIsSelected)
+                    if(yourFollowersSelected)
                         Items.Add(new UserBasicViewModel(item.Id.Value) { NegativeRate = item.NegativeRate.Value, PositiveRate = item.PositiveRate.Value, Nick = item.Nick, FirstName = item.FirstName, LastName = item.LastName, BirthDate = item.BirthDate});
                     else
                         Items2.Add(new UserBasicViewModel(item.Id.Value) { NegativeRate = item.NegativeRate.Value, PositiveRate = item.PositiveRate.Value, Nick = item.Nick, FirstName = item.FirstName, LastName = item.LastName, BirthDate = item.BirthDate });
