@@ -88,9 +88,6 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                         break;
                 }
 
-                // A tab sitting at X 0 gets no slide and no fade, and its label stays gray.
-                if(stackLayoutsList[(int) CurrentTab].X ==0) return;
-
                 // Left edge is the tab's X minus its left margin; e.g. X 120, margin 10 puts the
                 // underline at 120 - 10 = 110, just below the tab's bottom edge.
                 boxView.LayoutTo(new Rectangle(stackLayoutsList[(int)CurrentTab].X - stackLayoutsList[(int)CurrentTab].Margin.Left, stackLayoutsList[(int)CurrentTab].Y + stackLayoutsList[(int)CurrentTab].Height, boxView.Width, boxView.Height), timeOfAnimate, Easing.CubicOut);
