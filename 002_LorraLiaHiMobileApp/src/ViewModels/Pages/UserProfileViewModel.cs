@@ -289,6 +289,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             // Not awaited; the image loads in parallel with the profile request.
             GetImage();
 
+            try
+            {
             GetFullUserProfileResponse response = await App.MainRoot.HiClient.GetFullUserProfile(
                 App.MainRoot.CurrentUser,
                 _userId, App.MainRoot.DeviceStruct);
@@ -340,6 +342,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
             //FEEDBACK
             _ratingView.Init(_userId);
+            }
+            catch (Exception exc)
+            {
+
+            }
         }
 
         private async void GetImage()
