@@ -36,12 +36,14 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
 
             DecisionCommand = new Command<string>(async (dec) =>
             {
+                bool closePopup = true;
                 try
                 {
                     if (Connectivity.NetworkAccess != NetworkAccess.Internet)
                     {
                         await PopupNavigation.Instance.PopAsync();
                         await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Brak dostępu do internetu - aby w pełni móc korzystać z aplikacji, należy mieć dostęp do internetu.")));
+                        closePopup = false;
                         return;
                     }
 
@@ -63,9 +65,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
                 }
                 finally
                 {
-                    // Closes this popup on every path, including after an exception or after the
-                    // offline alert, in which case it pops the alert pushed above this one.
-                    await PopupNavigation.Instance.PopAsync();
+                    // Closes this popup on every path, including after an exception; the offline
+                    // path has already closed it and leaves the alert shown.
+                    if (closePopup)
+                        await PopupNavigation.Instance.PopAsync();
                 }
             });
         }
