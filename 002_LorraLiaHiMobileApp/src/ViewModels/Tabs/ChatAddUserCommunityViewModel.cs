@@ -21,6 +21,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
         private INavigation _navigation;
         private string _filtrName;
         private bool _isReload;
+        private int _searchVersion;
 
         public ObservableCollection<UserItemDataModel> ItemsUsers { get; set; }
 
@@ -124,6 +125,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
         /// </summary>
         public async void Init()
         {
+            int version = ++_searchVersion;
             try
             {
                 // Without a location no search is made and the current list is left as it is.
@@ -143,6 +145,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 App.MainRoot.DeviceStruct.Location.Lon = location.Longitude;
 
                 GetUsersResponse response = await App.MainRoot.HiClient.GetUsers(App.MainRoot.CurrentUser, new List<long>(), new UserFilter() { Name = FiltrName }, App.MainRoot.DeviceStruct);
+                if (version != _searchVersion)
+                {
+                    return;
+                }
                 lock (this)
                 {
                     ItemsUsers.Clear();
