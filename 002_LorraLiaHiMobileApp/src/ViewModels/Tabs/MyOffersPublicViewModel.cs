@@ -23,6 +23,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
     public class MyOffersPublicViewModel : BaseViewModel
     {
         private ListView _myPublicOffersList;
+        private bool _refreshPending;
         public ObservableCollection<OfferItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public MyOffersPublicViewModel(ListView myPublicOffersList, INavigation navigation)
@@ -49,6 +50,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             // page.
             LoadItemsCommand = new Command(() =>
             {
+                if (IsBusy)
+                {
+                    _refreshPending = true;
+                    return;
+                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -121,6 +127,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             finally
             {
                 IsBusy = false;
+                if (_refreshPending)
+                {
+                    _refreshPending = false;
+                    LoadItemsCommand.Execute(null);
+                }
             }
         }
     }
