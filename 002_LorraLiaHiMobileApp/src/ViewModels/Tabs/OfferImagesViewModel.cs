@@ -186,12 +186,20 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 
         private async void GetImage(long offerId, int ImageId)
         {
-            var model = await App.MainRoot.HiClient.GetMyOfferImage(App.MainRoot.CurrentUser, offerId, ImageId);
-            // TryAdd leaves an existing entry untouched, so a photo picked or removed before this
-            // response arrives takes priority over the loaded one.
-            _imageDictionary.TryAdd(ImageId, model.ImageBase64);
-            OnPropertyChanged($"Image{ImageId}");
-            OnPropertyChanged($"Image{ImageId}IsVisible");
+            try
+            {
+                var model = await App.MainRoot.HiClient.GetMyOfferImage(App.MainRoot.CurrentUser, offerId, ImageId);
+                // TryAdd leaves an existing entry untouched, so a photo picked or removed before this
+                // response arrives takes priority over the loaded one.
+                _imageDictionary.TryAdd(ImageId, model.ImageBase64);
+                OnPropertyChanged($"Image{ImageId}");
+                OnPropertyChanged($"Image{ImageId}IsVisible");
+            }
+            catch (Exception ex)
+            {
+                var popupModel = new PopupModel(ex.Message);
+                await PopupNavigation.Instance.PushAsync(new AlertPopupPage(popupModel));
+            }
             return;
         }
     }
