@@ -358,8 +358,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(ex.Message)));
             }
         }
     }
