@@ -1,4 +1,5 @@
 // Stand-in for Rg.Plugins.Popup's PopupNavigation: the stack of popups shown above the app's pages.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -15,6 +16,7 @@ namespace Rg.Plugins.Popup.Contracts
         Task PopAsync(bool animate = true);
         Task PopAllAsync(bool animate = true);
         Task RemovePageAsync(PopupPage page, bool animate = true);
+        event EventHandler Popped;
     }
 }
 
@@ -25,6 +27,9 @@ namespace Rg.Plugins.Popup.Services
         readonly List<PopupPage> stack = new List<PopupPage>();
 
         public static IPopupNavigation Instance { get; } = new PopupNavigation();
+
+        /// <summary>Raised after each popup leaves the stack.</summary>
+        public event EventHandler Popped;
 
         /// <summary>The open popups, the top one last.</summary>
         public static IReadOnlyList<PopupPage> PopupStack => Instance.PopupStack;
@@ -76,6 +81,7 @@ namespace Rg.Plugins.Popup.Services
             page.SendDisappearing();
             if (page.Parent == Application.Current)
                 page.Parent = null;
+            Popped?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -242,6 +242,13 @@ namespace LorraLia.Hi.MobileApp.Views
                         var navigationScanTicketPage = new NavigationPage(scanTicketPage);
                         NavigationPage.SetHasNavigationBar(scanTicketPage, false);
 
+                        // Scanning starts again when a popup closes while the scanner page is shown.
+                        Rg.Plugins.Popup.Services.PopupNavigation.Instance.Popped += (s, e) =>
+                        {
+                            if (Detail == navigationScanTicketPage && navigationScanTicketPage.CurrentPage == scanTicketPage)
+                                scanTicketPage.IsScanning = true;
+                        };
+
                         _menuPages.Add(id, navigationScanTicketPage);
                         break;
 
@@ -362,13 +369,13 @@ namespace LorraLia.Hi.MobileApp.Views
                            
                             long recommenderUserId = 0;
 
-                            // The scanned text must contain the fixed address prefix. The prefix
-                            // is removed and the rest is parsed as the recommender's user id, so
+                            // The scanned text must contain the fixed address prefix. The prefix and
+                            // any text before it are removed and the rest is parsed as the recommender's user id, so
                             // the prefix followed by 42 gives 42. If the rest does not parse, 0 is
                             // sent.
                             if(result.Text.Contains("offers.example/Apps/"))
                             {
-                                long.TryParse(result.Text.Replace("offers.example/Apps/", ""), out recommenderUserId);
+                                long.TryParse(result.Text.Substring(result.Text.IndexOf("offers.example/Apps/") + "offers.example/Apps/".Length), out recommenderUserId);
                             }
                              else
                             {
@@ -393,6 +400,12 @@ namespace LorraLia.Hi.MobileApp.Views
 
                         var navigationScanRecommenderPage = new NavigationPage(scanRecommenderPage);
                         NavigationPage.SetHasNavigationBar(scanRecommenderPage, false);
+
+                        Rg.Plugins.Popup.Services.PopupNavigation.Instance.Popped += (s, e) =>
+                        {
+                            if (Detail == navigationScanRecommenderPage && navigationScanRecommenderPage.CurrentPage == scanRecommenderPage)
+                                scanRecommenderPage.IsScanning = true;
+                        };
 
                         _menuPages.Add(id, navigationScanRecommenderPage);
                         break;
