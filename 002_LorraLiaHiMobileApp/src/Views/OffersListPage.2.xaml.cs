@@ -37,6 +37,7 @@ namespace LorraLia.Hi.MobileApp.Views
             // The view model is kept in a field so OnAppearing can set IsAccept and run its load
             // command.
             BindingContext = _viewModel = new OffersListViewModel(isAccept);
+            IsAccept = isAccept;
         }
 #endif
 
