@@ -23,6 +23,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
     public class MyOffersWipViewModel : BaseViewModel
     {
         private ListView _myWipOffersList;
+        private bool _refreshPending;
         public ObservableCollection<OfferItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public MyOffersWipViewModel(ListView myWipOffersList, INavigation navigation)
@@ -48,6 +49,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             // page.
             LoadItemsCommand = new Command(() =>
             {
+                if (IsBusy)
+                {
+                    _refreshPending = true;
+                    return;
+                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -122,6 +128,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             finally
             {
                 IsBusy = false;
+                if (_refreshPending)
+                {
+                    _refreshPending = false;
+                    LoadItemsCommand.Execute(null);
+                }
             }
         }
     }
