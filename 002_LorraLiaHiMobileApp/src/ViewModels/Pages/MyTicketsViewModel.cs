@@ -21,6 +21,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     /// </summary>
     public class MyTicketsViewModel : BaseViewModel
     {
+        private bool _refreshPending;
         public ObservableCollection<TicketItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public ICommand ScanTicketCommand { get; private set; }
@@ -52,6 +53,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             // and starts from the beginning.
             LoadItemsCommand = new Command(() =>
             {
+                if (IsBusy)
+                {
+                    _refreshPending = true;
+                    return;
+                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -276,6 +282,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 // Always runs, so a failed or ignored request never leaves the list locked against
                 // further loading.
                 IsBusy = false;
+                if (_refreshPending)
+                {
+                    _refreshPending = false;
+                    LoadItemsCommand.Execute(null);
+                }
             }
         }
 
