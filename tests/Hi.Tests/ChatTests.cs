@@ -241,7 +241,9 @@ public class ChatTests
         Assert.Contains("Zosia Lis | +48 700 800 900 | Zaproś", screen);
         screen = session.Run("type Entry zos");
         Assert.DoesNotContain("Piotr Kowalski", screen);
-        Assert.Contains("device: sms to 700 800 900: Cześć", session.Run("tap Zaproś"));
+        screen = session.Run("tap Zaproś");
+        Assert.Contains("device: sms to 700 800 900: Cześć", screen);
+        Assert.Contains("?Phone=700%20800%20900 a obydwoje", screen);
         session.Run("type Entry ");
         session.RunUntil("tap Napisz", "InputText: EditorXF \"Cześć\"");
         session.Run("tap SendMessage.png");

@@ -103,6 +103,16 @@ public class OffersTests
         Assert.Equal(10, Rows(screen));
         Assert.DoesNotContain("Spacer 09", screen);
         Assert.DoesNotContain("Kolacja włoska", screen);
+
+        // A map filter that finds nothing leaves no pin to step to.
+        session.RunUntil("tap Mapa", "(OffersGoogleMapPage)");
+        Assert.True(session.Phone.WaitUntil(() => session.Phone.Screen().Contains("pin \"\" at")), session.Phone.Screen());
+        session.Run("tap pin #2");
+        session.Run("tap Filtry");
+        session.Run("type EntryNoLine zzzz");
+        session.Run("tap Zastosuj");
+        Assert.True(session.Phone.WaitUntil(() => !session.Phone.Screen().Contains("pin \"\" at")), session.Phone.Screen());
+        Assert.DoesNotContain("error:", session.Run("tap prawo.png") + session.Run("tap lewo.png"));
     }
 
     [Fact]

@@ -147,10 +147,7 @@ public class TicketsTests
         Assert.Equal(("TicketIsAccepted", "Bieg nad Wisłą"), Command(piotr.Next()));
         s.Run("tap OK");
 
-        // The scanner stops after a code and reads again when it is opened again.
-        s.Run("menu");
-        s.Run("tap Wydarzenia");
-        OpenScanner(s);
+        // The scanner reads again once the popups are closed.
         s.RunUntil($"scan {tickets[1]}-2", "Czy akceptujesz użytkownika?");
         s.Run("tap NIE");
         s.Run("type Reason Brak miejsc");
