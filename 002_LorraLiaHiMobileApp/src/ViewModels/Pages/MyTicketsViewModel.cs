@@ -190,6 +190,12 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 // Every scan result goes to CheckTransfer, which stops further scanning while it
                 // handles one code.
                 scanPage.OnScanResult += result => CheckTransfer(scanPage, result);
+                // Scanning starts again when a popup closes while this scanner is shown.
+                PopupNavigation.Instance.Popped += (s, e) =>
+                {
+                    if (App.GetMainPage().Detail == scanPage)
+                        scanPage.IsScanning = true;
+                };
 
                 await App.GetMainPage().NavigateToPage(scanPage);
             });
