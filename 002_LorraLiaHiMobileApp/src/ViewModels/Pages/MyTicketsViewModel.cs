@@ -21,6 +21,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     /// </summary>
     public class MyTicketsViewModel : BaseViewModel
     {
+        private bool _refreshPending;
         public ObservableCollection<TicketItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public ICommand ScanTicketCommand { get; private set; }
@@ -52,6 +53,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             // and starts from the beginning.
             LoadItemsCommand = new Command(() =>
             {
+                if (IsBusy)
+                {
+                    _refreshPending = true;
+                    return;
+                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -184,6 +190,12 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 // Every scan result goes to CheckTransfer, which stops further scanning while it
                 // handles one code.
                 scanPage.OnScanResult += result => CheckTransfer(scanPage, result);
+                // Scanning starts again when a popup closes while this scanner is shown.
+                PopupNavigation.Instance.Popped += (s, e) =>
+                {
+                    if (App.GetMainPage().Detail == scanPage)
+                        scanPage.IsScanning = true;
+                };
 
                 await App.GetMainPage().NavigateToPage(scanPage);
             });
@@ -276,6 +288,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 // Always runs, so a failed or ignored request never leaves the list locked against
                 // further loading.
                 IsBusy = false;
+                if (_refreshPending)
+                {
+                    _refreshPending = false;
+                    LoadItemsCommand.Execute(null);
+                }
             }
         }
 
