@@ -63,7 +63,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 		}
 		private void SetResources()
 		{
-			// Loads the page through the current service API (the .3 refresh); the old body below
+			// Loads the page through the current service API (the refresh in VehicleDetails.Refresh.cs); the old body below
 			// is written against device-info calls and fields 004 no longer has.
 			Refresh_OnClicked(null, null);
 #if OLD_SERVICE_API
