@@ -16,7 +16,7 @@ namespace LorraLia.Hi.MobileApp.Views
     {
         private OffersGoogleMapViewModel _viewModel;
 
-        // Built by InitializeComponent in OffersGoogleMapPage.2.xaml.cs.
+        // Built by InitializeComponent in OffersGoogleMapPage.Layout.cs.
         private Xamarin.Forms.GoogleMaps.Clustering.ClusteredMap map;
         private StackLayout OfferTypeFilterList;
         private AbsoluteLayout OfferDetail;

@@ -1,24 +1,34 @@
 using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
 
 namespace LorraLia.Hi.MobileApp.HiDataBase.Tables
 {
-    public partial class ChatMessage
+    [Table("ChatMessage")]
+    public class ChatMessage
     {
+        [Key]
         public long Id { get; set; }
-        public long ChatId { get; set; }
-        public byte[] MessageContent { get; set; }
-        public int MessageTypeId { get; set; }
-        public DateTimeOffset SendStamp { get; set; }
-        public bool SendByMe { get; set; }
-        /// <summary>
-        /// A null value means the message has not been received yet; the chat screen shows this as
-        /// not received.
-        /// </summary>
-        public DateTimeOffset? ReciveStamp { get; set; }
-        public DateTimeOffset Created { get; set; }
-        public DateTimeOffset Modified { get; set; }
-        public byte IsDeleted { get; set; }
 
+        /// <summary>
+        /// The name refers to the Chat navigation property below, which ties ChatId to Chat.Id.
+        /// </summary>
+        [ForeignKey("Chat")]
+        public long ChatId { get; set; }
+
+        public bool SendByMe { get; set; }
+
+        public int MessageTypeId { get; set; }
+
+        public DateTimeOffset SendStamp { get; set; }
+
+        public DateTimeOffset? ReciveStamp { get; set; }
+
+        public string MessageContent { get; set; }
+
+        /// <summary>
+        /// Virtual so that EF Core can lazy-load the chat when proxies are enabled.
+        /// </summary>
         public virtual Chat Chat { get; set; }
     }
 }

@@ -13,7 +13,7 @@ namespace LorraLia.Hi.MobileApp.Views.Popups
         #region definition
         AddCardPopupViewModel _viewModel;
 
-        // Built by InitializeComponent in AddCardPopupPage.2.xaml.cs.
+        // Built by InitializeComponent in AddCardPopupPage.Layout.cs.
         Label NumberErrorText, FirstNameErrorText, LastNameErrorText, MonthErrorText, YearErrorText, CvvCodeErrorText;
         #endregion
 
