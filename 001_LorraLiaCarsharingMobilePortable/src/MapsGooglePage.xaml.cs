@@ -360,7 +360,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 					case 8:
 						ImageScooterLogo.Source = "scooterCleanIcon.png";
 						break;
-					case 9:
+					case (int)DeviceTypeName.Rower:
 						ImageScooterLogo.Source = "scooterCleanIcon.png";
 						// Devices of type 9 hide the range row.
 						RangeValue.IsVisible = false;
@@ -438,7 +438,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			}
 
 			// Verify if there is a user
-			int DeviceInUsed = 0;
+			int myDeviceId = 0;
 			if (App.MyAccount != null)
 			{
 				if (App.MyAccount.ReservationDevice != null ||
@@ -446,12 +446,12 @@ namespace LorraLia.Carsharing.Mobile.Portable
 				{
 					// When the account has both a reservation and a vehicle in use, the reserved
 					// vehicle's Id is the one compared.
-					DeviceInUsed = App.MyAccount.ReservationDevice != null ? App.MyAccount.ReservationDevice.Id : App.MyAccount.UsingDevice.Id;
+					myDeviceId = App.MyAccount.ReservationDevice != null ? App.MyAccount.ReservationDevice.Id : App.MyAccount.UsingDevice.Id;
 				}
 			}
 
 			PriceValue.Text = $"{device.PricePerMinute.ToString("N2")} {AppResources.MapsOSPage_PayDetail}";
-			GoToVehicleDetails.Text = device.Id == DeviceInUsed ? AppResources.MapsOSPage_Details : AppResources.Common_BookNow;
+			GoToVehicleDetails.Text = device.Id == myDeviceId ? AppResources.MapsOSPage_Details : AppResources.Common_BookNow;
 			RegistrationNumberValue.Text = device.RegisterNumber ?? "";
 			SideNumberValue.Text = device.DeviceNumber ?? "";
 			// A positive ClientId marks a partner operator's vehicle. Its button text comes from
@@ -471,7 +471,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			}
 			else
 			{
-				GoToVehicleDetails.Text = device.Id == DeviceInUsed ? AppResources.MapsOSPage_Details : AppResources.Common_BookNow;
+				GoToVehicleDetails.Text = device.Id == myDeviceId ? AppResources.MapsOSPage_Details : AppResources.Common_BookNow;
 			}
 			VehicleInfoWindow.IsVisible = true;
 		}
@@ -604,23 +604,23 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			// Load device icons
 			foreach (var device in freeDevices.Concat(reservedDevices).Concat(usedDevices))
 			{
-				Pin pinf = new Pin();
-				pinf.Position = new Position((double)device.Position.Lat, (double)device.Position.Lon);
+				Pin devicePin = new Pin();
+				devicePin.Position = new Position((double)device.Position.Lat, (double)device.Position.Lon);
 
 				MemoryStream stream = new MemoryStream(Convert.FromBase64String(reservedDevices.Contains(device) ? Properties.Resources.ImageBase64ReservationVehicle
 					: usedDevices.Contains(device) ? Properties.Resources.ImageBase64UsingVehicle : Properties.Resources.ImageBase64Vehicle));
-				pinf.BindingContext = device;
-				pinf.Label = device.Name;
+				devicePin.BindingContext = device;
+				devicePin.Label = device.Name;
 				// Set device icon
-				pinf.Icon = Xamarin.Forms.GoogleMaps.BitmapDescriptorFactory.FromStream(stream);
-				map.Pins.Add(pinf);
+				devicePin.Icon = Xamarin.Forms.GoogleMaps.BitmapDescriptorFactory.FromStream(stream);
+				map.Pins.Add(devicePin);
 			}
 		}
 
-		private static IStyle CreateBitmapStyle(String embeddedResourcePath, double scale, Offset offset)
+		private static IStyle CreateBitmapStyle(String imageBase64, double scale, Offset offset)
 		{
 
-			int bitmapId = GetBitmapIdForEmbeddedResource(embeddedResourcePath);
+			int bitmapId = GetBitmapIdForBase64Image(imageBase64);
 			
 			return new SymbolStyle
 			{
@@ -630,10 +630,10 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			};
 		}
 		
-		private static int GetBitmapIdForEmbeddedResource(string imagePath)
+		private static int GetBitmapIdForBase64Image(string imageBase64)
 		{
 			// The argument is decoded as Base64 image data, not read as a file path.
-			MemoryStream stream = new MemoryStream(Convert.FromBase64String(imagePath));
+			MemoryStream stream = new MemoryStream(Convert.FromBase64String(imageBase64));
 			return BitmapRegistry.Instance.Register(stream);
 		}
 		

@@ -396,7 +396,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 case 8:
                     ImageScooterLogo.Source = "scooterCleanIcon.png";
                     break;
-                case 9:
+                case (int)DeviceTypeName.Rower:
                     // Type 9 has no range or battery, so those rows are hidden and a bicycle image
                     // is shown.
                     RangeValue.IsVisible = false;
@@ -667,7 +667,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             };
 
 
-            feature.Styles.Add((Mapsui.Styles.IStyle)style);
+            feature.Styles.Add(style);
             features.Add(feature);
 
             return features;
@@ -763,9 +763,9 @@ namespace LorraLia.Carsharing.Mobile.Portable
             return diverseStyles;
         }
 
-        private static IStyle CreateBitmapStyle(string embeddedResourcePath, double scale, Offset offset)
+        private static IStyle CreateBitmapStyle(string imageBase64, double scale, Offset offset)
         {
-            var imageId = GetBitmapIdForEmbeddedResource(embeddedResourcePath);
+            var imageId = GetBitmapIdForBase64Image(imageBase64);
 
             var style = new SymbolStyle()
             {
@@ -777,12 +777,12 @@ namespace LorraLia.Carsharing.Mobile.Portable
             return style;
         }
 
-        private static int GetBitmapIdForEmbeddedResource(string imagePath)
+        private static int GetBitmapIdForBase64Image(string imageBase64)
         {
             // The resource strings hold base64 image bytes. The registry returns the id that a
             // SymbolStyle refers to.
-            var bytee = Convert.FromBase64String(imagePath);
-            var image = new MemoryStream(bytee);
+            var imageBytes = Convert.FromBase64String(imageBase64);
+            var image = new MemoryStream(imageBytes);
 
             return BitmapRegistry.Instance.Register(image);
         }

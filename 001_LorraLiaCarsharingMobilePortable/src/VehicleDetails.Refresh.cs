@@ -166,18 +166,18 @@ namespace LorraLia.Carsharing.Mobile.Portable
 					// vehicle is fetched only once.
 					if (_deviceInfo == null)
 					{
-						var getDeviceInfoByNumberResponse = await _client.GetDeviceInfo(_deviceId, new GpsPoints() { Lat = 33, Lon = 12 }, App.IdentityToken);
+						var getDeviceInfoResponse = await _client.GetDeviceInfo(_deviceId, new GpsPoints() { Lat = 33, Lon = 12 }, App.IdentityToken);
 
-						if (getDeviceInfoByNumberResponse != null)
+						if (getDeviceInfoResponse != null)
 						{
-							if (getDeviceInfoByNumberResponse.DeviceInfo.Status != "Free" && App.MyAccount.UsingDevice?.Id != _deviceId && App.MyAccount.ReservationDevice?.Id != _deviceId)
+							if (getDeviceInfoResponse.DeviceInfo.Status != "Free" && App.MyAccount.UsingDevice?.Id != _deviceId && App.MyAccount.ReservationDevice?.Id != _deviceId)
 							{
 								await DisplayAlert(AppResources.Common_Error, "Pojazd jest zajęty", AppResources.Common_Ok);
 								await Navigation.PopToRootAsync();
 								return;
 							}
 
-							_deviceInfo = getDeviceInfoByNumberResponse.DeviceInfo;
+							_deviceInfo = getDeviceInfoResponse.DeviceInfo;
 						}
 						else //Jakis blad
 						{

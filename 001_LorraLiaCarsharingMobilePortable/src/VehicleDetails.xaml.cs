@@ -343,7 +343,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			bool answer;
 			// Device type 9 skips the helmet question and ends the rental straight away. Every
 			// other type needs a Yes answer before StopUsing is called.
-			if (_deviceInfo.DeviceTypeId == 9)
+			if (_deviceInfo.DeviceTypeId == (int)DeviceTypeName.Rower)
 			{
 				answer = true;
 			}
@@ -558,23 +558,23 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			// Coordinates are formatted with the current culture, so a decimal comma is swapped
 			// for a dot. For example 52,2297 and 21,0122 become "52.2297,21.0122", and the comma
 			// between them stays the separator.
-			string text = _deviceInfo.Position.Lat.Value.ToString().Replace(",", ".") + "," + _deviceInfo.Position.Lon.Value.ToString().Replace(",", ".");
-			string text2;
+			string coordinates = _deviceInfo.Position.Lat.Value.ToString().Replace(",", ".") + "," + _deviceInfo.Position.Lon.Value.ToString().Replace(",", ".");
+			string mapUri;
 			switch (Device.RuntimePlatform)
 			{
 			case "iOS":
-				text2 = "http://maps.apple.com/?q=" + text;
+				mapUri = "http://maps.apple.com/?q=" + coordinates;
 				break;
 			// The geo: scheme opens the Android map app chooser, with the same point repeated as
 			// the search query so a marker is dropped there.
 			case "Android":
-				text2 = "geo:" + text + "?q=" + text;
+				mapUri = "geo:" + coordinates + "?q=" + coordinates;
 				break;
 			default:
-				text2 = string.Empty;
+				mapUri = string.Empty;
 				break;
 			}
-			Device.OpenUri(new Uri(text2));
+			Device.OpenUri(new Uri(mapUri));
 		}
 		private void OnCallRefresh(object sender, EventArgs e)
 		{
