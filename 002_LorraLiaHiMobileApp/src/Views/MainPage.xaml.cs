@@ -176,7 +176,7 @@ namespace LorraLia.Hi.MobileApp.Views
                         // while the server calls below are awaited.
                         scanTicketPage.OnScanResult += async (result) =>
                         {
-                            ((ZXingScannerPage)scanTicketPage).IsScanning = false;
+                            scanTicketPage.IsScanning = false;
                             long ticketId = 0;
                             long ownerId = 0;
                             // A ticket code must be exactly two parts joined by '-', ticket id

@@ -122,8 +122,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 StackLayout currentItem = stackLayoutsList[(int)CurrentTab];
                 Label currentLabel = labelList[(int)CurrentTab];
 
-                Color bgColor = (Color)Application.Current.Resources["GrayColor"];
-                Color greenColor = (Color)Application.Current.Resources["BlackColor"];
+                Color grayColor = (Color)Application.Current.Resources["GrayColor"];
+                Color blackColor = (Color)Application.Current.Resources["BlackColor"];
 
                 // The underline is placed 30 units below the tab's top; subtracting the left
                 // margin aligns it with the tab's outer edge, e.g. X 120 with margin 10 gives 110.
@@ -132,7 +132,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 
                 // Fades the selected label from GrayColor to BlackColor over the same 500 ms as
                 // the underline.
-                currentLabel.ColorTo(bgColor, greenColor, c => currentLabel.TextColor = c, animationlengthInMiliseconds);
+                currentLabel.ColorTo(grayColor, blackColor, c => currentLabel.TextColor = c, animationlengthInMiliseconds);
 
             });
         }

@@ -150,10 +150,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
 								// The cached row goes first, then the visible entry, so the next
 								// load from the cache does not bring the chat back.
 								_chatRepository.RemoveChat(item.ChatId);
-								ChatListElement userD = ItemsChats.FirstOrDefault(p => p.ChatId == item.ChatId);
-								if (userD != null)
+								ChatListElement chatElement = ItemsChats.FirstOrDefault(p => p.ChatId == item.ChatId);
+								if (chatElement != null)
 								{
-									ItemsChats.Remove(userD);
+									ItemsChats.Remove(chatElement);
 								}
 								OnPropertyChanged(nameof(ItemsChats));
 							}

@@ -123,7 +123,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                     HorizontalOptions = LayoutOptions.FillAndExpand,
                     WidthRequest = 60,
                 };
-                Frame tmp = new Frame()
+                Frame scanWindow = new Frame()
                 {
                     VerticalOptions = LayoutOptions.Start,
                     HeightRequest = 150,
@@ -143,7 +143,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 };
 
                 pnlRectangle.Children.Add(bxHlineB);
-                pnlRectangle.Children.Add(tmp);
+                pnlRectangle.Children.Add(scanWindow);
                 pnlRectangle.Children.Add(bxHlineR);
 
                 StackLayout pnlText = new StackLayout()

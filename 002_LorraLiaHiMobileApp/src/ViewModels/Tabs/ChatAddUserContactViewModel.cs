@@ -80,9 +80,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                             }
                         }
 
-                        foreach (var del in phoneContactList)
+                        foreach (var entry in phoneContactList)
                         {
-                            ItemsPhoneContact.Add(del.Value);
+                            ItemsPhoneContact.Add(entry.Value);
                         }
                     }
                 }
@@ -114,9 +114,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                             }
                         }
 
-                        foreach (var del in phoneContactList)
+                        foreach (var entry in phoneContactList)
                         {
-                            ItemsPhoneContact.Add(del.Value);
+                            ItemsPhoneContact.Add(entry.Value);
                         }
                     }
                 }

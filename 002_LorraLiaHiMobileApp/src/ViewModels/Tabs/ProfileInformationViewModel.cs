@@ -278,8 +278,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 }
                 // The ids already shown are sent so the server returns only offers not yet in the
                 // list; this acts as the page cursor instead of an offset.
-                var unexpectedOffers = ItemsAsHost.Select(o => o.offerId).ToList();
-                GetNextPageOfferDtoResponse OfferList = await App.MainRoot.HiClient.GetNextPageOfferDtoAsHost(App.MainRoot.CurrentUser, _userId, unexpectedOffers, App.MainRoot.DeviceStruct);
+                var exceptOfferIds = ItemsAsHost.Select(o => o.offerId).ToList();
+                GetNextPageOfferDtoResponse OfferList = await App.MainRoot.HiClient.GetNextPageOfferDtoAsHost(App.MainRoot.CurrentUser, _userId, exceptOfferIds, App.MainRoot.DeviceStruct);
                 if (!await App.MainRoot.CheckResponse(OfferList.ErrorInfo, null))
                 {
                     IsBusyH = false;
@@ -316,8 +316,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                     return;
                 }
                 // Excludes guest offers already shown, as in the host loader.
-                var unexpectedOffers = ItemsAsGuest.Select(o => o.offerId).ToList();
-                GetNextPageOfferDtoResponse OfferList = await App.MainRoot.HiClient.GetNextPageOfferDtoAsGuest(App.MainRoot.CurrentUser, _userId, unexpectedOffers, App.MainRoot.DeviceStruct);
+                var exceptOfferIds = ItemsAsGuest.Select(o => o.offerId).ToList();
+                GetNextPageOfferDtoResponse OfferList = await App.MainRoot.HiClient.GetNextPageOfferDtoAsGuest(App.MainRoot.CurrentUser, _userId, exceptOfferIds, App.MainRoot.DeviceStruct);
                 if (!await App.MainRoot.CheckResponse(OfferList.ErrorInfo, null))
                 {
                     IsBusyG = false;

@@ -68,10 +68,10 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 
             // Ids already listed are excluded on the server, which makes repeated calls return the
             // next unseen ratings.
-            var unexpectedIds = Items.Select(r => r.RateId).ToList();
+            var exceptIds = Items.Select(r => r.RateId).ToList();
             try
             {
-                GetUserFeedbackResponse response = await App.MainRoot.HiClient.GetUserFeedback(App.MainRoot.CurrentUser, _userId, unexpectedIds, App.MainRoot.DeviceStruct);
+                GetUserFeedbackResponse response = await App.MainRoot.HiClient.GetUserFeedback(App.MainRoot.CurrentUser, _userId, exceptIds, App.MainRoot.DeviceStruct);
                 if (!await App.MainRoot.CheckResponse(response.ErrorInfo, null))
                 {
                     IsBusy = false;

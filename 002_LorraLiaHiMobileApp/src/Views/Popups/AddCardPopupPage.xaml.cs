@@ -64,11 +64,11 @@ namespace LorraLia.Hi.MobileApp.Views.Popups
         private async void ShakeLabel(Label label)
         {
             uint time = 75;
-            int eagle = 3;
-            await label.RotateTo(eagle, time);
-            await label.RotateTo(-eagle, time);
-            await label.RotateTo(eagle, time);
-            await label.RotateTo(-eagle, time);
+            int angle = 3;
+            await label.RotateTo(angle, time);
+            await label.RotateTo(-angle, time);
+            await label.RotateTo(angle, time);
+            await label.RotateTo(-angle, time);
             await label.RotateTo(0, time);
         }
         #endregion
