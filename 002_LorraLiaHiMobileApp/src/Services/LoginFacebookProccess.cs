@@ -5,6 +5,7 @@ using LorraLia.Hi.WebService.Models;
 using System;
 using System.Runtime.CompilerServices;
 using Xamarin.Forms;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.Services
 {
@@ -39,7 +40,7 @@ namespace LorraLia.Hi.MobileApp.Services
                     // This sends with this class as the sender type. Subscribers registered for
                     // the MainRoot sender do not receive it.
                     MessagingCenter.Send(this, "RefreshMenu");
-                    await App.GetMainPage().NavigateFromMenu(1);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Main);
                 }
             }
         }

@@ -14,6 +14,7 @@ using LorraLia.Hi.MobileApp.ViewModels.ListViewItems;
 using LorraLia.Hi.MobileApp.Views.Popups;
 using LorraLia.Hi.MobileApp.Models.Popups;
 using LorraLia.Hi.MobileApp.Views.Pages;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.ViewModels
 {
@@ -60,7 +61,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
                 if (App.MainRoot.MyAccount != null)
                     await Navigation.PushAsync(new MyAccountPage());
                 else
-                    await App.GetMainPage().NavigateFromMenu(2);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Login);
             });
         }
         /// <summary>

@@ -10,6 +10,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps;
 using LorraLia.Hi.WebService;
 using Map = Xamarin.Forms.GoogleMaps.Map;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 
 namespace LorraLia.Hi.MobileApp.ViewModels
@@ -180,7 +181,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
 
             ViewList = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(1);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Main);
             });
 
             ShowOffer = new Command(async () =>

@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.ViewModels
 {
@@ -207,12 +208,12 @@ namespace LorraLia.Hi.MobileApp.ViewModels
                 if (App.MainRoot.MyAccount != null)
                     await Navigation.PushAsync(new MyAccountPage());
                 else
-                    await App.GetMainPage().NavigateFromMenu(2);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Login);
             });
 
             ViewMapCommand = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(11);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Map);
             });
 
             ShowFilterCommand = new Command(async () =>

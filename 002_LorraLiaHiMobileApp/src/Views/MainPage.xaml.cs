@@ -10,6 +10,7 @@ using Xamarin.Forms.Xaml;
 using ZXing;
 using ZXing.Mobile;
 using ZXing.Net.Mobile.Forms;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.Views
 {
@@ -297,7 +298,7 @@ namespace LorraLia.Hi.MobileApp.Views
                             // pop, so the offers list is shown instead.
                             if (Navigation.NavigationStack.Count <= 1)
                             {
-                                NavigateFromMenu(1);
+                                NavigateFromMenu((int)MenuPageType.Main);
                             }
                             else
                             {
@@ -342,7 +343,7 @@ namespace LorraLia.Hi.MobileApp.Views
                             {
                                 if (Navigation.NavigationStack.Count <= 1)
                                 {
-                                    NavigateFromMenu(1);
+                                    NavigateFromMenu((int)MenuPageType.Main);
                                 }
                                 else
                                 {
@@ -394,7 +395,7 @@ namespace LorraLia.Hi.MobileApp.Views
                             if (await App.MainRoot.CheckResponse(response.ErrorInfo))
                             {
                                App.MainRoot.ChatManager.SendCommandMessage(recommenderUserId, "Recommendation", $"{App.MainRoot.CurrentUser.UserId}");
-                                NavigateFromMenu(15);
+                                NavigateFromMenu((int)MenuPageType.Recommended);
                             }
                         };
 

@@ -8,6 +8,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.ViewModels.Controls
 {
@@ -102,7 +103,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Controls
                 // At the root of the stack there is nothing to pop, so it goes to menu entry 1
                 // instead.
                 if (Navigation.NavigationStack.Count <= 1)
-                    App.GetMainPage().NavigateFromMenu(1);
+                    App.GetMainPage().NavigateFromMenu((int)MenuPageType.Main);
                 else
                     Navigation.PopAsync();
             });
@@ -114,37 +115,37 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Controls
 
             ChatCommand = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(3);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Chat);
 
             });
 
             UseTicketCommand = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(9);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.UseTicket);
             });
 
             SetRecommenderCommand = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(14);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.SetRecommender);
             });
 
             OpenRecommendationPage = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(13);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Recommendation);
             });
 
             NotificationListCommand = new Command(async () =>
             {
-                await App.GetMainPage().NavigateFromMenu(12);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Notification);
             });
 
             LoginCommand = new Command(async () =>
             {
                 // A logged-in user opens menu entry 7; otherwise entry 2.
                 if (App.MainRoot.MyAccount != null)
-                    await App.GetMainPage().NavigateFromMenu(7);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyAccount);
                 else
-                    await App.GetMainPage().NavigateFromMenu(2);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Login);
 
             });
 

@@ -114,11 +114,11 @@ namespace LorraLia.Hi.MobileApp.ViewModels.ListViewItems
         /// State 4 is the pending state; the decision buttons show only while the ticket waits for
         /// the host, the same test as IsPending.
         /// </summary>
-        public bool DecisionButtonIsVisible { get => _model.TicketStateId == 4; }
+        public bool DecisionButtonIsVisible { get => _model.TicketStateId == (int)TicketStateEnum.WaitingForAccept; }
 
-        public bool IsAccepted { get => _model.TicketStateId == 1; }
-        public bool IsPending { get => _model.TicketStateId == 4; }
-        public bool IsRejected { get => _model.TicketStateId == 2; }
+        public bool IsAccepted { get => _model.TicketStateId == (int)TicketStateEnum.Accepted; }
+        public bool IsPending { get => _model.TicketStateId == (int)TicketStateEnum.WaitingForAccept; }
+        public bool IsRejected { get => _model.TicketStateId == (int)TicketStateEnum.Rejected; }
 
         public string RejectReason { get => _model.RejectReason; }
 

@@ -93,7 +93,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                     MessagingCenter.Send(this, "RefreshMenu");
 
                     // Page 1 of the menu is where a logged-out user is sent.
-                    await App.GetMainPage().NavigateFromMenu(1);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Main);
                 }
                 catch (Exception ex)
                 {

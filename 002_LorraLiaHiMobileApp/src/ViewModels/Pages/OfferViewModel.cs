@@ -344,7 +344,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                                     {
                                         await Launcher.OpenAsync(new Uri(response.Link));
                                     }
-                                    await App.GetMainPage().NavigateFromMenu(8);
+                                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyTickets);
                                     // Lets the ticket list page reload so the new purchase
                                     // appears.
                                     MessagingCenter.Send<OfferViewModel>(this,"RefreshMyTicketList");

@@ -14,6 +14,7 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 {
@@ -243,7 +244,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 if (await App.MainRoot.GetMyAccount())
                 {
                     MessagingCenter.Send(this, "RefreshMenu");
-                    await App.GetMainPage().NavigateFromMenu(1);
+                    await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Main);
                 }
             }
         }

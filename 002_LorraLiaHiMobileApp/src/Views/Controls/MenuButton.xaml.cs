@@ -5,6 +5,7 @@ using System;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using LorraLia.Hi.MobileApp.Models.ListViewItems;
 
 namespace LorraLia.Hi.MobileApp.Views.Controls
 {
@@ -54,7 +55,7 @@ namespace LorraLia.Hi.MobileApp.Views.Controls
         {
             if (App.MainRoot.MyAccount == null)
             {
-                await App.GetMainPage().NavigateFromMenu(2);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Login);
                 return;
             }
             // Subscribed before the toggle runs, so the outside-tap handler can also close this
@@ -82,7 +83,7 @@ namespace LorraLia.Hi.MobileApp.Views.Controls
         {
             if (App.MainRoot.MyAccount == null)
             {
-                await App.GetMainPage().NavigateFromMenu(2);
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.Login);
                 return;
             }
             if (QrCodeButton.IsVisible)
