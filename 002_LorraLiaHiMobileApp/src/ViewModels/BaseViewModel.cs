@@ -17,6 +17,26 @@ namespace LorraLia.Hi.MobileApp.ViewModels
             set { SetProperty(ref isBusy, value); }
         }
 
+        bool refreshPending;
+
+        /// <summary>
+        /// True while a load is running: the refresh asked for is then kept, and
+        /// RunPendingRefresh runs it when that load ends.
+        /// </summary>
+        protected bool DeferRefreshWhileBusy()
+        {
+            refreshPending |= IsBusy;
+            return IsBusy;
+        }
+
+        protected void RunPendingRefresh(System.Windows.Input.ICommand refresh)
+        {
+            if (!refreshPending)
+                return;
+            refreshPending = false;
+            refresh.Execute(null);
+        }
+
         string title = string.Empty;
         public string Title
         {

@@ -27,7 +27,6 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     public class ManageOfferViewModel : BaseViewModel
     {
         public OfferItemViewModel OfferModel { get; set; }
-        private bool _refreshPending;
         public ObservableCollection<TicketItemViewModel> Items { get; set; }
 
         /// <summary>
@@ -76,11 +75,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             {
                 // Clearing before the load empties the exclude list, so the server returns the
                 // first page again.
-                if (IsBusy)
-                {
-                    _refreshPending = true;
+                if (DeferRefreshWhileBusy())
                     return;
-                }
                 Items.Clear();
 
                 ExecuteLoadItemsCommand();
@@ -211,11 +207,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             finally
             {
                 IsBusy = false;
-                if (_refreshPending)
-                {
-                    _refreshPending = false;
-                    LoadItemsCommand.Execute(null);
-                }
+                RunPendingRefresh(LoadItemsCommand);
             }
         }
     }

@@ -21,7 +21,6 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     /// </summary>
     public class MyTicketsViewModel : BaseViewModel
     {
-        private bool _refreshPending;
         public ObservableCollection<TicketItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public ICommand ScanTicketCommand { get; private set; }
@@ -53,11 +52,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             // and starts from the beginning.
             LoadItemsCommand = new Command(() =>
             {
-                if (IsBusy)
-                {
-                    _refreshPending = true;
+                if (DeferRefreshWhileBusy())
                     return;
-                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -288,11 +284,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 // Always runs, so a failed or ignored request never leaves the list locked against
                 // further loading.
                 IsBusy = false;
-                if (_refreshPending)
-                {
-                    _refreshPending = false;
-                    LoadItemsCommand.Execute(null);
-                }
+                RunPendingRefresh(LoadItemsCommand);
             }
         }
 

@@ -23,7 +23,6 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
     public class MyOffersPublicViewModel : BaseViewModel
     {
         private ListView _myPublicOffersList;
-        private bool _refreshPending;
         public ObservableCollection<OfferItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public MyOffersPublicViewModel(ListView myPublicOffersList, INavigation navigation)
@@ -50,11 +49,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             // page.
             LoadItemsCommand = new Command(() =>
             {
-                if (IsBusy)
-                {
-                    _refreshPending = true;
+                if (DeferRefreshWhileBusy())
                     return;
-                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -127,11 +123,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             finally
             {
                 IsBusy = false;
-                if (_refreshPending)
-                {
-                    _refreshPending = false;
-                    LoadItemsCommand.Execute(null);
-                }
+                RunPendingRefresh(LoadItemsCommand);
             }
         }
     }

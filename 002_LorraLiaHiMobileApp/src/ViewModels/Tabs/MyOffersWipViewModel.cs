@@ -23,7 +23,6 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
     public class MyOffersWipViewModel : BaseViewModel
     {
         private ListView _myWipOffersList;
-        private bool _refreshPending;
         public ObservableCollection<OfferItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public MyOffersWipViewModel(ListView myWipOffersList, INavigation navigation)
@@ -49,11 +48,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             // page.
             LoadItemsCommand = new Command(() =>
             {
-                if (IsBusy)
-                {
-                    _refreshPending = true;
+                if (DeferRefreshWhileBusy())
                     return;
-                }
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
@@ -128,11 +124,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
             finally
             {
                 IsBusy = false;
-                if (_refreshPending)
-                {
-                    _refreshPending = false;
-                    LoadItemsCommand.Execute(null);
-                }
+                RunPendingRefresh(LoadItemsCommand);
             }
         }
     }
