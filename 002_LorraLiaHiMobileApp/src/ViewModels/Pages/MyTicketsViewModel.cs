@@ -21,6 +21,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
     /// </summary>
     public class MyTicketsViewModel : BaseViewModel
     {
+        private ZXing.Net.Mobile.Forms.ZXingScannerPage _scanPage;
         public ObservableCollection<TicketItemViewModel> Items { get; set; }
         public ICommand LoadItemsCommand { get; private set; }
         public ICommand ScanTicketCommand { get; private set; }
@@ -57,6 +58,13 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 Items.Clear();
                 ExecuteLoadItemsCommand();
             });
+
+            // Scanning starts again when a popup closes while the last scanner opened is shown.
+            PopupNavigation.Instance.Popped += (s, e) =>
+            {
+                if (App.GetMainPage().Detail == _scanPage)
+                    _scanPage.IsScanning = true;
+            };
 
             ScanTicketCommand = new Command(async () =>
             {
@@ -186,12 +194,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 // Every scan result goes to CheckTransfer, which stops further scanning while it
                 // handles one code.
                 scanPage.OnScanResult += result => CheckTransfer(scanPage, result);
-                // Scanning starts again when a popup closes while this scanner is shown.
-                PopupNavigation.Instance.Popped += (s, e) =>
-                {
-                    if (App.GetMainPage().Detail == scanPage)
-                        scanPage.IsScanning = true;
-                };
+                _scanPage = scanPage;
 
                 await App.GetMainPage().NavigateToPage(scanPage);
             });
