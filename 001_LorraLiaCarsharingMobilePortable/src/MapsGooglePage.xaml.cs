@@ -17,6 +17,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Map = Xamarin.Forms.GoogleMaps.Map;
@@ -170,7 +171,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 				}
 
 				// Run before the free-device query so that point holds a position to send with it.
-				CreateActualLocalisation();
+				await CreateActualLocalisation();
 
 				// Get all free devices for active clientId
 				GetAllFreeDevicesResponse freeDevices = await client.GetAllFreeDevices(App.IdentityToken == null ? "Anonim" : App.IdentityToken.Email,
@@ -234,6 +235,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			catch (Exception ex)
 			{
 				SetLoading(false);
+				await DisplayAlert(AppResources.Common_Error, ex.Message, AppResources.Common_Ok);
 			}
 			SetLoading(false);
 		}
@@ -248,7 +250,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			};
 		}
 
-		private async void CreateActualLocalisation()
+		private async Task CreateActualLocalisation()
 		{
 			try
 			{
@@ -497,7 +499,9 @@ namespace LorraLia.Carsharing.Mobile.Portable
 			// Check if there is some client
 			if (SelectedDevice.ClientId != null && SelectedDevice.ClientId > 0)
 			{
-				Device.OpenUri(new Uri(GetClientLink((int)SelectedDevice.ClientId)));
+				string link = GetClientLink((int)SelectedDevice.ClientId);
+				if (link != null)
+					Device.OpenUri(new Uri(link));
 			}
 			else
 			{

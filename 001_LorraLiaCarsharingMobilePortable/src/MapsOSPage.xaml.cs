@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using LorraLia.Carsharing.Mobile.Portable.ApplicationControls;
 using LorraLia.Carsharing.Mobile.Portable.Resources;
 using LorraLia.Carsharing.Mobile.Portable.Model;
@@ -155,7 +156,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
                     mapControl.NativeMap.Layers.Add(mapLayer);
                 }
 
-                CreateActualLocalisation();
+                await CreateActualLocalisation();
 
                 // Pojazdy
                 var devicesRes = await client.GetAllFreeDevices(App.IdentityToken == null ? "Anonim" : App.IdentityToken.Email, Device.RuntimePlatform, (decimal)Consts.LastKnowPosition.Y, (decimal)Consts.LastKnowPosition.X);
@@ -217,8 +218,8 @@ namespace LorraLia.Carsharing.Mobile.Portable
 
                 }
 
-                // CreateActualLocalisation is async void and is not awaited, so the position layer
-                // may be replaced after the navigation below.
+                // CreateActualLocalisation is not awaited here, so the position layer may be
+                // replaced after the navigation below.
                 CreateActualLocalisation();
 
                 mapControl.NativeMap.NavigateTo(GetLastKnownPosition());
@@ -226,8 +227,10 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 // must stay within its range.
                 mapControl.NativeMap.NavigateTo(mapControl.NativeMap.Resolutions[Configuration.MapResolutionZoom]);
 
-                // The map control is added to the grid only after its layers are set up.
-                ContentGrid.Children.Add(mapControl);
+                // The map control is added to the grid only after its layers are set up, and only
+                // on the first appearance.
+                if (!ContentGrid.Children.Contains(mapControl))
+                    ContentGrid.Children.Add(mapControl);
 
                 //Nasluchiwanie na zmiane pozycji
                 if (locationStatus == PermissionStatus.Granted)
@@ -246,9 +249,11 @@ namespace LorraLia.Carsharing.Mobile.Portable
             }
             catch (Exception e)
             {
-                // A failure still shows the map with what was loaded.
+                // A failure still shows the map with what was loaded, and the error.
                 if (!ContentGrid.Children.Contains(mapControl))
                     ContentGrid.Children.Add(mapControl);
+                SetLoading(false);
+                await DisplayAlert(AppResources.Common_Error, e.Message, AppResources.Common_Ok);
             }
             SetLoading(false);
         }
@@ -259,7 +264,7 @@ namespace LorraLia.Carsharing.Mobile.Portable
             return MapsOS.GetLastKnownPosition(18.639352, 54.356256);
         }
 
-        private async void CreateActualLocalisation()
+        private async Task CreateActualLocalisation()
         {
             try
             {
@@ -522,7 +527,9 @@ namespace LorraLia.Carsharing.Mobile.Portable
             // A partner vehicle opens the partner's site in the browser instead of booking.
             if (SelectedDevice.ClientId.HasValue && SelectedDevice.ClientId > 0)
             {
-                Device.OpenUri(new Uri(GetClientLink(SelectedDevice.ClientId.Value)));
+                string link = GetClientLink(SelectedDevice.ClientId.Value);
+                if (link != null)
+                    Device.OpenUri(new Uri(link));
             }
             else
             {

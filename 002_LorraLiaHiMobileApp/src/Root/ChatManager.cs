@@ -269,13 +269,13 @@ namespace LorraLia.Hi.MobileApp.Root
 						{
 							PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel("Twój bilet na " + commandMessage.CommandParam + " został zaakceptowany :)", "", true)), true);
 							Xamarin.Forms.MessagingCenter.Send(this, "RefreshMyTicketList");
-							Xamarin.Forms.MessagingCenter.Send(this, "AcceptOffer");
+							Xamarin.Forms.MessagingCenter.Send(this, "AcceptOffer", commandMessage.CommandParam);
 						}
 						else if (commandMessage.Command == "TicketIsNotAccepted")
 						{
 							PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(commandMessage.CommandParam, "", false)), true);
 							Xamarin.Forms.MessagingCenter.Send(this, "RefreshMyTicketList");
-							Xamarin.Forms.MessagingCenter.Send(this, "RejectOffer");
+							Xamarin.Forms.MessagingCenter.Send(this, "RejectOffer", commandMessage.CommandParam);
 						}
 						else if (commandMessage.Command == "PaymentProblem")
 						{

@@ -318,6 +318,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels
             finally
             {
                 IsBusy = false;
+                RunPendingRefresh(LoadItemsCommand);
             }
 
         }
@@ -366,6 +367,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels
             // Set before the reload so the scroll events it causes leave the filter panel open.
             _blockFilter = true;
             SaveFilter();
+            // A change during a load reloads the list once that load ends.
+            if (DeferRefreshWhileBusy())
+                return;
             // The rows are cleared first, so the next-page request sends no ids and starts from
             // the first page.
             Items.Clear();

@@ -174,8 +174,9 @@ namespace LorraLia.Hi.MobileApp.Views
                         scanTicketPage.Appearing += (arg, arg2) => menuButton.OnAppearing(true);
 
                         // Scanning stops first, so the camera does not report the same code again
-                        // while the server calls below are awaited.
-                        scanTicketPage.OnScanResult += async (result) =>
+                        // while the server calls below are awaited. The scanner raises the result
+                        // on its own thread; it is handled on the main thread.
+                        scanTicketPage.OnScanResult += (result) => Device.BeginInvokeOnMainThread(async () =>
                         {
                             scanTicketPage.IsScanning = false;
                             long ticketId = 0;
@@ -236,7 +237,7 @@ namespace LorraLia.Hi.MobileApp.Views
 
                                 }
                             }
-                        };
+                        });
 
                         // The scanner page is wrapped in a NavigationPage whose bar is hidden,
                         // matching the other cached entries, which are all NavigationPages.
@@ -364,7 +365,7 @@ namespace LorraLia.Hi.MobileApp.Views
 
                         var scanRecommenderPage = new ZXingScannerPage(null, AddRecommenderLayout);
 
-                        scanRecommenderPage.OnScanResult += async (result) =>
+                        scanRecommenderPage.OnScanResult += (result) => Device.BeginInvokeOnMainThread(async () =>
                         {
                             scanRecommenderPage.IsScanning = false;
                            
@@ -397,7 +398,7 @@ namespace LorraLia.Hi.MobileApp.Views
                                App.MainRoot.ChatManager.SendCommandMessage(recommenderUserId, "Recommendation", $"{App.MainRoot.CurrentUser.UserId}");
                                 NavigateFromMenu((int)MenuPageType.Recommended);
                             }
-                        };
+                        });
 
                         var navigationScanRecommenderPage = new NavigationPage(scanRecommenderPage);
                         NavigationPage.SetHasNavigationBar(scanRecommenderPage, false);

@@ -191,9 +191,9 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
                 sp.Children.Add(pnlText);
 
                 var scanPage = new ZXing.Net.Mobile.Forms.ZXingScannerPage(null, sp);
-                // Every scan result goes to CheckTransfer, which stops further scanning while it
-                // handles one code.
-                scanPage.OnScanResult += result => CheckTransfer(scanPage, result);
+                // Every scan result goes to CheckTransfer on the main thread (the scanner raises it
+                // on its own), which stops further scanning while it handles one code.
+                scanPage.OnScanResult += result => Device.BeginInvokeOnMainThread(() => CheckTransfer(scanPage, result));
                 _scanPage = scanPage;
 
                 await App.GetMainPage().NavigateToPage(scanPage);
@@ -322,34 +322,43 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             long.TryParse(result.Text.Split('-')[0], out var ticketId);
             long.TryParse(result.Text.Split('-')[1], out var userId);
 
-            var checkResult = await App.MainRoot.HiClient.CheckTransfer(App.MainRoot.CurrentUser, ticketId, userId, App.MainRoot.DeviceStruct);
+            try
+            {
+                var checkResult = await App.MainRoot.HiClient.CheckTransfer(App.MainRoot.CurrentUser, ticketId, userId, App.MainRoot.DeviceStruct);
 
-            // The app returns to the tickets screen before the response is checked, so the scanner
-            // closes on success and on failure alike.
-            await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyTickets);
+                // The app returns to the tickets screen before the response is checked, so the scanner
+                // closes on success and on failure alike.
+                await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyTickets);
 
-            if (!await App.MainRoot.CheckResponse(checkResult?.ErrorInfo))
+                if (!await App.MainRoot.CheckResponse(checkResult?.ErrorInfo))
+                {
+                    IsBusy = false;
+                    return;
+                }
+
+                // A null Result counts the same as false: the ticket is shown as not being shared.
+                if (checkResult.Result.HasValue && checkResult.Result.Value)
+                {
+                    // The payload is "ticketId-currentUserId", sent to the user read from the code.
+                    App.MainRoot.ChatManager.SendCommandMessage(userId, "TransferTicket", $"{ticketId}-{App.MainRoot.CurrentUser.UserId}");
+                }
+                else
+                {
+                    // Any open popup is closed first so the new alert is not stacked on top of it.
+                    if (PopupNavigation.Instance.PopupStack.Count > 0)
+                        await PopupNavigation.Instance.PopAsync(animate: true);
+                    await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel
+                        ("Bilet nie jest obecnie udostępniany.", "")));
+                }
+            }
+            catch (Exception e)
+            {
+                await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(e.Message, "")));
+            }
+            finally
             {
                 IsBusy = false;
-                return;
             }
-
-            // A null Result counts the same as false: the ticket is shown as not being shared.
-            if (checkResult.Result.HasValue && checkResult.Result.Value)
-            {
-                // The payload is "ticketId-currentUserId", sent to the user read from the code.
-                App.MainRoot.ChatManager.SendCommandMessage(userId, "TransferTicket", $"{ticketId}-{App.MainRoot.CurrentUser.UserId}");
-            }
-            else
-            {
-                // Any open popup is closed first so the new alert is not stacked on top of it.
-                if (PopupNavigation.Instance.PopupStack.Count > 0)
-                    await PopupNavigation.Instance.PopAsync(animate: true);
-                await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel
-                    ("Bilet nie jest obecnie udostępniany.", "")));
-            }
-
-            IsBusy = false;
         }
 
         /// <summary>

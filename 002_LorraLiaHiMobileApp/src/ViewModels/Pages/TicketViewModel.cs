@@ -759,17 +759,20 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             });
 
 
-            // Ticket state changes pushed by the chat manager update the title and state for
-            // whichever ticket page is open, with no check of the ticket id.
-            MessagingCenter.Subscribe<ChatManager>(this, "RejectOffer", (obj) =>
+            // Ticket state changes pushed by the chat manager update the title and state only
+            // for a ticket of the offer they name: an acceptance carries the offer's title, a
+            // rejection a message that quotes it.
+            MessagingCenter.Subscribe<ChatManager, string>(this, "RejectOffer", (obj, message) =>
             {
-                ChangeTitle(Enums.TicketState.Rejected);
+                if (message?.Contains($"\"{_model.OfferName}\"") == true)
+                    ChangeTitle(Enums.TicketState.Rejected);
                 return;
             });
 
-            MessagingCenter.Subscribe<ChatManager>(this, "AcceptOffer", (obj) =>
+            MessagingCenter.Subscribe<ChatManager, string>(this, "AcceptOffer", (obj, offerTitle) =>
             {
-                ChangeTitle(Enums.TicketState.Accepted);
+                if (offerTitle == _model.OfferName)
+                    ChangeTitle(Enums.TicketState.Accepted);
 
                 return;
             });

@@ -24,14 +24,14 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Popups
         public string MaxPrice
         {
             get { return Model.MaxPrice.ToString(); }
-            // Empty input clears the bound; other text must parse as an int or int.Parse throws.
-            set { Model.MaxPrice = string.IsNullOrWhiteSpace(value) ? new Nullable<int>() : int.Parse(value); }
+            // Text that does not parse as an int, such as empty input, clears the bound.
+            set { Model.MaxPrice = int.TryParse(value, out var maxPrice) ? maxPrice : new Nullable<int>(); }
         }
 
         public string MinPrice
         {
             get { return Model.MinPrice.ToString(); }
-            set { Model.MinPrice = string.IsNullOrWhiteSpace(value) ? new Nullable<int>() : int.Parse(value); }
+            set { Model.MinPrice = int.TryParse(value, out var minPrice) ? minPrice : new Nullable<int>(); }
         }
         public ICommand SaveFilter { get; protected set; }
 

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Essentials;
 using Xamarin.Forms;
@@ -640,7 +641,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
 
                 // The offer must be saved before switching, because the images step follows the
                 // data step.
-                Save();
+                await Save();
 
                 _offerEditViewModel.SelectCommand.Execute("Images");
 
@@ -790,7 +791,7 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
         /// under their service names. The Preference numbers map to those names in the same order
         /// as in Init.
         /// </summary>
-        public async void Save()
+        public async Task Save()
         {
             var request = new SaveMyOfferBasicRequestOffer()
             {
@@ -817,15 +818,22 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 AnonymousTicket = Preference9
             };
 
-            var response = await App.MainRoot.HiClient.SaveMyOfferData(App.MainRoot.CurrentUser, request);
-            var responseCheck = await App.MainRoot.CheckResponse(response.ErrorInfo);
-
-            // A failed response clears IsBusy. The check itself is expected to tell the user what
-            // went wrong.
-            if (!responseCheck)
+            try
             {
-                IsBusy = false;
-                return;
+                var response = await App.MainRoot.HiClient.SaveMyOfferData(App.MainRoot.CurrentUser, request);
+                var responseCheck = await App.MainRoot.CheckResponse(response.ErrorInfo);
+
+                // A failed response clears IsBusy. The check itself is expected to tell the user what
+                // went wrong.
+                if (!responseCheck)
+                {
+                    IsBusy = false;
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                await PopupNavigation.Instance.PushAsync(new AlertPopupPage(new PopupModel(ex.Message)));
             }
         }
         #endregion
