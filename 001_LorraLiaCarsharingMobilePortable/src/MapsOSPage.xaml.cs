@@ -227,10 +227,8 @@ namespace LorraLia.Carsharing.Mobile.Portable
                 // must stay within its range.
                 mapControl.NativeMap.NavigateTo(mapControl.NativeMap.Resolutions[Configuration.MapResolutionZoom]);
 
-                // The map control is added to the grid only after its layers are set up, and only
-                // on the first appearance.
-                if (!ContentGrid.Children.Contains(mapControl))
-                    ContentGrid.Children.Add(mapControl);
+                // The map control is added to the grid only after its layers are set up.
+                ContentGrid.Children.Add(mapControl);
 
                 //Nasluchiwanie na zmiane pozycji
                 if (locationStatus == PermissionStatus.Granted)

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading.Tasks;
 using LorraLia.Carsharing.Mobile.Portable;
 using PhoneDevice;
 using Scooter.Repo.Shared.Tools;
@@ -41,13 +42,15 @@ namespace Carsharing.Tests
         public void TheOsMapShowsAreasVehiclesMyPositionAndDiscount()
         {
             using var session = Fresh();
-            // First start without the service: the map still shows, on Gdańsk.
+            // First start without the service: the map still shows, on Gdańsk, and the error.
             session.Stop();
             Environment.SetEnvironmentVariable("SCOOTER_SERVICE_URL", "http://127.0.0.1:9/ScooterService/");
             session.Start();
             var screen = session.RunUntil("tap MAPA", "centre at");
             Assert.Contains("centre at 54.356256, 18.639352", screen);
             Assert.DoesNotContain("Icon:", screen);
+            Assert.Contains("-- alert: Błąd --", screen);
+            session.Run("answer Ok");
             Assert.Contains("== (MainPage) ==", session.Run("tap Back.png"));
 
             // With the service: jan holds S008 and has a 10% discount.
@@ -88,6 +91,13 @@ namespace Carsharing.Tests
             screen = session.Run("tap Skuter 1");
             Assert.Contains("DiscountValue: \"-10%\"", screen);
             Assert.Contains("GoToVehicleDetails: \"SZCZEGÓŁY\"", screen);
+
+            // When the service can't be reached, the map says so.
+            session.Run("tap Back.png");
+            Task.Run(() => session.Service.StopAsync()).GetAwaiter().GetResult(); // off the phone's UI loop
+            screen = session.RunUntil("tap MAPA", "centre at");
+            Assert.DoesNotContain("pin \"Skuter", screen);
+            Assert.Contains("-- alert: Błąd --", screen);
         }
 
         [Fact]
@@ -111,11 +121,16 @@ namespace Carsharing.Tests
 
             session.Run("tap Partner 1");
             Assert.Contains("device: opened: https://www.vozilla.pl/", session.Run("tap Przejdź do Vozilla"));
+            // An operator the app doesn't know has no site to open.
+            session.Run("tap Partner 3");
+            var screen = session.Run("tap GoToVehicleDetails");
+            Assert.DoesNotContain("error:", screen);
+            Assert.DoesNotContain("device: opened:", screen);
             Assert.DoesNotContain("LabelRange", session.Run("tap Rower 9"));
             session.RunUntil("tap ZAREZERWUJ", "== (PermisionsPage) ==");
             // Back on the map, anna's vehicle is free again.
             session.RunUntil("back", "Icon: \"Skuter 8\"");
-            var screen = session.Run("tap Skuter 8");
+            screen = session.Run("tap Skuter 8");
             foreach (var line in new[] { "LabelRange: \"Zasięg:\"", "RangeValue: \"22 km\"", "PowerIcon2: Image PowerIcon.png", "PowerIcon3g: Image PowerIconGray.png",
                 "PriceValue: \"0.99 zł/min\"", "RegistrationNumberValue: \"GD 8008E\"", "SideNumberValue: \"S008\"" })
                 Assert.Contains(line, screen);

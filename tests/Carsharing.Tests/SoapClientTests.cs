@@ -27,7 +27,7 @@ namespace Carsharing.Tests
                 var request = new GetAllFreeDevicesRequest(new Scooter.Repo.ScooterServices.GetAllFreeDevicesRequest { SecretHash = "YOUR_API_KEY", UserEmail = token.Email });
                 var free = await Task.Factory.FromAsync(soap.BeginGetAllFreeDevices, soap.EndGetAllFreeDevices, request, null);
                 Assert.False(free.data.IsError, free.data.ErrorMessage);
-                Assert.Equal(new[] { "S001", "S008", "R009", "P101" }, free.data.Devices.Select(d => d.DeviceNumber));
+                Assert.Equal(new[] { "S001", "S008", "R009", "P101", "P301" }, free.data.Devices.Select(d => d.DeviceNumber));
             }
             finally
             {

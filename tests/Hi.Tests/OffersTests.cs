@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using HiService;
 using LorraLia.Hi.MobileApp;
 using LorraLia.Hi.WebService.Models;
@@ -227,6 +228,17 @@ public class OffersTests
         Assert.Equal("1 2 Prosta 1 52.2 21.01", FormattableString.Invariant($"{m.CityId} {m.CityRegionId} {m.Street} {m.Lat} {m.Lon}"));
         // Anna's followers, Piotr and Kasia, are notified.
         Assert.Equal(new long[] { 2, 3 }, StateOf(session).Notifications.Where(n => n.OfferId == offer.Id).Select(n => n.RecipientUserId ?? 0).OrderBy(id => id));
+
+        // Back in its editor, a save that can't reach the service shows the error.
+        session.Run("tap OK");
+        session.RunUntil("tap Grill", "(ManageOfferPage)");
+        session.RunUntil("tap Cofnij wydarzenie do roboczych póki nikt biletu kupić nie zdążył!", "Cofnięto wydarzenie do listy roboczych");
+        session.Run("tap OK");
+        session.RunUntil("tap Robocze", "Grill");
+        session.RunUntil("tap Grill", "(OfferEditPage)");
+        Task.Run(() => session.Service.StopAsync()).GetAwaiter().GetResult(); // off the phone's UI loop
+        screen = session.RunUntil("tap ZAPISZ I PRZEJDŹ DALEJ", "Connection refused");
+        Assert.DoesNotContain("error:", screen);
     }
 
     [Fact]

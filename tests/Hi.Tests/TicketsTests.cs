@@ -97,6 +97,16 @@ public class TicketsTests
         var screen = s.RunUntil("tap OK", "Płatność jest w trakcie realizacji.");
         Assert.Matches(@"device: opened: http://127\.0\.0\.1:\d+/Pay\?for=ticket \d+", screen);
         Assert.Contains("\"Bilet: Oczekiwanie na płatność\"", screen);
+
+        // An acceptance of another offer's ticket leaves this one as it is; its own changes it.
+        s.Run("tap OK");
+        using var anna = new TicketPeer("anna@hi.test", "Anna1234!");
+        anna.Send(3, "TicketIsAccepted", "Kolacja włoska");
+        s.RunUntil("show", "Twój bilet na Kolacja włoska został zaakceptowany :)");
+        Assert.Contains("\"Bilet: Oczekiwanie na płatność\"", s.Run("tap OK"));
+        anna.Send(3, "TicketIsAccepted", "Impreza na dachu");
+        s.RunUntil("show", "Twój bilet na Impreza na dachu został zaakceptowany :)");
+        Assert.Contains("\"Bilet: Zaakceptowano\"", s.Run("tap OK"));
     }
 
     [Fact]
@@ -124,6 +134,15 @@ public class TicketsTests
         Assert.Equal(("ConfirmTransferTicket", "true"), (answer?.Command, answer?.CommandParam));
         var held = piotr.Call(c => c.GetTicketsNextPage(piotr.Token, new(), new DeviceStruct())).Tickets;
         Assert.Equal(piotr.Token.UserId, held.Single(t => t.Id == ticketId).UserId);
+
+        // A shared ticket scanned while the service can't be reached: the error shows, and the
+        // scanner reads again once it is closed.
+        s.Run("back");
+        s.RunUntil("tap qr_button.png", "device waits: scan");
+        Task.Run(() => s.Service.StopAsync()).GetAwaiter().GetResult(); // off the phone's UI loop
+        screen = s.RunUntil($"scan {ticketId}-2", "Connection refused");
+        Assert.DoesNotContain("error:", screen);
+        Assert.Contains("device waits: scan", s.Run("tap OK"));
     }
 
     [Fact]
