@@ -79,6 +79,14 @@ public class OffersTests
         Assert.Equal(1, Rows(screen));
         Assert.Contains("Impreza na dachu", screen);
         Assert.Equal(2, Rows(session.Run("type Entry #3 ")));
+
+        // A title changed while the list is still loading: the list follows the last one.
+        lock (StateOf(session)) // the service answers once the lock is released
+        {
+            session.Run("type Entry #1 KOLACJA");
+            session.Run("type Entry #1 IMPREZA");
+        }
+        Assert.True(session.Phone.WaitUntil(() => Rows(session.Phone.Screen()) == 1 && session.Phone.Screen().Contains("Impreza na dachu")), session.Phone.Screen());
     }
 
     [Fact]
