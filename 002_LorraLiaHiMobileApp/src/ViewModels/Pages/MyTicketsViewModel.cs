@@ -326,8 +326,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Pages
             {
                 var checkResult = await App.MainRoot.HiClient.CheckTransfer(App.MainRoot.CurrentUser, ticketId, userId, App.MainRoot.DeviceStruct);
 
-                // The app returns to the tickets screen before the response is checked, so the scanner
-                // closes on success and on failure alike.
+                // The app returns to the tickets screen before the response is checked, so the
+                // scanner closes on success and on failure alike.
                 await App.GetMainPage().NavigateFromMenu((int)MenuPageType.MyTickets);
 
                 if (!await App.MainRoot.CheckResponse(checkResult?.ErrorInfo))

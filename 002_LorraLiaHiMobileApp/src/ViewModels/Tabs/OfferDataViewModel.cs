@@ -823,8 +823,8 @@ namespace LorraLia.Hi.MobileApp.ViewModels.Tabs
                 var response = await App.MainRoot.HiClient.SaveMyOfferData(App.MainRoot.CurrentUser, request);
                 var responseCheck = await App.MainRoot.CheckResponse(response.ErrorInfo);
 
-                // A failed response clears IsBusy. The check itself is expected to tell the user what
-                // went wrong.
+                // A failed response clears IsBusy. The check itself is expected to tell the user
+                // what went wrong.
                 if (!responseCheck)
                 {
                     IsBusy = false;
