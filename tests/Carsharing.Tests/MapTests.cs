@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading.Tasks;
 using LorraLia.Carsharing.Mobile.Portable;
 using PhoneDevice;
 using Scooter.Repo.Shared.Tools;
@@ -94,7 +93,7 @@ namespace Carsharing.Tests
 
             // When the service can't be reached, the map says so.
             session.Run("tap Back.png");
-            Task.Run(() => session.Service.StopAsync()).GetAwaiter().GetResult(); // off the phone's UI loop
+            session.StopService();
             screen = session.RunUntil("tap MAPA", "centre at");
             Assert.DoesNotContain("pin \"Skuter", screen);
             Assert.Contains("-- alert: Błąd --", screen);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using LorraLia.Hi.MobileApp;
 using Microsoft.AspNetCore.Builder;
 using PhoneHost;
@@ -31,6 +32,9 @@ public sealed class HiSession : IDisposable
     }
 
     public void Stop() => Phone.Dispose();
+
+    /// <summary>Stops the service while the app runs, off the phone's UI loop, as when it can't be reached.</summary>
+    public void StopService() => Task.Run(() => Service.StopAsync()).GetAwaiter().GetResult();
 
     public string Run(string command) => Phone.Run(command);
 

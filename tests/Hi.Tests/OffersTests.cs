@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using HiService;
 using LorraLia.Hi.MobileApp;
 using LorraLia.Hi.WebService.Models;
@@ -244,7 +243,7 @@ public class OffersTests
         session.Run("tap OK");
         session.RunUntil("tap Robocze", "Grill");
         session.RunUntil("tap Grill", "(OfferEditPage)");
-        Task.Run(() => session.Service.StopAsync()).GetAwaiter().GetResult(); // off the phone's UI loop
+        session.StopService();
         screen = session.RunUntil("tap ZAPISZ I PRZEJDŹ DALEJ", "Connection refused");
         Assert.DoesNotContain("error:", screen);
     }

@@ -139,7 +139,7 @@ public class TicketsTests
         // scanner reads again once it is closed.
         s.Run("back");
         s.RunUntil("tap qr_button.png", "device waits: scan");
-        Task.Run(() => s.Service.StopAsync()).GetAwaiter().GetResult(); // off the phone's UI loop
+        s.StopService();
         screen = s.RunUntil($"scan {ticketId}-2", "Connection refused");
         Assert.DoesNotContain("error:", screen);
         Assert.Contains("device waits: scan", s.Run("tap OK"));
